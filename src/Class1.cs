@@ -11,6 +11,19 @@ namespace WindowsFormsApplication1
     public class Class1
     {
         /// <summary>
+        /// submit.bat をこの環境で動くようにする: Unix では同じコマンドの #!/bin/sh スクリプトにして実行権を付ける
+        /// </summary>
+        public static void Submit_bat(string batfile)
+        {
+            if (Environment.OSVersion.Platform != PlatformID.Unix) return;
+            string bat = File.ReadAllText(batfile).Replace("\\", "/").Replace("\r\n", "\n");
+            bat = System.Text.RegularExpressions.Regex.Replace(bat, @"^set (\w+)=(.*)$", "$1='$2'", System.Text.RegularExpressions.RegexOptions.Multiline);
+            bat = System.Text.RegularExpressions.Regex.Replace(bat, @"%(\w+)%", "$$$1");
+            File.WriteAllText(batfile, "#!/bin/sh\n" + bat);
+            Process.Start("chmod", "+x \"" + batfile.Replace("\\", "/") + "\"").WaitForExit();
+        }
+
+        /// <summary>
         /// data表示ダイアログ表示処理
         /// </summary>
         /// <param name="libname">ライブラリ名称</param>

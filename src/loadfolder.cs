@@ -63,7 +63,7 @@ namespace WindowsFormsApplication1
             }
             for (int i = 0; i < dirarray.Count; i++)
             {
-                dirarray[i] = dirarray[i].ToString().Replace("\r\n", "");
+                dirarray[i] = dirarray[i].ToString().Replace(System.Environment.NewLine, "");
             }
 
             listBox_name.Items.Clear();
@@ -104,7 +104,7 @@ namespace WindowsFormsApplication1
             string[] dirarray3 = new string[dirarray.Count];
             for (int i = 0; i < dirarray.Count; i++)
             {
-                dirarray3[i] = dirarray2[i] + "{}?*?{}" + dirarray[i].ToString().Replace(rootfolder + "\\", "") + "//?*?//" + dirarray1[i];
+                dirarray3[i] = dirarray2[i] + "{}?*?{}" + System.IO.Path.GetFileName(dirarray[i].ToString()) + "//?*?//" + dirarray1[i];
             }
 
             Array.Sort(dirarray3);
@@ -1287,7 +1287,7 @@ namespace WindowsFormsApplication1
             }
             for (int i = 0; i < dirarray.Count; i++)
             {
-                dirarray[i] = dirarray[i].ToString().Replace("\r\n", "");
+                dirarray[i] = dirarray[i].ToString().Replace(System.Environment.NewLine, "");
             }
             //メモ欄の取得
             string[] dirarray1 = new string[dirarray.Count];
@@ -1326,7 +1326,7 @@ namespace WindowsFormsApplication1
             string[] dirarray3 = new string[dirarray.Count];
             for (int i = 0; i < dirarray.Count; i++)
             {
-                dirarray3[i] = dirarray2[i] + "{}?*?{}" + dirarray[i].ToString().Replace(rootfolder + "\\", "") + "//?*?//" + dirarray1[i];
+                dirarray3[i] = dirarray2[i] + "{}?*?{}" + System.IO.Path.GetFileName(dirarray[i].ToString()) + "//?*?//" + dirarray1[i];
             }
             Array.Sort(dirarray3);
 
@@ -1427,7 +1427,7 @@ namespace WindowsFormsApplication1
             }
             for (int i = 0; i < dirarray.Count; i++)
             {
-                dirarray[i] = dirarray[i].ToString().Replace("\r\n", "");
+                dirarray[i] = dirarray[i].ToString().Replace(System.Environment.NewLine, "");
             }
             //メモ欄の取得
             string[] dirarray1 = new string[dirarray.Count];
@@ -1466,7 +1466,7 @@ namespace WindowsFormsApplication1
             string[] dirarray3 = new string[dirarray.Count];
             for (int i = 0; i < dirarray.Count; i++)
             {
-                dirarray3[i] = dirarray1[i] + "{}?*?{}" + dirarray2[i] + "//?*?//" + dirarray[i].ToString().Replace(rootfolder + "\\", "");
+                dirarray3[i] = dirarray1[i] + "{}?*?{}" + dirarray2[i] + "//?*?//" + System.IO.Path.GetFileName(dirarray[i].ToString());
             }
             Array.Sort(dirarray3);
             if (sortflgmemo.Text == "1")
@@ -1569,7 +1569,7 @@ namespace WindowsFormsApplication1
             }
             for (int i = 0; i < dirarray.Count; i++)
             {
-                dirarray[i] = dirarray[i].ToString().Replace("\r\n", "");
+                dirarray[i] = dirarray[i].ToString().Replace(System.Environment.NewLine, "");
             }
             //メモ欄の取得
             string[] dirarray1 = new string[dirarray.Count];
@@ -1608,7 +1608,7 @@ namespace WindowsFormsApplication1
             string[] dirarray3 = new string[dirarray.Count];
             for (int i = 0; i < dirarray.Count; i++)
             {
-                dirarray3[i] = dirarray[i].ToString().Replace(rootfolder + "\\", "") + "{}?*?{}" + dirarray1[i] + "//?*?//" + dirarray2[i];
+                dirarray3[i] = System.IO.Path.GetFileName(dirarray[i].ToString()) + "{}?*?{}" + dirarray1[i] + "//?*?//" + dirarray2[i];
             }
 
             Array.Sort(dirarray3);
@@ -1863,7 +1863,7 @@ namespace WindowsFormsApplication1
                 }
                 for (int i = 0; i < dirarray.Count; i++)
                 {
-                    dirarray[i] = dirarray[i].ToString().Replace("\r\n", "");
+                    dirarray[i] = dirarray[i].ToString().Replace(System.Environment.NewLine, "");
                 }
                 //メモ欄の取得
                 string[] dirarray1 = new string[dirarray.Count];
@@ -1902,7 +1902,7 @@ namespace WindowsFormsApplication1
                 string[] dirarray3 = new string[dirarray.Count];
                 for (int i = 0; i < dirarray.Count; i++)
                 {
-                    dirarray3[i] = dirarray[i].ToString().Replace(rootfolder + "\\", "") + "{}?*?{}" + dirarray1[i] + "//?*?//" + dirarray2[i];
+                    dirarray3[i] = System.IO.Path.GetFileName(dirarray[i].ToString()) + "{}?*?{}" + dirarray1[i] + "//?*?//" + dirarray2[i];
                 }
 
                 Array.Sort(dirarray3);

@@ -207,7 +207,7 @@ namespace WindowsFormsApplication1
 
         for (int i = 0; i < arrList.Count; i++) {
 
-            arrList[i] = arrList[i].ToString().Replace("\r\n", "");
+            arrList[i] = arrList[i].ToString().Replace(System.Environment.NewLine, "");
 
         }
 
@@ -253,7 +253,7 @@ namespace WindowsFormsApplication1
 
         for (int i = 0; i < arrList.Count; i++)  {
 
-            modellist[i] = datetimef[i] + "{}?*?{}" + arrList[i].ToString().Replace(modeldir + "\\", "") + 
+            modellist[i] = datetimef[i] + "{}?*?{}" + System.IO.Path.GetFileName(arrList[i].ToString()) + 
                                                 "//?*?//" + memof[i];
 
         }

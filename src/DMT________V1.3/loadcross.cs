@@ -73,7 +73,7 @@ namespace WindowsFormsApplication1
             ArrayList ff0 = new ArrayList();
             foreach (string dir in System.IO.Directory.GetDirectories(downloadFolder))
             {
-                if (System.IO.File.Exists(dir + "\\" + dir.ToString().Replace(downloadFolder + "\\", "") + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_aic" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_aicall" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_fmt" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\varlist.txt") && System.IO.File.Exists(dir + "\\datetime.txt") && System.IO.File.Exists(dir + "\\memo.txt") && System.IO.File.Exists(dir + "\\ytype.txt") && System.IO.File.Exists(dir + "\\item_no.txt"))
+                if (System.IO.File.Exists(dir + "\\" + System.IO.Path.GetFileName(dir.ToString()) + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_aic" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_aicall" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_fmt" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\varlist.txt") && System.IO.File.Exists(dir + "\\datetime.txt") && System.IO.File.Exists(dir + "\\memo.txt") && System.IO.File.Exists(dir + "\\ytype.txt") && System.IO.File.Exists(dir + "\\item_no.txt"))
                 {
                     array1.Add(dir + System.Environment.NewLine);
                 }
@@ -82,7 +82,7 @@ namespace WindowsFormsApplication1
             //改行コードを除く
             for (int i = 0; i < array1.Count; i++)
             {
-                array1[i] = array1[i].ToString().Replace("\r\n", "");
+                array1[i] = array1[i].ToString().Replace(System.Environment.NewLine, "");
             }
 
             listBox_name.Items.Clear();
@@ -125,7 +125,7 @@ namespace WindowsFormsApplication1
 
             for (int i = 0; i < array1.Count; i++)
             {
-                ff[i] = createdatestr[i] + "{}?*?{}" + array1[i].ToString().Replace(downloadFolder + "\\", "") + "//?*?//" + memostr[i];
+                ff[i] = createdatestr[i] + "{}?*?{}" + System.IO.Path.GetFileName(array1[i].ToString()) + "//?*?//" + memostr[i];
             }
 
             //配列の作成日時でソート
@@ -217,7 +217,7 @@ namespace WindowsFormsApplication1
             ArrayList ff0 = new ArrayList();
             foreach (string dir in System.IO.Directory.GetDirectories(downloadFolder))
             {
-                if (System.IO.File.Exists(dir + "\\" + dir.ToString().Replace(downloadFolder + "\\", "") + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_aic" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_aicall" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_fmt" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\varlist.txt") && System.IO.File.Exists(dir + "\\datetime.txt") && System.IO.File.Exists(dir + "\\memo.txt") && System.IO.File.Exists(dir + "\\ytype.txt") && System.IO.File.Exists(dir + "\\item_no.txt"))
+                if (System.IO.File.Exists(dir + "\\" + System.IO.Path.GetFileName(dir.ToString()) + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_aic" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_aicall" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_fmt" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\varlist.txt") && System.IO.File.Exists(dir + "\\datetime.txt") && System.IO.File.Exists(dir + "\\memo.txt") && System.IO.File.Exists(dir + "\\ytype.txt") && System.IO.File.Exists(dir + "\\item_no.txt"))
                 {
                     array1.Add(dir + System.Environment.NewLine);
                 }
@@ -300,7 +300,7 @@ namespace WindowsFormsApplication1
             ArrayList ff0 = new ArrayList();
             foreach (string dir in System.IO.Directory.GetDirectories(downloadFolder))
             {
-                if (System.IO.File.Exists(dir + "\\" + dir.ToString().Replace(downloadFolder + "\\", "") + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_aic" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_aicall" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_fmt" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\varlist.txt") && System.IO.File.Exists(dir + "\\datetime.txt") && System.IO.File.Exists(dir + "\\memo.txt") && System.IO.File.Exists(dir + "\\ytype.txt") && System.IO.File.Exists(dir + "\\item_no.txt"))
+                if (System.IO.File.Exists(dir + "\\" + System.IO.Path.GetFileName(dir.ToString()) + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_aic" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_aicall" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_fmt" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\varlist.txt") && System.IO.File.Exists(dir + "\\datetime.txt") && System.IO.File.Exists(dir + "\\memo.txt") && System.IO.File.Exists(dir + "\\ytype.txt") && System.IO.File.Exists(dir + "\\item_no.txt"))
                 {
                     array1.Add(dir + System.Environment.NewLine);
                 }
@@ -309,7 +309,7 @@ namespace WindowsFormsApplication1
             //改行コードを除く
             for (int i = 0; i < array1.Count; i++)
             {
-                array1[i] = array1[i].ToString().Replace("\r\n", "");
+                array1[i] = array1[i].ToString().Replace(System.Environment.NewLine, "");
             }
 
             //ファイルからメモ配列を取得
@@ -350,7 +350,7 @@ namespace WindowsFormsApplication1
 
             for (int i = 0; i < array1.Count; i++)
             {
-                ff[i] = array1[i].ToString().Replace(downloadFolder + "\\", "") + "{}?*?{}" + memostr[i] + "//?*?//" + createdatestr[i];
+                ff[i] = System.IO.Path.GetFileName(array1[i].ToString()) + "{}?*?{}" + memostr[i] + "//?*?//" + createdatestr[i];
             }
             //配列の名前でソート
             Array.Sort(ff);
@@ -458,7 +458,7 @@ namespace WindowsFormsApplication1
             ArrayList ff0 = new ArrayList();
             foreach (string dir in System.IO.Directory.GetDirectories(downloadFolder))
             {
-                if (System.IO.File.Exists(dir + "\\" + dir.ToString().Replace(downloadFolder + "\\", "") + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_aic" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_aicall" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_fmt" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\varlist.txt") && System.IO.File.Exists(dir + "\\datetime.txt") && System.IO.File.Exists(dir + "\\memo.txt") && System.IO.File.Exists(dir + "\\ytype.txt") && System.IO.File.Exists(dir + "\\item_no.txt"))
+                if (System.IO.File.Exists(dir + "\\" + System.IO.Path.GetFileName(dir.ToString()) + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_aic" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_aicall" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_fmt" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\varlist.txt") && System.IO.File.Exists(dir + "\\datetime.txt") && System.IO.File.Exists(dir + "\\memo.txt") && System.IO.File.Exists(dir + "\\ytype.txt") && System.IO.File.Exists(dir + "\\item_no.txt"))
                 {
                     array1.Add(dir + System.Environment.NewLine);
                 }
@@ -467,7 +467,7 @@ namespace WindowsFormsApplication1
             //改行コードを除く
             for (int i = 0; i < array1.Count; i++)
             {
-                array1[i] = array1[i].ToString().Replace("\r\n", "");
+                array1[i] = array1[i].ToString().Replace(System.Environment.NewLine, "");
             }
 
             //ファイルからメモ配列を取得
@@ -508,7 +508,7 @@ namespace WindowsFormsApplication1
 
             for (int i = 0; i < array1.Count; i++)
             {
-                ff[i] = createdatestr[i] + "{}?*?{}" + array1[i].ToString().Replace(downloadFolder + "\\", "") + "//?*?//" + memostr[i];
+                ff[i] = createdatestr[i] + "{}?*?{}" + System.IO.Path.GetFileName(array1[i].ToString()) + "//?*?//" + memostr[i];
             }
 
             //配列の作成日時でソート
@@ -615,7 +615,7 @@ namespace WindowsFormsApplication1
             ArrayList ff0 = new ArrayList();
             foreach (string dir in System.IO.Directory.GetDirectories(downloadFolder))
             {
-                if (System.IO.File.Exists(dir + "\\" + dir.ToString().Replace(downloadFolder + "\\", "") + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_aic" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_aicall" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_fmt" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\varlist.txt") && System.IO.File.Exists(dir + "\\datetime.txt") && System.IO.File.Exists(dir + "\\memo.txt") && System.IO.File.Exists(dir + "\\ytype.txt") && System.IO.File.Exists(dir + "\\item_no.txt"))
+                if (System.IO.File.Exists(dir + "\\" + System.IO.Path.GetFileName(dir.ToString()) + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_aic" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_aicall" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_fmt" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\varlist.txt") && System.IO.File.Exists(dir + "\\datetime.txt") && System.IO.File.Exists(dir + "\\memo.txt") && System.IO.File.Exists(dir + "\\ytype.txt") && System.IO.File.Exists(dir + "\\item_no.txt"))
                 {
                     array1.Add(dir + System.Environment.NewLine);
                 }
@@ -624,7 +624,7 @@ namespace WindowsFormsApplication1
             //改行コードを除く
             for (int i = 0; i < array1.Count; i++)
             {
-                array1[i] = array1[i].ToString().Replace("\r\n", "");
+                array1[i] = array1[i].ToString().Replace(System.Environment.NewLine, "");
             }
 
             //ファイルからメモ配列を取得
@@ -665,7 +665,7 @@ namespace WindowsFormsApplication1
 
             for (int i = 0; i < array1.Count; i++)
             {
-                ff[i] = memostr[i] + "{}?*?{}" + createdatestr[i] + "//?*?//" + array1[i].ToString().Replace(downloadFolder + "\\", "");
+                ff[i] = memostr[i] + "{}?*?{}" + createdatestr[i] + "//?*?//" + System.IO.Path.GetFileName(array1[i].ToString());
             }
 
             //配列のメモでソート
@@ -866,7 +866,7 @@ namespace WindowsFormsApplication1
                 ArrayList ff0 = new ArrayList();
                 foreach (string dir in System.IO.Directory.GetDirectories(downloadFolder))
                 {
-                    if (System.IO.File.Exists(dir + "\\" + dir.ToString().Replace(downloadFolder + "\\", "") + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_aic" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_aicall" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_fmt" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\varlist.txt") && System.IO.File.Exists(dir + "\\datetime.txt") && System.IO.File.Exists(dir + "\\memo.txt") && System.IO.File.Exists(dir + "\\ytype.txt") && System.IO.File.Exists(dir + "\\item_no.txt"))
+                    if (System.IO.File.Exists(dir + "\\" + System.IO.Path.GetFileName(dir.ToString()) + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_aic" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_aicall" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\_fmt" + Properties.Settings.Default.datatype) && System.IO.File.Exists(dir + "\\varlist.txt") && System.IO.File.Exists(dir + "\\datetime.txt") && System.IO.File.Exists(dir + "\\memo.txt") && System.IO.File.Exists(dir + "\\ytype.txt") && System.IO.File.Exists(dir + "\\item_no.txt"))
                     {
                         array1.Add(dir + System.Environment.NewLine);
                     }
@@ -875,7 +875,7 @@ namespace WindowsFormsApplication1
                 //改行コードを除く
                 for (int i = 0; i < array1.Count; i++)
                 {
-                    array1[i] = array1[i].ToString().Replace("\r\n", "");
+                    array1[i] = array1[i].ToString().Replace(System.Environment.NewLine, "");
                 }
 
                 //ファイルからメモ配列を取得
@@ -916,7 +916,7 @@ namespace WindowsFormsApplication1
 
                 for (int i = 0; i < array1.Count; i++)
                 {
-                    ff[i] = array1[i].ToString().Replace(downloadFolder + "\\", "") + "{}?*?{}" + memostr[i] + "//?*?//" + createdatestr[i];
+                    ff[i] = System.IO.Path.GetFileName(array1[i].ToString()) + "{}?*?{}" + memostr[i] + "//?*?//" + createdatestr[i];
                 }
 
                 //配列の名前でソート

@@ -1283,7 +1283,7 @@ namespace WindowsFormsApplication1
 
             for(int i=0;i<List_in.Count ;i++)
             {
-                List_in[i] = List_in[i].ToString().Replace("\r\n", "");
+                List_in[i] = List_in[i].ToString().Replace(System.Environment.NewLine, "");
             }
 
             string[] tmp2 = new string[List_in.Count]; 
@@ -1335,7 +1335,7 @@ namespace WindowsFormsApplication1
             for (int i = 0; i < List_in.Count; i++)
             {
 
-                tmp4[i] = tmp3[i] + "{}?*?{}" + List_in[i].ToString().Replace(path2 + "\\", "") + "//?*?//" + tmp2[i];
+                tmp4[i] = tmp3[i] + "{}?*?{}" + System.IO.Path.GetFileName(List_in[i].ToString()) + "//?*?//" + tmp2[i];
             }
 
             Array.Sort(tmp4);

@@ -771,7 +771,7 @@ namespace WindowsFormsApplication1
 
             for (int i = 0; i < arrayDirList.Count; i++)
             {
-            arrayDirList[i] = arrayDirList[i].ToString().Replace("\r\n", ""); 
+            arrayDirList[i] = arrayDirList[i].ToString().Replace(System.Environment.NewLine, ""); 
             }
 
             string[] text_memo = new string[arrayDirList.Count];
@@ -816,7 +816,7 @@ namespace WindowsFormsApplication1
                 {
 
                  array_text[j] = text_date[j] + "{}?*?{}" +
-                                 arrayDirList[j].ToString().Replace(rootfolder + @"\", "") + "//?*?//" +
+                                 System.IO.Path.GetFileName(arrayDirList[j].ToString()) + "//?*?//" +
                                  text_memo[j];
                 }
                 Array.Sort(array_text);

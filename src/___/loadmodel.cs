@@ -66,7 +66,7 @@ namespace WindowsFormsApplication1
 
             foreach (var tmpfilename in dirEntries)
             {
-                if (System.IO.File.Exists(tmpfilename + "\\" + tmpfilename.ToString().Replace(dname + "\\", "") + Properties.Settings.Default.datatype) &&
+                if (System.IO.File.Exists(tmpfilename + "\\" + System.IO.Path.GetFileName(tmpfilename.ToString()) + Properties.Settings.Default.datatype) &&
                     System.IO.File.Exists(tmpfilename + "\\varlist.txt") &&
                     System.IO.File.Exists(tmpfilename + "\\datetime.txt") &&
                     System.IO.File.Exists(tmpfilename + "\\memo.txt") &&
@@ -98,7 +98,7 @@ namespace WindowsFormsApplication1
             }
             for (int i = 0; i < arrAmachList.Count; i++)
             {
-                arrAmachList[i] = arrAmachList[i].ToString().Replace("\r\n", "");
+                arrAmachList[i] = arrAmachList[i].ToString().Replace(System.Environment.NewLine, "");
             }
 
             listBox_name.Items.Clear();
@@ -139,7 +139,7 @@ namespace WindowsFormsApplication1
             String[] strAxxx = new String[arrAmachList.Count];
             for (int i = 0; i < arrAmachList.Count; i++)
             {
-                strAxxx[i] = strArydatetime[i] + "{}?*?{}" + arrAmachList[i].ToString().Replace(dname + "\\", "") + "//?*?//" + strArypath1[i];
+                strAxxx[i] = strArydatetime[i] + "{}?*?{}" + System.IO.Path.GetFileName(arrAmachList[i].ToString()) + "//?*?//" + strArypath1[i];
             }
             Array.Sort(strAxxx);
 
@@ -236,7 +236,7 @@ namespace WindowsFormsApplication1
             //ファイルかあるか
             foreach (var tmpfilename in dirEntries)
             {
-                if (System.IO.File.Exists(tmpfilename + "\\" + tmpfilename.ToString().Replace(dname + "\\", "") + Properties.Settings.Default.datatype) &&
+                if (System.IO.File.Exists(tmpfilename + "\\" + System.IO.Path.GetFileName(tmpfilename.ToString()) + Properties.Settings.Default.datatype) &&
                     System.IO.File.Exists(tmpfilename + "\\varlist.txt") &&
                     System.IO.File.Exists(tmpfilename + "\\datetime.txt") &&
                     System.IO.File.Exists(tmpfilename + "\\memo.txt") &&
@@ -335,7 +335,7 @@ namespace WindowsFormsApplication1
 
             foreach (var tmpfilename in dirEntries)
             {
-                if (System.IO.File.Exists(tmpfilename + "\\" + tmpfilename.ToString().Replace(dname + "\\", "") + Properties.Settings.Default.datatype) &&
+                if (System.IO.File.Exists(tmpfilename + "\\" + System.IO.Path.GetFileName(tmpfilename.ToString()) + Properties.Settings.Default.datatype) &&
                                    System.IO.File.Exists(tmpfilename + "\\varlist.txt") &&
                                    System.IO.File.Exists(tmpfilename + "\\datetime.txt") &&
                                    System.IO.File.Exists(tmpfilename + "\\memo.txt") &&
@@ -350,7 +350,7 @@ namespace WindowsFormsApplication1
 
             for (int i = 0; i < arrAmachList.Count; i++)
             {
-                arrAmachList[i] = arrAmachList[i].ToString().Replace("\r\n", "");
+                arrAmachList[i] = arrAmachList[i].ToString().Replace(System.Environment.NewLine, "");
             }
 
             String[] strArypath1 = new String[arrAmachList.Count];
@@ -390,7 +390,7 @@ namespace WindowsFormsApplication1
             String[] strAxxx = new String[arrAmachList.Count];
             for (int i = 0; i < arrAmachList.Count; i++)
             {
-                strAxxx[i] = arrAmachList[i].ToString().Replace(dname + "\\", "") + "{}?*?{}" + strArypath1[i] + "//?*?//" + strArydatetime[i];
+                strAxxx[i] = System.IO.Path.GetFileName(arrAmachList[i].ToString()) + "{}?*?{}" + strArypath1[i] + "//?*?//" + strArydatetime[i];
             }
             Array.Sort(strAxxx);
             if (sortflgname.Text == "1")
@@ -502,7 +502,7 @@ namespace WindowsFormsApplication1
 
             foreach (var tmpfilename in dirEntries)
             {
-                if (System.IO.File.Exists(tmpfilename + "\\" + tmpfilename.ToString().Replace(dname + "\\", "") + Properties.Settings.Default.datatype) &&
+                if (System.IO.File.Exists(tmpfilename + "\\" + System.IO.Path.GetFileName(tmpfilename.ToString()) + Properties.Settings.Default.datatype) &&
                                    System.IO.File.Exists(tmpfilename + "\\varlist.txt") &&
                                    System.IO.File.Exists(tmpfilename + "\\datetime.txt") &&
                                    System.IO.File.Exists(tmpfilename + "\\memo.txt") &&
@@ -517,7 +517,7 @@ namespace WindowsFormsApplication1
 
             for (int i = 0; i < arrAmachList.Count; i++)
             {
-                arrAmachList[i] = arrAmachList[i].ToString().Replace("\r\n", "");
+                arrAmachList[i] = arrAmachList[i].ToString().Replace(System.Environment.NewLine, "");
             }
 
             String[] strArypath1 = new String[arrAmachList.Count];
@@ -557,7 +557,7 @@ namespace WindowsFormsApplication1
             String[] strAxxx = new String[arrAmachList.Count];
             for (int i = 0; i < arrAmachList.Count; i++)
             {
-                strAxxx[i] = strArydatetime[i] + "{}?*?{}" + arrAmachList[i].ToString().Replace(dname + "\\", "") + "//?*?//" + strArypath1[i];
+                strAxxx[i] = strArydatetime[i] + "{}?*?{}" + System.IO.Path.GetFileName(arrAmachList[i].ToString()) + "//?*?//" + strArypath1[i];
             }
             Array.Sort(strAxxx);
 
@@ -671,7 +671,7 @@ namespace WindowsFormsApplication1
 
             foreach (var tmpfilename in dirEntries)
             {
-                if (System.IO.File.Exists(tmpfilename + "\\" + tmpfilename.ToString().Replace(dname + "\\", "") + Properties.Settings.Default.datatype) &&
+                if (System.IO.File.Exists(tmpfilename + "\\" + System.IO.Path.GetFileName(tmpfilename.ToString()) + Properties.Settings.Default.datatype) &&
                                    System.IO.File.Exists(tmpfilename + "\\varlist.txt") &&
                                    System.IO.File.Exists(tmpfilename + "\\datetime.txt") &&
                                    System.IO.File.Exists(tmpfilename + "\\memo.txt") &&
@@ -687,7 +687,7 @@ namespace WindowsFormsApplication1
     
             for (int i = 0; i < arrAmachList.Count; i++)
             {
-                arrAmachList[i] = arrAmachList[i].ToString().Replace("\r\n", "");
+                arrAmachList[i] = arrAmachList[i].ToString().Replace(System.Environment.NewLine, "");
             }
 
             String[] strArypath1 = new String[arrAmachList.Count];
@@ -727,7 +727,7 @@ namespace WindowsFormsApplication1
             String[] strAxxx = new String[arrAmachList.Count];
             for (int i = 0; i < arrAmachList.Count; i++)
             {
-                strAxxx[i] = strArypath1[i] + "{}?*?{}" + strArydatetime[i] + "//?*?//" + arrAmachList[i].ToString().Replace(dname + "\\", "");
+                strAxxx[i] = strArypath1[i] + "{}?*?{}" + strArydatetime[i] + "//?*?//" + System.IO.Path.GetFileName(arrAmachList[i].ToString());
             }
             Array.Sort(strAxxx);
 
@@ -939,7 +939,7 @@ namespace WindowsFormsApplication1
 
                 foreach (var tmpfilename in dirEntries)
                 {
-                    if (System.IO.File.Exists(tmpfilename + "\\" + tmpfilename.ToString().Replace(dname + "\\", "") + Properties.Settings.Default.datatype) &&
+                    if (System.IO.File.Exists(tmpfilename + "\\" + System.IO.Path.GetFileName(tmpfilename.ToString()) + Properties.Settings.Default.datatype) &&
                         System.IO.File.Exists(tmpfilename + "\\varlist.txt") &&
                         System.IO.File.Exists(tmpfilename + "\\datetime.txt") &&
                         System.IO.File.Exists(tmpfilename + "\\memo.txt") &&
@@ -954,7 +954,7 @@ namespace WindowsFormsApplication1
 
                 for (int i = 0; i < arrAmachList.Count; i++)
                 {
-                    arrAmachList[i] = arrAmachList[i].ToString().Replace("\r\n", "");
+                    arrAmachList[i] = arrAmachList[i].ToString().Replace(System.Environment.NewLine, "");
                 }
 
                 String[] strArypath1 = new String[arrAmachList.Count];
@@ -993,7 +993,7 @@ namespace WindowsFormsApplication1
                 String[] strAxxx = new String[arrAmachList.Count];
                 for (int i = 0; i < arrAmachList.Count; i++)
                 {
-                    strAxxx[i] = arrAmachList[i].ToString().Replace(dname + "\\", "") + "{}?*?{}" + strArypath1[i] + "//?*?//" + strArydatetime[i];
+                    strAxxx[i] = System.IO.Path.GetFileName(arrAmachList[i].ToString()) + "{}?*?{}" + strArypath1[i] + "//?*?//" + strArydatetime[i];
                 }
                 Array.Sort(strAxxx);
 

@@ -89,7 +89,7 @@ namespace WindowsFormsApplication1
                 for (int i = 0; i < A.Count; ++i)
                 {
                 
-                    A[i] = A[i].ToString().Replace("\r\n", "");
+                    A[i] = A[i].ToString().Replace(System.Environment.NewLine, "");
                 }
 
                 string[] memolist = new string[A.Count];
@@ -129,7 +129,7 @@ namespace WindowsFormsApplication1
                 for (int i = 0; i < A.Count; ++i)
                 {
                   
-                    timememo[i] = timelist[i] + "{}?*?{}" + A[i].ToString().Replace(mypath + "\\", "") + "//?*?//" + memolist[i];
+                    timememo[i] = timelist[i] + "{}?*?{}" + System.IO.Path.GetFileName(A[i].ToString()) + "//?*?//" + memolist[i];
                 }
 
                 Array.Sort(timememo);

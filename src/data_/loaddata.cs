@@ -68,7 +68,7 @@ namespace WindowsFormsApplication1
             //存在チェック
             foreach (var k2 in System.IO.Directory.GetDirectories(dirlist))
             {
-                if (System.IO.File.Exists(k2 + "\\" + k2.ToString().Replace(dirlist + "\\", "") + Properties.Settings.Default.datatype) &&
+                if (System.IO.File.Exists(k2 + "\\" + System.IO.Path.GetFileName(k2.ToString()) + Properties.Settings.Default.datatype) &&
                     System.IO.File.Exists(k2 + "\\" + "varlist.txt") &&
                     System.IO.File.Exists(k2 + "\\" + "datetime.txt") &&
                     System.IO.File.Exists(k2 + "\\" + "memo.txt"))
@@ -80,7 +80,7 @@ namespace WindowsFormsApplication1
 
             for (int i = 0; i < dn.Count; i++)
             {
-                dn[i] = dn[i].ToString().Replace("\r\n", "");
+                dn[i] = dn[i].ToString().Replace(System.Environment.NewLine, "");
             }
 
             //名称を格納
@@ -118,7 +118,7 @@ namespace WindowsFormsApplication1
             string[] strlst = new string[dn.Count];
             for (int i = 0; i < dn.Count; i++)
             {
-                strlst[i] = dtp[i] + "{}?*?{}" + dn[i].ToString().Replace(dirlist + "\\", "") + "//?*?//" + metk[i];
+                strlst[i] = dtp[i] + "{}?*?{}" + System.IO.Path.GetFileName(dn[i].ToString()) + "//?*?//" + metk[i];
 
             }
             Array.Sort(strlst);
@@ -231,7 +231,7 @@ MessageBoxIcon.Question) == DialogResult.Yes)
             //存在チェック
             foreach (var k2 in System.IO.Directory.GetDirectories(dirlist))
             {
-                if (System.IO.File.Exists(k2 + "\\" + k2.ToString().Replace(dirlist + "\\", "") + Properties.Settings.Default.datatype) &&
+                if (System.IO.File.Exists(k2 + "\\" + System.IO.Path.GetFileName(k2.ToString()) + Properties.Settings.Default.datatype) &&
                     System.IO.File.Exists(k2 + "\\" + "varlist.txt") &&
                     System.IO.File.Exists(k2 + "\\" + "datetime.txt") &&
                     System.IO.File.Exists(k2 + "\\" + "memo.txt"))
@@ -339,7 +339,7 @@ MessageBoxIcon.Question) == DialogResult.Yes)
             //存在チェック
             foreach (var k2 in System.IO.Directory.GetDirectories(dirlist))
             {
-                if (System.IO.File.Exists(k2 + "\\" + k2.ToString().Replace(dirlist + "\\", "") + Properties.Settings.Default.datatype) &&
+                if (System.IO.File.Exists(k2 + "\\" + System.IO.Path.GetFileName(k2.ToString()) + Properties.Settings.Default.datatype) &&
                     System.IO.File.Exists(k2 + "\\" + "varlist.txt") &&
                     System.IO.File.Exists(k2 + "\\" + "datetime.txt") &&
                     System.IO.File.Exists(k2 + "\\" + "memo.txt"))
@@ -351,7 +351,7 @@ MessageBoxIcon.Question) == DialogResult.Yes)
 
             for (int i = 0; i < dn.Count; i++)
             {
-                dn[i] = dn[i].ToString().Replace("\r\n", "");
+                dn[i] = dn[i].ToString().Replace(System.Environment.NewLine, "");
             }
 
             string[] metk = new string[dn.Count];
@@ -386,7 +386,7 @@ MessageBoxIcon.Question) == DialogResult.Yes)
             string[] strlst = new string[dn.Count];
             for (int i = 0; i < dn.Count; i++)
             {
-                strlst[i] = dn[i].ToString().Replace(dirlist + "\\", "") + "{}?*?{}" + metk[i] + "//?*?//" + dtp[i];
+                strlst[i] = System.IO.Path.GetFileName(dn[i].ToString()) + "{}?*?{}" + metk[i] + "//?*?//" + dtp[i];
             }
             Array.Sort(strlst);
 
@@ -502,7 +502,7 @@ MessageBoxIcon.Question) == DialogResult.Yes)
             //存在チェック
             foreach (var k2 in System.IO.Directory.GetDirectories(dirlist))
             {
-                if (System.IO.File.Exists(k2 + "\\" + k2.ToString().Replace(dirlist + "\\", "") + Properties.Settings.Default.datatype) &&
+                if (System.IO.File.Exists(k2 + "\\" + System.IO.Path.GetFileName(k2.ToString()) + Properties.Settings.Default.datatype) &&
                     System.IO.File.Exists(k2 + "\\" + "varlist.txt") &&
                     System.IO.File.Exists(k2 + "\\" + "datetime.txt") &&
                     System.IO.File.Exists(k2 + "\\" + "memo.txt"))
@@ -514,7 +514,7 @@ MessageBoxIcon.Question) == DialogResult.Yes)
 
             for (int i = 0; i < dn.Count; i++)
             {
-                dn[i] = dn[i].ToString().Replace("\r\n", "");
+                dn[i] = dn[i].ToString().Replace(System.Environment.NewLine, "");
             }
 
             string[] metk = new string[dn.Count];
@@ -550,7 +550,7 @@ MessageBoxIcon.Question) == DialogResult.Yes)
             string[] strlst = new string[dn.Count];
             for (int i = 0; i < dn.Count; i++)
             {
-                strlst[i] = dtp[i] + "{}?*?{}" + dn[i].ToString().Replace(dirlist + "\\", "") + "//?*?//" + metk[i];
+                strlst[i] = dtp[i] + "{}?*?{}" + System.IO.Path.GetFileName(dn[i].ToString()) + "//?*?//" + metk[i];
 
             }
             Array.Sort(strlst);
@@ -670,7 +670,7 @@ MessageBoxIcon.Question) == DialogResult.Yes)
             //存在チェック
             foreach (var k2 in System.IO.Directory.GetDirectories(dirlist))
             {
-                if (System.IO.File.Exists(k2 + "\\" + k2.ToString().Replace(dirlist + "\\", "") + Properties.Settings.Default.datatype) &&
+                if (System.IO.File.Exists(k2 + "\\" + System.IO.Path.GetFileName(k2.ToString()) + Properties.Settings.Default.datatype) &&
                     System.IO.File.Exists(k2 + "\\" + "varlist.txt") &&
                     System.IO.File.Exists(k2 + "\\" + "datetime.txt") &&
                     System.IO.File.Exists(k2 + "\\" + "memo.txt"))
@@ -682,7 +682,7 @@ MessageBoxIcon.Question) == DialogResult.Yes)
 
             for (int i = 0; i < dn.Count; i++)
             {
-                dn[i] = dn[i].ToString().Replace("\r\n", "");
+                dn[i] = dn[i].ToString().Replace(System.Environment.NewLine, "");
             }
 
             string[] metk = new string[dn.Count];
@@ -718,7 +718,7 @@ MessageBoxIcon.Question) == DialogResult.Yes)
             string[] strlst = new string[dn.Count];
             for (int i = 0; i < dn.Count; i++)
             {
-                strlst[i] = metk[i] + "{}?*?{}" + dtp[i] + "//?*?//" + dn[i].ToString().Replace(dirlist + "\\", "");
+                strlst[i] = metk[i] + "{}?*?{}" + dtp[i] + "//?*?//" + System.IO.Path.GetFileName(dn[i].ToString());
             }
             Array.Sort(strlst);
 
@@ -927,7 +927,7 @@ MessageBoxIcon.Question) == DialogResult.Yes)
                 //存在チェック
                 foreach (var k2 in System.IO.Directory.GetDirectories(dirlist))
                 {
-                    if (System.IO.File.Exists(k2 + "\\" + k2.ToString().Replace(dirlist + "\\", "") + Properties.Settings.Default.datatype) &&
+                    if (System.IO.File.Exists(k2 + "\\" + System.IO.Path.GetFileName(k2.ToString()) + Properties.Settings.Default.datatype) &&
                         System.IO.File.Exists(k2 + "\\" + "varlist.txt") &&
                         System.IO.File.Exists(k2 + "\\" + "datetime.txt") &&
                         System.IO.File.Exists(k2 + "\\" + "memo.txt"))
@@ -940,7 +940,7 @@ MessageBoxIcon.Question) == DialogResult.Yes)
 
                 for (int i = 0; i < dn.Count; i++)
                 {
-                    dn[i] = dn[i].ToString().Replace("\r\n", "");
+                    dn[i] = dn[i].ToString().Replace(System.Environment.NewLine, "");
                 }
 
                 string[] metk = new string[dn.Count];
@@ -976,7 +976,7 @@ MessageBoxIcon.Question) == DialogResult.Yes)
                 string[] strlst = new string[dn.Count];
                 for (int i = 0; i < dn.Count; i++)
                 {
-                    strlst[i] = dn[i].ToString().Replace(dirlist + "\\", "") + "{}?*?{}" + metk[i] + "//?*?//" + dtp[i];
+                    strlst[i] = System.IO.Path.GetFileName(dn[i].ToString()) + "{}?*?{}" + metk[i] + "//?*?//" + dtp[i];
                 }
                 Array.Sort(strlst);
 

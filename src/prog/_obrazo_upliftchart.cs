@@ -3219,7 +3219,7 @@ namespace WindowsFormsApplication1
             }
             for (int i = 0; i < list.Count; i++)
             {
-                list[i] = list[i].ToString().Replace("\r\n", "");
+                list[i] = list[i].ToString().Replace(System.Environment.NewLine, "");
             }
             string[] strArray3 = new string[list.Count];
             for (int i = 0; i < list.Count; i++)
@@ -3254,7 +3254,7 @@ namespace WindowsFormsApplication1
             string[] items = new string[list.Count];
             for (int k = 0; k < list.Count; k++)
             {
-                items[k] = strArray4[k] + "{}?*?{}" + list[k].ToString().Replace(path + @"\", "") + "//?*?//" + strArray3[k];
+                items[k] = strArray4[k] + "{}?*?{}" + System.IO.Path.GetFileName(list[k].ToString()) + "//?*?//" + strArray3[k];
             }
             Array.Sort<string>(items);
             for (int i = list.Count - 1; i >= 0; i--)

@@ -424,7 +424,7 @@ namespace WindowsFormsApplication1
             string outputfilename = "";
             for (int i = 0; i < paths.Count; i++)
             {
-                paths[i] = paths[i].ToString().Replace("\r\n", "");
+                paths[i] = paths[i].ToString().Replace(System.Environment.NewLine, "");
             }
 
 
@@ -473,7 +473,7 @@ namespace WindowsFormsApplication1
             {
                 modeltimedown2[i]
                     = modeltimedown[i] + "{}?*?{}"
-                    + paths[i].ToString().Replace(timedown + "\\", "")
+                    + System.IO.Path.GetFileName(paths[i].ToString())
                     + "//?*?//"
                     + memo[i];
             }

@@ -64,7 +64,7 @@ namespace WindowsFormsApplication1
             foreach (string pathList in Directory.GetDirectories(@"" + SearchPath))
             {
                 {
-		            if (File.Exists(pathList + @"\" + pathList.ToString().Replace(SearchPath,"")) &&File.Exists(pathList+@"\varlist.txt") && File.Exists(pathList+@"\datetime.txt") && File.Exists(pathList+@"\memo.txt") && File.Exists(pathList+@"\y.txt") && File.Exists(pathList+@"\ytype.txt") && File.Exists(pathList+@"\target.txt"))
+		            if (File.Exists(pathList + @"\" + System.IO.Path.GetFileName(pathList.ToString())) &&File.Exists(pathList+@"\varlist.txt") && File.Exists(pathList+@"\datetime.txt") && File.Exists(pathList+@"\memo.txt") && File.Exists(pathList+@"\y.txt") && File.Exists(pathList+@"\ytype.txt") && File.Exists(pathList+@"\target.txt"))
 			        {
                         al.Add(pathList + Environment.NewLine);
                     }
@@ -74,7 +74,7 @@ namespace WindowsFormsApplication1
             //改行削除
             for (int i2 = 0; i2 < al.Count; i2++)
             {
-                al[i2] = al[i2].ToString().Replace("\r\n", "");
+                al[i2] = al[i2].ToString().Replace(System.Environment.NewLine, "");
                 
             }
 
@@ -121,7 +121,7 @@ namespace WindowsFormsApplication1
 
             for (int i = 0; i < al.Count; i++)
             {
-                ss3[i] = ss2[i] + "{}?*?{}" + al[i].ToString().Replace(SearchPath, "") + "//?*?//" + ss[i];
+                ss3[i] = ss2[i] + "{}?*?{}" + System.IO.Path.GetFileName(al[i].ToString()) + "//?*?//" + ss[i];
             }
 
             Array.Sort(ss3);
@@ -243,7 +243,7 @@ namespace WindowsFormsApplication1
             foreach (string pathList in Directory.GetDirectories(@"" + SearchPath))
             {
                 {
-                    if (File.Exists(pathList + @"\" + pathList.ToString().Replace(SearchPath, "")) &&
+                    if (File.Exists(pathList + @"\" + System.IO.Path.GetFileName(pathList.ToString())) &&
                         File.Exists(pathList + @"\varlist.txt") && File.Exists(pathList + @"\datetime.txt") && File.Exists(pathList + @"\memo.txt") && File.Exists(pathList + @"\y.txt") && File.Exists(pathList + @"\ytype.txt") && File.Exists(pathList + @"\target.txt"))
                     {
                         al.Add(pathList + Environment.NewLine);
@@ -336,7 +336,7 @@ namespace WindowsFormsApplication1
             foreach (string pathList in Directory.GetDirectories(@"" + SearchPath))
             {
                 {
-                    if (File.Exists(pathList + @"\" + pathList.ToString().Replace(SearchPath, "")) &&
+                    if (File.Exists(pathList + @"\" + System.IO.Path.GetFileName(pathList.ToString())) &&
                         File.Exists(pathList + @"\varlist.txt") && File.Exists(pathList + @"\datetime.txt") && File.Exists(pathList + @"\memo.txt") && File.Exists(pathList + @"\y.txt") && File.Exists(pathList + @"\ytype.txt") && File.Exists(pathList + @"\target.txt"))
                     {
                         //改行付
@@ -348,7 +348,7 @@ namespace WindowsFormsApplication1
             //改行削除
             for (int i2 = 0; i2 < al.Count; i2++)
             {
-                al[i2] = al[i2].ToString().Replace("\r\n", "");
+                al[i2] = al[i2].ToString().Replace(System.Environment.NewLine, "");
             }
 
             string[] ss = new string[al.Count];
@@ -394,7 +394,7 @@ namespace WindowsFormsApplication1
 
             for (int i = 0; i < al.Count; i++)
             {
-                ss3[i] = al[i].ToString().Replace(SearchPath, "") + "{}?*?{}" + ss[i] + "//?*?//" + ss2[i];
+                ss3[i] = System.IO.Path.GetFileName(al[i].ToString()) + "{}?*?{}" + ss[i] + "//?*?//" + ss2[i];
             }
 
             Array.Sort(ss3);
@@ -513,7 +513,7 @@ namespace WindowsFormsApplication1
             foreach (string pathList in Directory.GetDirectories(@"" + SearchPath))
             {
                 {
-                    if (File.Exists(pathList + @"\" + pathList.ToString().Replace(SearchPath, "")) &&
+                    if (File.Exists(pathList + @"\" + System.IO.Path.GetFileName(pathList.ToString())) &&
                         File.Exists(pathList + @"\varlist.txt") && File.Exists(pathList + @"\datetime.txt") && File.Exists(pathList + @"\memo.txt") && File.Exists(pathList + @"\y.txt") && File.Exists(pathList + @"\ytype.txt") && File.Exists(pathList + @"\target.txt"))
                     {
                         al.Add(pathList + Environment.NewLine);
@@ -524,7 +524,7 @@ namespace WindowsFormsApplication1
             //改行削除
             for (int i2 = 0; i2 < al.Count; i2++)
             {
-                al[i2] = al[i2].ToString().Replace("\r\n", "");
+                al[i2] = al[i2].ToString().Replace(System.Environment.NewLine, "");
             }
 
             string[] ss = new string[al.Count];
@@ -570,7 +570,7 @@ namespace WindowsFormsApplication1
 
             for (int i = 0; i < al.Count; i++)
             {
-                ss3[i] = ss2[i] + "{}?*?{}" + al[i].ToString().Replace(SearchPath, "") + "//?*?//" + ss[i];
+                ss3[i] = ss2[i] + "{}?*?{}" + System.IO.Path.GetFileName(al[i].ToString()) + "//?*?//" + ss[i];
             }
 
             Array.Sort(ss3);
@@ -685,7 +685,7 @@ namespace WindowsFormsApplication1
             foreach (string pathList in Directory.GetDirectories(@"" + SearchPath))
             {
                 {
-                    if (File.Exists(pathList + @"\" + pathList.ToString().Replace(SearchPath, "")) &&
+                    if (File.Exists(pathList + @"\" + System.IO.Path.GetFileName(pathList.ToString())) &&
                         File.Exists(pathList + @"\varlist.txt") && File.Exists(pathList + @"\datetime.txt") && File.Exists(pathList + @"\memo.txt") && File.Exists(pathList + @"\y.txt") && File.Exists(pathList + @"\ytype.txt") && File.Exists(pathList + @"\target.txt"))
                     {
                         al.Add(pathList + Environment.NewLine);
@@ -696,7 +696,7 @@ namespace WindowsFormsApplication1
             //改行削除
             for (int i2 = 0; i2 < al.Count; i2++)
             {
-                al[i2] = al[i2].ToString().Replace("\r\n", "");
+                al[i2] = al[i2].ToString().Replace(System.Environment.NewLine, "");
             }
 
             string[] ss = new string[al.Count];
@@ -743,7 +743,7 @@ namespace WindowsFormsApplication1
 
             for (int i = 0; i < al.Count; i++)
             {
-                ss3[i] = ss[i] + "{}?*?{}" + ss2[i] + "//?*?//" + al[i].ToString().Replace(SearchPath, "");
+                ss3[i] = ss[i] + "{}?*?{}" + ss2[i] + "//?*?//" + System.IO.Path.GetFileName(al[i].ToString());
             }
 
             Array.Sort(ss3);
@@ -958,7 +958,7 @@ namespace WindowsFormsApplication1
                 foreach (string pathList in Directory.GetDirectories(@"" + SearchPath))
                 {
                     {
-                        if (File.Exists(pathList + @"\" + pathList.ToString().Replace(SearchPath, "")) &&
+                        if (File.Exists(pathList + @"\" + System.IO.Path.GetFileName(pathList.ToString())) &&
                             File.Exists(pathList + @"\varlist.txt") && File.Exists(pathList + @"\datetime.txt") && File.Exists(pathList + @"\memo.txt") && File.Exists(pathList + @"\y.txt") && File.Exists(pathList + @"\ytype.txt") && File.Exists(pathList + @"\target.txt"))
                         {
                             al.Add(pathList + Environment.NewLine);
@@ -969,7 +969,7 @@ namespace WindowsFormsApplication1
                 //改行削除
                 for (int i2 = 0; i2 < al.Count; i2++)
                 {
-                    al[i2] = al[i2].ToString().Replace("\r\n", "");
+                    al[i2] = al[i2].ToString().Replace(System.Environment.NewLine, "");
                 }
 
                 string[] ss = new string[al.Count];
@@ -1015,7 +1015,7 @@ namespace WindowsFormsApplication1
 
                 for (int i = 0; i < al.Count; i++)
                 {
-                    ss3[i] = al[i].ToString().Replace(SearchPath, "") + "{}?*?{}" + ss[i] + "//?*?//" + ss2[i];
+                    ss3[i] = System.IO.Path.GetFileName(al[i].ToString()) + "{}?*?{}" + ss[i] + "//?*?//" + ss2[i];
                 }
 
                 Array.Sort(ss3);

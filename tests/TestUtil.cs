@@ -1,0 +1,114 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using WindowsFormsApplication1.Properties;
+
+namespace WindowsFormsApplication1.Tests
+{
+    /// <summary>Drives the forms as a user does: a work root of its own, controls by name, answers to dialogs.</summary>
+    static class T
+    {
+        public static readonly string Stub = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/sas.exe"));
+
+        static readonly string[] Subdirs = { "data", "html", "html/temp", "cross", "treemodel", "statmodel", "treetab_data", "nodetab_data",
+            "scorecode", "compare_data", "correct_data", "gain_data", "uplift_data", "parmset", "sample" };
+
+        /// <summary>A new work root laid out as settei lays it, with submit.bat running the SAS stand-in; set as Settings.rootfolder.</summary>
+        public static string Root()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "obrazo_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            foreach (string d in Subdirs) Directory.CreateDirectory(Path.Combine(root, d));
+            File.WriteAllText(Path.Combine(root, "incpgm.sas"), string.Format("filename pgm \"{0}\\pgm.sas\" lrecl=3000000;%inc pgm/source2;\r\n", root));
+            File.WriteAllText(Path.Combine(root, "submit.bat"), string.Format("set SASLOC={0}\r\nset PGMLOC={1}\r\n\"%SASLOC%\" \"%PGMLOC%\\incpgm.sas\" -encoding \"shift-jis\" -nologo -ICON\r\n", Stub, root));
+            Class1.Submit_bat(Path.Combine(root, "submit.bat"));
+            Settings.Default.Reset();
+            Settings.Default.rootfolder = root;
+            Settings.Default.parmsetdir = root + "\\parmset";
+            Settings.Default.exefile = Stub;
+            Settings.Default.exename = "sas";
+            Settings.Default.datatype = ".sas7bdat";
+            Settings.Default.catalogtype = ".sas7bcat";
+            Settings.Default.disp_modal = "Y";
+            return root;
+        }
+
+        /// <summary>A data folder data\name as data_read leaves it: the data set, varlist.txt, memo, datetime.</summary>
+        public static string Data(string root, string name, params string[] varlist)
+        {
+            string dir = Path.Combine(root, "data", name);
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, name + ".sas7bdat"), "");
+            File.WriteAllText(Path.Combine(dir, "varlist.txt"), string.Join("\r\n", varlist) + "\r\n");
+            File.WriteAllText(Path.Combine(dir, "memo.txt"), "memo of " + name + "\r\n");
+            File.WriteAllText(Path.Combine(dir, "datetime.txt"), "2026/12/01 10:00:00\r\n");
+            return dir;
+        }
+
+        public static C Get<C>(Form f, string name) where C : Control
+        {
+            return (C)f.Controls.Find(name, true).First();
+        }
+
+        public static void Click(Form f, string name)
+        {
+            Get<Button>(f, name).PerformClick();
+        }
+
+        /// <summary>Answers each modal dialog (message box or dialog form) that opens during action: by the button whose text is given, else by DialogResult.</summary>
+        public static void Answering(Action action, params object[] answers)
+        {
+            int next = 0;
+            bool pending = false;
+            var timer = new Timer { Interval = 150 };
+            timer.Tick += (s, e) =>
+            {
+                if (pending) return;
+                foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                {
+                    if (!f.Modal || !f.Visible) continue;
+                    pending = true;
+                    object ans = next < answers.Length ? answers[next] : "OK";
+                    next++;
+                    // act after this tick returns: a dialog that the answer opens is answered by a later tick
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        pending = false;
+                        if (ans is Action<Form>) { ((Action<Form>)ans)(f); return; }
+                        string a = (string)ans;
+                        Button b = All(f).OfType<Button>().FirstOrDefault(x => x.Text == a);
+                        if (b != null) b.PerformClick();
+                        else { f.DialogResult = a == "Yes" || a == "はい" ? DialogResult.Yes : a == "No" || a == "いいえ" ? DialogResult.No : DialogResult.OK; f.Close(); }
+                    }));
+                    return;
+                }
+            };
+            timer.Start();
+            try { action(); } finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control c)
+        {
+            foreach (Control x in c.Controls) { yield return x; foreach (Control y in All(x)) yield return y; }
+        }
+
+        /// <summary>Pumps events until cond holds (or the seconds run out).</summary>
+        public static bool Until(Func<bool> cond, int seconds = 20)
+        {
+            var sw = Stopwatch.StartNew();
+            while (!cond())
+            {
+                if (sw.Elapsed.TotalSeconds > seconds) return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        public static string Pgm(string root)
+        {
+            return File.ReadAllText(Path.Combine(root, "pgm.sas"), System.Text.Encoding.GetEncoding("shift_jis"));
+        }
+    }
+}
