@@ -789,23 +789,23 @@ namespace WindowsFormsApplication1
 
                 //ロジスティック回帰 モデルファイル作成 R1.3　2013/7/5
                 WindowsFormsApplication1.Properties.Settings.Default.stat_model_data = w_array[208].ToString().Replace("//stat_model_data=", "");
-                WindowsFormsApplication1.Properties.Settings.Default.stat_model_testdata = file_array[209].ToString().Replace("//stat_model_testdata=", "");
-                WindowsFormsApplication1.Properties.Settings.Default.stat_model_y = file_array[210].ToString().Replace("//stat_model_y=", "");
-                WindowsFormsApplication1.Properties.Settings.Default.stat_model_target = file_array[211].ToString().Replace("//stat_model_target=", "");
-                WindowsFormsApplication1.Properties.Settings.Default.stat_model_classx = file_array[212].ToString().Replace("//stat_model_classx=", "");
-                WindowsFormsApplication1.Properties.Settings.Default.stat_model_numx = file_array[213].ToString().Replace("//stat_model_numx=", "");
-                WindowsFormsApplication1.Properties.Settings.Default.stat_model_intselect = file_array[214].ToString().Replace("//stat_model_intselect=", "");
-                WindowsFormsApplication1.Properties.Settings.Default.stat_model_maxiter = file_array[215].ToString().Replace("//stat_model_maxiter=", "");
-                WindowsFormsApplication1.Properties.Settings.Default.stat_model_selection = file_array[216].ToString().Replace("//stat_model_selection=", "");
-                WindowsFormsApplication1.Properties.Settings.Default.stat_model_slentry = file_array[217].ToString().Replace("//stat_model_slentry=", "");
-                WindowsFormsApplication1.Properties.Settings.Default.stat_model_slstay = file_array[218].ToString().Replace("//stat_model_slstay=", "");
-                WindowsFormsApplication1.Properties.Settings.Default.stat_model_ParameterEstimates = file_array[219].ToString().Replace("//stat_model_ParameterEstimates=", "");
-                WindowsFormsApplication1.Properties.Settings.Default.stat_model_outcode = file_array[220].ToString().Replace("//stat_model_outcode=", "");
+                WindowsFormsApplication1.Properties.Settings.Default.stat_model_testdata = w_array[209].ToString().Replace("//stat_model_testdata=", "");
+                WindowsFormsApplication1.Properties.Settings.Default.stat_model_y = w_array[210].ToString().Replace("//stat_model_y=", "");
+                WindowsFormsApplication1.Properties.Settings.Default.stat_model_target = w_array[211].ToString().Replace("//stat_model_target=", "");
+                WindowsFormsApplication1.Properties.Settings.Default.stat_model_classx = w_array[212].ToString().Replace("//stat_model_classx=", "");
+                WindowsFormsApplication1.Properties.Settings.Default.stat_model_numx = w_array[213].ToString().Replace("//stat_model_numx=", "");
+                WindowsFormsApplication1.Properties.Settings.Default.stat_model_intselect = w_array[214].ToString().Replace("//stat_model_intselect=", "");
+                WindowsFormsApplication1.Properties.Settings.Default.stat_model_maxiter = w_array[215].ToString().Replace("//stat_model_maxiter=", "");
+                WindowsFormsApplication1.Properties.Settings.Default.stat_model_selection = w_array[216].ToString().Replace("//stat_model_selection=", "");
+                WindowsFormsApplication1.Properties.Settings.Default.stat_model_slentry = w_array[217].ToString().Replace("//stat_model_slentry=", "");
+                WindowsFormsApplication1.Properties.Settings.Default.stat_model_slstay = w_array[218].ToString().Replace("//stat_model_slstay=", "");
+                WindowsFormsApplication1.Properties.Settings.Default.stat_model_ParameterEstimates = w_array[219].ToString().Replace("//stat_model_ParameterEstimates=", "");
+                WindowsFormsApplication1.Properties.Settings.Default.stat_model_outcode = w_array[220].ToString().Replace("//stat_model_outcode=", "");
 
                 //SASマクロバージョンチェック用追加 R2.7         
-                WindowsFormsApplication1.Properties.Settings.Default.version = file_array[221].ToString().Replace("//version=", "");
+                WindowsFormsApplication1.Properties.Settings.Default.version = w_array[221].ToString().Replace("//version=", "");
 
-                WindowsFormsApplication1.Properties.Settings.Default.stat_model_ytype = file_array[222].ToString().Replace("//stat_model_ytype=", "");
+                WindowsFormsApplication1.Properties.Settings.Default.stat_model_ytype = w_array[222].ToString().Replace("//stat_model_ytype=", "");
 
                 //オプション設定追加 R2.10
                 if (storecount >= 311)

@@ -39,5 +39,61 @@ namespace WindowsFormsApplication1.Tests
             Assert.Equal(new[] { "d2" }, names.Items.Cast<string>());
             f.Close();
         }
+        [Fact]
+        public void Loadfolder_lists_and_loads_a_parameter_set()
+        {
+            string root = T.Root();
+            string dir = Path.Combine(root, "parmset", "p1");
+            Directory.CreateDirectory(Path.Combine(dir, "html", "crosstab"));
+            File.WriteAllText(Path.Combine(dir, "html", "crosstab", "obrazo_crosstab1.html"), "<html/>");
+            File.WriteAllText(Path.Combine(dir, "memo.txt"), "memo\r\n");
+            File.WriteAllText(Path.Combine(dir, "datetime.txt"), "2026/12/01 10:00:00\r\n");
+            // a set older than R2.10: 223 entries, one "//name=value" line each (a value may go on over more lines)
+            var lines = Enumerable.Range(0, 223).Select(i => "//p" + i + "=").ToArray();
+            lines[1] = "//exefile=" + T.Stub;
+            lines[4] = "//obrazo_cross_data=d1\r\nmore";
+            lines[221] = "//version=9.4";
+            File.WriteAllLines(Path.Combine(dir, "parm.txt"), lines);
+            Properties.Settings.Default.settei_encoding = "utf-8";
+
+            var f = new loadfolder();
+            f.Show();
+            var names = T.Get<ListBox>(f, "listBox_name");
+            Assert.Equal(new[] { "p1" }, names.Items.Cast<string>());
+            names.SelectedIndex = 0;
+            T.Answering(() => T.Click(f, "OK_btn"), "Yes", "OK");
+
+            var set = Properties.Settings.Default;
+            Assert.Equal(T.Stub, set.exefile);
+            Assert.Equal("d1\r\nmore", set.obrazo_cross_data);
+            Assert.Equal("9.4", set.version);
+            Assert.Equal("shift-jis", set.settei_encoding); // the R2.10 options get their defaults
+            Assert.True(File.Exists(Path.Combine(root, "html", "crosstab", "obrazo_crosstab1.html")));
+            Assert.True(Directory.Exists(Path.Combine(root, "html", "treescore")));
+        }
+
+        [Fact]
+        public void Loadmodel_manage_lists_only_whole_model_folders_and_renames_one()
+        {
+            string root = T.Root();
+            foreach (string m in new[] { "m1", "broken" })
+            {
+                string dir = Path.Combine(root, "treemodel", m);
+                Directory.CreateDirectory(dir);
+                foreach (string t in new[] { m + ".sas7bdat", "varlist.txt", "datetime.txt", "memo.txt", "y.txt", "ytype.txt", "target.txt" })
+                    File.WriteAllText(Path.Combine(dir, t), "C\r\n");
+            }
+            File.WriteAllText(Path.Combine(root, "treemodel", "m1", "depth.txt"), "3\r\n");
+            var f = new loadmodel('D');
+            f.Show();
+            var names = T.Get<ListBox>(f, "listBox_name");
+            Assert.Equal(new[] { "m1" }, names.Items.Cast<string>());
+            names.SelectedIndex = 0;
+            T.Answering(() => T.Click(f, "rename_btn"),
+                (System.Action<Form>)(r => { T.Get<TextBox>(r, "memo").Text = "new memo"; T.Get<TextBox>(r, "textBox1").Text = "m2"; T.Click(r, "OK_btn"); }), "Yes", "OK");
+            Assert.True(File.Exists(Path.Combine(root, "treemodel", "m2", "m2.sas7bdat")));
+            Assert.Equal("new memo", File.ReadAllText(Path.Combine(root, "treemodel", "m2", "memo.txt")).Trim());
+            Assert.Equal(new[] { "m2" }, names.Items.Cast<string>());
+        }
     }
 }
