@@ -95,5 +95,40 @@ namespace WindowsFormsApplication1.Tests
             Assert.Equal("new memo", File.ReadAllText(Path.Combine(root, "treemodel", "m2", "memo.txt")).Trim());
             Assert.Equal(new[] { "m2" }, names.Items.Cast<string>());
         }
+        [Fact]
+        public void Loadscorecode_manage_lists_and_deletes_a_score_code()
+        {
+            string root = T.Root();
+            string dir = Path.Combine(root, "scorecode", "c1");
+            Directory.CreateDirectory(dir);
+            foreach (string t in new[] { "c1", "varlist.txt", "datetime.txt", "memo.txt", "y.txt", "ytype.txt", "target.txt" })
+                File.WriteAllText(Path.Combine(dir, t), "x\r\n");
+            var f = new loadscorecode('D');
+            f.Show();
+            var names = T.Get<ListBox>(f, "listBox_name");
+            Assert.Equal(new[] { "c1" }, names.Items.Cast<string>());
+            names.SelectedIndex = 0;
+            T.Answering(() => T.Click(f, "delete_btn"), "Yes", "OK");
+            Assert.False(Directory.Exists(dir));
+        }
+
+        [Fact]
+        public void Renamedata_refuses_a_name_already_taken()
+        {
+            string root = T.Root();
+            T.Data(root, "d1", "x1");
+            T.Data(root, "d2", "x1");
+            var f = new loaddata('D');
+            f.Show();
+            T.Get<ListBox>(f, "listBox_name").SelectedItem = "d1";
+            T.Answering(() => T.Click(f, "rename_btn"), (System.Action<Form>)(r =>
+            {
+                T.Get<TextBox>(r, "textBox1").Text = "d2";
+                Assert.False(T.Get<Button>(r, "OK_btn").Visible);
+                Assert.Contains("重複", T.Get<Label>(r, "message").Text);
+                r.Close();
+            }));
+            Assert.True(Directory.Exists(Path.Combine(root, "data", "d1")));
+        }
     }
 }
