@@ -54,4 +54,7 @@ namespace WindowsFormsApplication1
         /// <summary>答えを開いた画面の crossInstance.textBoxText に返す</summary>
         protected abstract void answer(string yn);
     }
+    public class treetab_chudan : chudan<treetab_chudan> { protected override void answer(string yn) { obrazo_treetab.crossInstance.textBoxText = yn; } }
+    public class treecut_chudan : chudan<treecut_chudan> { protected override void answer(string yn) { obrazo_treecut.crossInstance.textBoxText = yn; } }
+    public class treeadd_chudan : chudan<treeadd_chudan> { protected override void answer(string yn) { obrazo_treeadd.crossInstance.textBoxText = yn; } }
 }

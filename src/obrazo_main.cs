@@ -26,6 +26,9 @@ namespace WindowsFormsApplication1
             tool_btn("データの管理", () => new loaddata('D'));
             tool_btn("モデルの管理", () => new loadmodel('D'));
             tool_btn("スコアコードの管理", () => new loadscorecode('D'));
+            tool_btn("OBRAZO_TREETAB", () => new obrazo_treetab());
+            tool_btn("OBRAZO_TREECUT", () => new obrazo_treecut());
+            tool_btn("OBRAZO_TREEADD", () => new obrazo_treeadd());
         }
 
         private void tool_btn(string text, Func<Form> open)
