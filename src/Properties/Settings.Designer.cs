@@ -2811,7 +2811,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("_treetab")]
         public string obrazo_treetab_outtab {
             get {
                 return ((string)(this["obrazo_treetab_outtab"]));
@@ -2822,7 +2822,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("N")]
         public string obrazo_treetab_parent {
             get {
                 return ((string)(this["obrazo_treetab_parent"]));
@@ -2833,7 +2833,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Y")]
         public string obrazo_treetab_print {
             get {
                 return ((string)(this["obrazo_treetab_print"]));
