@@ -1263,7 +1263,7 @@ namespace WindowsFormsApplication1
             if (System.IO.File.Exists(path))
             {
                 System.IO.StreamReader sr = new System.IO.StreamReader(path, System.Text.Encoding.GetEncoding("shift_jis"));
-                labeldat.Text = sr.ReadToEnd().ToString().Replace("\r\n", "");
+                labeldat.Text = sr.ReadToEnd().ToString().Replace(System.Environment.NewLine, "");
                 sr.Close();
             }
             else

@@ -1,0 +1,221 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using WindowsFormsApplication1.Properties;
+using Xunit;
+
+namespace WindowsFormsApplication1.Tests
+{
+    /// <summary>Tree model folders as obrazo_tree leaves them, and the steps every tree-edit test shares.</summary>
+    static class TreeModel
+    {
+        /// <summary>treemodel\name: the model data set and its txt files; data.txt (written as obrazo_tree writes it) when data is given.</summary>
+        public static string Make(string root, string name, string depth = "3", string data = null, string memo = null)
+        {
+            string dir = Path.Combine(root, "treemodel", name);
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, name + ".sas7bdat"), "");
+            File.WriteAllText(Path.Combine(dir, "varlist.txt"), "X1 N x1\r\nY N y\r\n");
+            File.WriteAllText(Path.Combine(dir, "datetime.txt"), "2026/12/01 10:00\r\n");
+            File.WriteAllText(Path.Combine(dir, "memo.txt"), (memo ?? "[TREE] model " + name) + "\r\n");
+            File.WriteAllText(Path.Combine(dir, "y.txt"), "Y\r\n");
+            File.WriteAllText(Path.Combine(dir, "ytype.txt"), "C\r\n");
+            File.WriteAllText(Path.Combine(dir, "target.txt"), "1\r\n");
+            File.WriteAllText(Path.Combine(dir, "depth.txt"), depth + "\r\n");
+            if (data != null) using (var sw = new StreamWriter(Path.Combine(dir, "data.txt"))) sw.WriteLine(data);
+            return dir;
+        }
+
+        /// <summary>A work root with the tool's html folder, as settei makes it; submit.bat runs the stand-in found from this assembly
+        /// (T.Stub is found from the runner's folder under -noappdomain).</summary>
+        public static string Root(string tool)
+        {
+            string root = T.Root();
+            Directory.CreateDirectory(Path.Combine(root, "html", tool));
+            string stub = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(TreeModel).Assembly.Location), "../../../../stubs/sas.exe"));
+            File.WriteAllText(Path.Combine(root, "submit.bat"), string.Format("set SASLOC={0}\r\nset PGMLOC={1}\r\n\"%SASLOC%\" \"%PGMLOC%\\incpgm.sas\" -encoding \"shift-jis\" -nologo -ICON\r\n", stub, root));
+            Class1.Submit_bat(Path.Combine(root, "submit.bat"));
+            Settings.Default.exefile = stub;
+            return root;
+        }
+
+        /// <summary>Picks name in the loadmodel / loaddata picker that button opens.</summary>
+        public static void Pick(Form f, string button, string name)
+        {
+            T.Answering(() => T.Click(f, button), (Action<Form>)(p =>
+            {
+                var list = T.Get<ListBox>(p, "listBox_name");
+                list.SelectedIndex = list.Items.IndexOf(name);
+                T.Click(p, "OK_btn");
+            }), "Yes");
+        }
+
+        /// <summary>Lists the given lines in the form's varlistBox as SAS would (rootfolder\maxlvl.txt), then selects items and sets them.</summary>
+        public static void ChooseFromList(Form f, string root, string button, string[] lines, params string[] chosen)
+        {
+            File.WriteAllText(Path.Combine(root, "maxlvl.txt"), string.Join("\r\n", lines) + "\r\n");
+            T.Click(f, button);
+            var list = T.Get<ListBox>(f, "varlistBox");
+            Assert.True(list.Visible);
+            foreach (string c in chosen) list.SetSelected(list.Items.IndexOf(c), true);
+            T.Click(f, button);
+        }
+
+        /// <summary>Clicks 実行 with the stand-in kept running; while it runs, puts output where SAS would; then answers the dialogs until 実行 returns.</summary>
+        public static void Run(Form f, Action whileRunning, params object[] answers)
+        {
+            var submit = T.Get<Button>(f, "submit");
+            T.Answering(() =>
+            {
+                Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", "2");
+                try { T.Click(f, "submit"); }
+                finally { Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", null); }
+                whileRunning();
+                Assert.True(T.Until(() => submit.Text == "中断"));
+                Assert.True(T.Until(() => submit.Text == "実行" && submit.Visible));
+            }, answers);
+        }
+
+        public static Action<Form> Yes(Action before)
+        {
+            return mb => { before(); mb.DialogResult = DialogResult.Yes; mb.Close(); };
+        }
+
+        /// <summary>Asserts that one Browse window opened, and closes it.</summary>
+        public static void ShownOnce()
+        {
+            var shown = Application.OpenForms.OfType<Browse>().ToList();
+            foreach (Form b in shown) b.Close();
+            Assert.Single(shown);
+        }
+    }
+
+    public class TreetabTests
+    {
+        static obrazo_treetab Open()
+        {
+            var f = new obrazo_treetab();
+            f.Show();
+            return f;
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void Opens_with_the_remembered_model_or_the_defaults_when_it_is_gone(bool present)
+        {
+            string root = TreeModel.Root("treetab");
+            TreeModel.Make(root, "m1", data: "d1");
+            TreeModel.Make(root, "t1", memo: "[TREESCORE] %dmt_treescore(model=model.m1,data=data.d1)");
+            T.Data(root, "d1", "X1", "Y");
+            Settings.Default.obrazo_treetab_model = present ? "m1" : "gone";
+            Settings.Default.obrazo_treetab_test = "t1";
+            Settings.Default.obrazo_treetab_outtab = "tab1";
+            Settings.Default.obrazo_treetab_labeldat = "d1";
+            var f = Open();
+            if (present)
+            {
+                Assert.Equal("m1", T.Get<TextBox>(f, "model").Text);
+                Assert.Contains("%dmt_treetab(model=model.m1,test=testmdl.t1,outtab=outtab.tab1,labeldat=data.d1", T.Get<TextBox>(f, "textBox2").Text);
+                Assert.True(T.Get<Button>(f, "submit").Visible);
+            }
+            else
+            {
+                Assert.Equal(new[] { "", "", "N", "_treetab", "" }, new[] { "model", "test", "parent", "outtab", "labeldat" }.Select(n => T.Get<TextBox>(f, n).Text));
+                Assert.False(T.Get<Button>(f, "submit").Visible);
+            }
+            f.Close();
+        }
+
+        [Fact]
+        public void Picking_a_model_brings_its_label_data_depth_and_scored_test_model_then_parent_depth_and_data_are_chosen()
+        {
+            string root = TreeModel.Root("treetab");
+            TreeModel.Make(root, "m1", depth: "3", data: "d1");
+            TreeModel.Make(root, "t1", memo: "[TREESCORE] %dmt_treescore(model=model.m1,data=data.d1)");
+            T.Data(root, "d1", "X1", "Y");
+            T.Data(root, "d2", "X1", "Y");
+            var f = Open();
+            TreeModel.Pick(f, "model_btn", "m1");
+            Assert.Equal("m1", T.Get<TextBox>(f, "model").Text);
+            Assert.Equal("d1", T.Get<TextBox>(f, "labeldat").Text);
+            Assert.Equal("t1", T.Get<TextBox>(f, "test").Text);
+            Assert.Equal("3", T.Get<TextBox>(f, "depth").Text.Trim());
+
+            TreeModel.ChooseFromList(f, root, "parent_btn", new[] { "1", "12" }, "12");
+            Assert.Equal("12", T.Get<TextBox>(f, "parent").Text);
+            Assert.Equal("2", T.Get<TextBox>(f, "depth").Text);
+            T.Click(f, "depth_btn");
+            var list = T.Get<ListBox>(f, "varlistBox");
+            Assert.Equal(new[] { "1", "2", "3" }, list.Items.Cast<string>());
+            list.SelectedIndex = 0;
+            T.Click(f, "depth_btn");
+            Assert.Equal("1", T.Get<TextBox>(f, "depth").Text);
+            TreeModel.Pick(f, "labeldat_btn", "d2");
+            Assert.Contains("%dmt_treetab(model=model.m1,test=testmdl.t1,parent=12,depth=1,outtab=outtab._treetab,labeldat=data.d2", T.Get<TextBox>(f, "textBox2").Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void Submit_writes_the_treetab_call_runs_it_and_moves_and_shows_the_page()
+        {
+            string root = TreeModel.Root("treetab");
+            TreeModel.Make(root, "m1");
+            T.Data(root, "d1", "X1", "Y");
+            Settings.Default.obrazo_treetab_model = "m1";
+            Settings.Default.obrazo_treetab_labeldat = "d1";
+            var f = Open();
+            T.Get<TextBox>(f, "title").Text = "T1";
+            T.Get<RadioButton>(f, "radio_print_N").Checked = true;
+            TreeModel.Run(f, () =>
+            {
+                string pgm = T.Pgm(root);
+                Assert.Contains("libname model \"" + root + "\\treemodel\\m1\";", pgm);
+                Assert.Contains("libname data \"" + root + "\\data\\d1\";", pgm);
+                Assert.Contains("%dmt_treetab(model=model.m1,outtab=outtab._treetab,labeldat=data.d1,print=N,title=T1,language=", pgm);
+                Assert.Contains(",outpath=" + root + "\\html", pgm);
+                File.WriteAllText(Path.Combine(root, "html", "obrazo_treetab.html"), "<html>tab</html>");
+            }, "OK", "Yes");
+            Assert.Equal("m1", Settings.Default.obrazo_treetab_model);
+            Assert.True(File.Exists(Path.Combine(root, "html", "treetab", "obrazo_treetab.html")));
+            Assert.Single(Directory.GetFiles(Path.Combine(root, "html", "temp"), "TREETAB.html", SearchOption.AllDirectories));
+            Assert.False(File.Exists(Path.Combine(root, "html", "obrazo_treetab.html")));
+            TreeModel.ShownOnce();
+            Assert.True(T.Get<Button>(f, "html").Visible);
+            f.Close();
+        }
+
+        [Fact]
+        public void Last_page_button_shows_the_saved_page()
+        {
+            string root = TreeModel.Root("treetab");
+            File.WriteAllText(Path.Combine(root, "html", "treetab", "obrazo_treetab.html"), "<html>tab</html>");
+            var f = Open();
+            Assert.True(T.Get<Button>(f, "html").Visible);
+            T.Click(f, "html");
+            TreeModel.ShownOnce();
+            f.Close();
+        }
+
+        [Fact]
+        public void Reset_restores_what_a_fresh_form_shows()
+        {
+            string root = TreeModel.Root("treetab");
+            TreeModel.Make(root, "m1");
+            var fresh = Open();
+            string[] names = { "model", "test", "parent", "depth", "outtab", "labeldat", "print", "title", "detail" };
+            var defaults = names.Select(n => T.Get<TextBox>(fresh, n).Text).ToList();
+            fresh.Close();
+            Settings.Default.obrazo_treetab_model = "m1";
+            Settings.Default.obrazo_treetab_title = "T1";
+            Settings.Default.obrazo_treetab_outtab = "tab1";
+            var f = Open();
+            T.Click(f, "reset_allparm_btn");
+            Assert.Equal(defaults, names.Select(n => T.Get<TextBox>(f, n).Text));
+            Assert.Equal("_treetab", T.Get<TextBox>(f, "outtab").Text);
+            Assert.False(T.Get<Button>(f, "submit").Visible);
+            f.Close();
+        }
+    }
+}
