@@ -218,4 +218,142 @@ namespace WindowsFormsApplication1.Tests
             f.Close();
         }
     }
+
+    public class TreecutTests
+    {
+        static obrazo_treecut Open()
+        {
+            var f = new obrazo_treecut();
+            f.Show();
+            return f;
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void Opens_with_the_remembered_model_or_empty_when_it_is_gone(bool present)
+        {
+            string root = TreeModel.Root("treecut");
+            TreeModel.Make(root, "m1", data: "d1");
+            TreeModel.Make(root, "t1", memo: "[TREESCORE] %dmt_treescore(model=model.m1,data=data.d1)");
+            Settings.Default.obrazo_treecut_model = present ? "m1" : "gone";
+            Settings.Default.obrazo_treecut_outmodel = "m2";
+            Settings.Default.obrazo_treecut_maxlvl = "2";
+            var f = Open();
+            if (present)
+            {
+                Assert.Equal("m1", T.Get<TextBox>(f, "model").Text);
+                Assert.Contains("%dmt_treecut(model=model.m1,outmodel=outmodel.m2\r\n,maxlvl=2,language=", T.Get<TextBox>(f, "textBox2").Text);
+                Assert.True(T.Get<Button>(f, "submit").Visible);
+            }
+            else
+            {
+                Assert.Equal(new[] { "", "", "", "" }, new[] { "model", "outmodel", "maxlvl", "test" }.Select(n => T.Get<TextBox>(f, n).Text));
+                Assert.False(T.Get<Button>(f, "submit").Visible);
+            }
+            f.Close();
+        }
+
+        [Fact]
+        public void Picking_a_model_brings_its_scored_test_model_then_depth_nodes_and_data_are_chosen()
+        {
+            string root = TreeModel.Root("treecut");
+            TreeModel.Make(root, "m1");
+            TreeModel.Make(root, "t1", memo: "[TREESCORE] %dmt_treescore(model=model.m1,data=data.d1)");
+            T.Data(root, "d2", "X1", "Y");
+            var f = Open();
+            TreeModel.Pick(f, "model_btn", "m1");
+            Assert.Equal("t1", T.Get<TextBox>(f, "test").Text);
+            TreeModel.ChooseFromList(f, root, "maxlvl_btn", new[] { "1", "2", "3" }, "2");
+            Assert.Equal("2", T.Get<TextBox>(f, "maxlvl").Text);
+            Assert.Equal("", T.Get<TextBox>(f, "test").Text);
+            TreeModel.ChooseFromList(f, root, "cutnode_btn", new[] { "11", "12", "21" }, "11", "12");
+            Assert.Equal("11 12", T.Get<TextBox>(f, "cutnode").Text);
+            Assert.Equal("_TWIG11 _TWIG12", T.Get<TextBox>(f, "outtwig").Text);
+            TreeModel.Pick(f, "labeldat_btn", "d2");
+            Assert.Equal("d2", T.Get<TextBox>(f, "labeldat").Text);
+            T.Get<TextBox>(f, "outmodel").Text = "m2";
+            string code = T.Get<TextBox>(f, "textBox2").Text;
+            Assert.Contains("libname twig2 \"" + root + "\\treemodel\\_TWIG12\";", code);
+            Assert.Contains("%dmt_treecut(model=model.m1,outmodel=outmodel.m2\r\n,maxlvl=2,cutnode=11 12\r\n,outtwig=twig1._TWIG11 twig2._TWIG12", code);
+            Assert.True(T.Get<Button>(f, "submit").Visible);
+            f.Close();
+        }
+
+        [Theory]
+        [InlineData("outmodel", "M1")]
+        [InlineData("outtwig", "_TWIG11 m1")]
+        public void An_output_named_as_the_input_model_is_refused(string box, string name)
+        {
+            string root = TreeModel.Root("treecut");
+            TreeModel.Make(root, "m1");
+            Settings.Default.obrazo_treecut_model = "m1";
+            var f = Open();
+            T.Get<TextBox>(f, box).Text = name;
+            Assert.Equal(System.Drawing.Color.Red, T.Get<TextBox>(f, box).BackColor);
+            Assert.Contains("エラー", T.Get<TextBox>(f, "textBox1").Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void Submit_writes_the_treecut_call_then_makes_the_new_model_and_twig_folders_and_shows_the_pruned_tree()
+        {
+            string root = TreeModel.Root("treecut");
+            TreeModel.Make(root, "m1", data: "d1");
+            Settings.Default.obrazo_treecut_model = "m1";
+            var f = Open();
+            T.Get<TextBox>(f, "outmodel").Text = "m2";
+            T.Get<TextBox>(f, "cutnode").Text = "11";
+            T.Get<TextBox>(f, "outtwig").Text = "_TWIG11";
+            string m2 = Path.Combine(root, "treemodel", "m2"), twig = Path.Combine(root, "treemodel", "_TWIG11");
+            TreeModel.Run(f, () =>
+            {
+                string pgm = T.Pgm(root);
+                Assert.Contains("libname outmodel \"" + root + "\\treemodel\\m2\";", pgm);
+                Assert.Contains("libname twig1 \"" + root + "\\treemodel\\_TWIG11\";", pgm);
+                Assert.Contains("%dmt_treecut(model=model.m1,outmodel=outmodel.m2\r\n,cutnode=11\r\n,outtwig=twig1._TWIG11\r\n,language=", pgm);
+                File.WriteAllText(Path.Combine(m2, "m2.sas7bdat"), "");
+                File.WriteAllText(Path.Combine(twig, "_TWIG11.sas7bdat"), "");
+            }, "OK", "OK", "OK", TreeModel.Yes(() => File.WriteAllText(Path.Combine(root, "html", "obrazo_treetab.html"), "<html>cut</html>")));
+            foreach (string dir in new[] { m2, twig })
+            {
+                foreach (string txt in new[] { "data.txt", "y.txt", "ytype.txt", "target.txt", "datetime.txt" }) Assert.True(File.Exists(Path.Combine(dir, txt)), dir + " " + txt);
+                Assert.StartsWith("[TREECUT] %dmt_treecut(model=model.m1,outmodel=outmodel.m2,cutnode=11,outtwig=twig1._TWIG11", File.ReadAllText(Path.Combine(dir, "memo.txt")));
+            }
+            Assert.Contains("%dmt_treetab(model=model.m2,outpath=" + root + "\\html", T.Pgm(root));
+            Assert.True(File.Exists(Path.Combine(root, "html", "treecut", "obrazo_treetab.html")));
+            Assert.Single(Directory.GetFiles(Path.Combine(root, "html", "temp"), "TREECUT.html", SearchOption.AllDirectories));
+            TreeModel.ShownOnce();
+            Assert.True(T.Get<Button>(f, "html").Visible);
+            Assert.Equal("m2", Settings.Default.obrazo_treecut_outmodel);
+            f.Close();
+        }
+
+        [Fact]
+        public void Last_page_button_shows_the_saved_page()
+        {
+            string root = TreeModel.Root("treecut");
+            File.WriteAllText(Path.Combine(root, "html", "treecut", "obrazo_treetab.html"), "<html>cut</html>");
+            var f = Open();
+            Assert.True(T.Get<Button>(f, "html").Visible);
+            T.Answering(() => T.Click(f, "html"), "Yes");
+            TreeModel.ShownOnce();
+            f.Close();
+        }
+
+        [Fact]
+        public void Reset_clears_every_input()
+        {
+            string root = TreeModel.Root("treecut");
+            TreeModel.Make(root, "m1");
+            Settings.Default.obrazo_treecut_model = "m1";
+            Settings.Default.obrazo_treecut_outmodel = "m2";
+            Settings.Default.obrazo_treecut_maxlvl = "2";
+            var f = Open();
+            T.Click(f, "reset_allparm_btn");
+            Assert.All(new[] { "model", "test", "outmodel", "maxlvl", "cutnode", "outtwig", "labeldat" }, n => Assert.Equal("", T.Get<TextBox>(f, n).Text));
+            Assert.False(T.Get<Button>(f, "submit").Visible);
+            f.Close();
+        }
+    }
 }

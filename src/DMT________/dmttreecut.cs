@@ -1537,13 +1537,13 @@ namespace WindowsFormsApplication1
                                 /* Browse処理 */
                                 string KeyVal = Submit_time.Text.Replace("/", "").Replace(":", "").Replace(" ", "_");
 
-                                FileInfo td4 = new FileInfo(string.Format(@"{0}\dmt_treetab.html", rootfolder + @"\html\treecut"));
+                                FileInfo td4 = new FileInfo(string.Format(@"{0}\obrazo_treetab.html", rootfolder + @"\html\treecut"));
                                 if (td4.Exists == true)
                                 {
                                     td4.Delete();
                                 }
 
-                                File.Copy(rootfolder + @"\html\obrazo_treetab.html", string.Format(@"{0}\dmt_treetab.html", rootfolder + @"\html\treecut"));
+                                File.Copy(rootfolder + @"\html\obrazo_treetab.html", string.Format(@"{0}\obrazo_treetab.html", rootfolder + @"\html\treecut"));
 
                                 System.IO.Directory.CreateDirectory(@"" + rootfolder + @"\html\temp\treeCUT_" + KeyVal + @"");
 
@@ -2136,13 +2136,13 @@ namespace WindowsFormsApplication1
                                 /* Browse処理 */
                                 string KeyVal = Submit_time.Text.Replace("/", "").Replace(":", "").Replace(" ", "_");
 
-                                FileInfo td4 = new FileInfo(string.Format(@"{0}\dmt_treetab.html", rootfolder + @"\html\treecut"));
+                                FileInfo td4 = new FileInfo(string.Format(@"{0}\obrazo_treetab.html", rootfolder + @"\html\treecut"));
                                 if (td4.Exists == true)
                                 {
                                     td4.Delete();
                                 }
 
-                                File.Copy(rootfolder + @"\html\obrazo_treetab.html", string.Format(@"{0}\dmt_treetab.html", rootfolder + @"\html\treecut"));
+                                File.Copy(rootfolder + @"\html\obrazo_treetab.html", string.Format(@"{0}\obrazo_treetab.html", rootfolder + @"\html\treecut"));
 
                                 System.IO.Directory.CreateDirectory(@"" + rootfolder + @"\html\temp\treeCUT_" + KeyVal + @"");
 
