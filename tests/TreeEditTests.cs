@@ -5,6 +5,9 @@ using System.Windows.Forms;
 using WindowsFormsApplication1.Properties;
 using Xunit;
 
+// The forms share Properties.Settings and WinForms is not thread safe under Mono: test classes run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace WindowsFormsApplication1.Tests
 {
     /// <summary>Tree model folders as obrazo_tree leaves them, and the steps every tree-edit test shares.</summary>
@@ -352,6 +355,121 @@ namespace WindowsFormsApplication1.Tests
             var f = Open();
             T.Click(f, "reset_allparm_btn");
             Assert.All(new[] { "model", "test", "outmodel", "maxlvl", "cutnode", "outtwig", "labeldat" }, n => Assert.Equal("", T.Get<TextBox>(f, n).Text));
+            Assert.False(T.Get<Button>(f, "submit").Visible);
+            f.Close();
+        }
+    }
+
+    public class TreeaddTests
+    {
+        static obrazo_treeadd Open()
+        {
+            var f = new obrazo_treeadd();
+            f.Show();
+            return f;
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void Opens_with_the_remembered_model_or_empty_when_it_is_gone(bool present)
+        {
+            string root = TreeModel.Root("treeadd");
+            TreeModel.Make(root, "m1");
+            Settings.Default.obrazo_treeadd_model = present ? "m1" : "gone";
+            Settings.Default.obrazo_treeadd_outmodel = "m3";
+            Settings.Default.obrazo_treeadd_addnode = "11";
+            Settings.Default.obrazo_treeadd_addtwig = "t1";
+            var f = Open();
+            if (present)
+            {
+                Assert.Contains("%dmt_treeadd(model=model.m1,outmodel=outmodel.m3\r\n,addnode=11\r\n,addtwig=twig1.t1\r\n,language=", T.Get<TextBox>(f, "textBox2").Text);
+                Assert.True(T.Get<Button>(f, "submit").Visible);
+            }
+            else
+            {
+                Assert.Equal(new[] { "", "", "", "" }, new[] { "model", "outmodel", "addnode", "addtwig" }.Select(n => T.Get<TextBox>(f, n).Text));
+                Assert.False(T.Get<Button>(f, "submit").Visible);
+            }
+            f.Close();
+        }
+
+        [Fact]
+        public void Model_terminal_nodes_and_twig_models_are_chosen()
+        {
+            string root = TreeModel.Root("treeadd");
+            TreeModel.Make(root, "m1");
+            TreeModel.Make(root, "t1");
+            TreeModel.Make(root, "t2");
+            var f = Open();
+            TreeModel.Pick(f, "model_btn", "m1");
+            Assert.Equal("m1", T.Get<TextBox>(f, "model").Text);
+            TreeModel.ChooseFromList(f, root, "addnode_btn", new[] { "11", "12", "21" }, "11", "12");
+            Assert.Equal("11 12", T.Get<TextBox>(f, "addnode").Text);
+            TreeModel.Pick(f, "addtwig_btn", "t1");
+            TreeModel.Pick(f, "addtwig_btn", "t2");
+            Assert.Equal("t1 t2", T.Get<TextBox>(f, "addtwig").Text);
+            T.Get<TextBox>(f, "outmodel").Text = "m3";
+            string code = T.Get<TextBox>(f, "textBox2").Text;
+            Assert.Contains("libname twig2 \"" + root + "\\treemodel\\t2\";", code);
+            Assert.Contains("%dmt_treeadd(model=model.m1,outmodel=outmodel.m3\r\n,addnode=11\r\n12\r\n,addtwig=twig1.t1\r\ntwig2.t2\r\n", code);
+            Assert.True(T.Get<Button>(f, "submit").Visible);
+            f.Close();
+        }
+
+        [Fact]
+        public void Submit_writes_the_treeadd_call_then_makes_the_new_model_folder_and_shows_the_grafted_tree()
+        {
+            string root = TreeModel.Root("treeadd");
+            TreeModel.Make(root, "m1", data: "d1");
+            TreeModel.Make(root, "t1");
+            Settings.Default.obrazo_treeadd_model = "m1";
+            Settings.Default.obrazo_treeadd_outmodel = "m3";
+            Settings.Default.obrazo_treeadd_addnode = "11";
+            Settings.Default.obrazo_treeadd_addtwig = "t1";
+            var f = Open();
+            string m3 = Path.Combine(root, "treemodel", "m3");
+            TreeModel.Run(f, () =>
+            {
+                string pgm = T.Pgm(root);
+                Assert.Contains("libname outmodel \"" + root + "\\treemodel\\m3\";", pgm);
+                Assert.Contains("libname twig1 \"" + root + "\\treemodel\\t1\";", pgm);
+                Assert.Contains("%dmt_treeadd(model=model.m1,outmodel=outmodel.m3\r\n,addnode=11\r\n,addtwig=twig1.t1\r\n,language=", pgm);
+                File.WriteAllText(Path.Combine(m3, "m3.sas7bdat"), "");
+            }, "OK", "OK", TreeModel.Yes(() => File.WriteAllText(Path.Combine(root, "html", "obrazo_treetab.html"), "<html>add</html>")));
+            foreach (string txt in new[] { "data.txt", "y.txt", "ytype.txt", "target.txt", "datetime.txt" }) Assert.True(File.Exists(Path.Combine(m3, txt)), txt);
+            Assert.StartsWith("[TREEADD] %dmt_treeadd(model=model.m1,outmodel=outmodel.m3,addnode=11,addtwig=twig1.t1,language=", File.ReadAllText(Path.Combine(m3, "memo.txt")));
+            Assert.Contains("%dmt_treetab(model=model.m3,outpath=" + root + "\\html)", T.Pgm(root));
+            Assert.True(File.Exists(Path.Combine(root, "html", "treeadd", "obrazo_treetab.html")));
+            Assert.Single(Directory.GetFiles(Path.Combine(root, "html", "temp"), "TREEADD.html", SearchOption.AllDirectories));
+            TreeModel.ShownOnce();
+            Assert.True(T.Get<Button>(f, "html").Visible);
+            f.Close();
+        }
+
+        [Fact]
+        public void Last_page_button_shows_the_saved_page()
+        {
+            string root = TreeModel.Root("treeadd");
+            File.WriteAllText(Path.Combine(root, "html", "treeadd", "obrazo_treetab.html"), "<html>add</html>");
+            var f = Open();
+            Assert.True(T.Get<Button>(f, "html").Visible);
+            T.Answering(() => T.Click(f, "html"), "Yes");
+            TreeModel.ShownOnce();
+            f.Close();
+        }
+
+        [Fact]
+        public void Reset_clears_every_input()
+        {
+            string root = TreeModel.Root("treeadd");
+            TreeModel.Make(root, "m1");
+            Settings.Default.obrazo_treeadd_model = "m1";
+            Settings.Default.obrazo_treeadd_outmodel = "m3";
+            Settings.Default.obrazo_treeadd_addnode = "11";
+            var f = Open();
+            T.Click(f, "reset_allparm_btn");
+            Assert.All(new[] { "model", "outmodel", "addnode", "addtwig", "labeldat" }, n => Assert.Equal("", T.Get<TextBox>(f, n).Text));
             Assert.False(T.Get<Button>(f, "submit").Visible);
             f.Close();
         }
