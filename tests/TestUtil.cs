@@ -5,12 +5,15 @@ using System.Linq;
 using System.Windows.Forms;
 using WindowsFormsApplication1.Properties;
 
+// The forms share static state (Settings, crossInstance) and Mono's drawing is not safe across threads: one test at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace WindowsFormsApplication1.Tests
 {
     /// <summary>Drives the forms as a user does: a work root of its own, controls by name, answers to dialogs.</summary>
     static class T
     {
-        public static readonly string Stub = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/sas.exe"));
+        public static readonly string Stub = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(T).Assembly.Location), "../../../../stubs/sas.exe"));
 
         static readonly string[] Subdirs = { "data", "html", "html/temp", "cross", "treemodel", "statmodel", "treetab_data", "nodetab_data",
             "scorecode", "compare_data", "correct_data", "gain_data", "uplift_data", "parmset", "sample" };

@@ -5,9 +5,6 @@ using System.Windows.Forms;
 using WindowsFormsApplication1.Properties;
 using Xunit;
 
-// The forms share Properties.Settings and WinForms is not thread safe under Mono: test classes run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace WindowsFormsApplication1.Tests
 {
     /// <summary>Tree model folders as obrazo_tree leaves them, and the steps every tree-edit test shares.</summary>
@@ -30,16 +27,11 @@ namespace WindowsFormsApplication1.Tests
             return dir;
         }
 
-        /// <summary>A work root with the tool's html folder, as settei makes it; submit.bat runs the stand-in found from this assembly
-        /// (T.Stub is found from the runner's folder under -noappdomain).</summary>
+        /// <summary>A work root with the tool's html folder, as settei makes it.</summary>
         public static string Root(string tool)
         {
             string root = T.Root();
             Directory.CreateDirectory(Path.Combine(root, "html", tool));
-            string stub = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(TreeModel).Assembly.Location), "../../../../stubs/sas.exe"));
-            File.WriteAllText(Path.Combine(root, "submit.bat"), string.Format("set SASLOC={0}\r\nset PGMLOC={1}\r\n\"%SASLOC%\" \"%PGMLOC%\\incpgm.sas\" -encoding \"shift-jis\" -nologo -ICON\r\n", stub, root));
-            Class1.Submit_bat(Path.Combine(root, "submit.bat"));
-            Settings.Default.exefile = stub;
             return root;
         }
 
