@@ -54,4 +54,6 @@ namespace WindowsFormsApplication1
         /// <summary>答えを開いた画面の crossInstance.textBoxText に返す</summary>
         protected abstract void answer(string yn);
     }
+    public class gainchart_chudan : chudan<gainchart_chudan> { protected override void answer(string yn) { obrazo_gainchart.crossInstance.textBoxText = yn; } }
+    public class compareplot_chudan : chudan<compareplot_chudan> { protected override void answer(string yn) { obrazo_compareplot.crossInstance.textBoxText = yn; } }
 }

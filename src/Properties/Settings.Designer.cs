@@ -358,7 +358,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("_compare")]
         public string obrazo_compareplot_compare {
             get {
                 return ((string)(this["obrazo_compareplot_compare"]));
@@ -424,7 +424,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("N")]
         public string obrazo_compareplot_groupnode {
             get {
                 return ((string)(this["obrazo_compareplot_groupnode"]));
@@ -479,7 +479,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("5000")]
         public string obrazo_compareplot_plotobs {
             get {
                 return ((string)(this["obrazo_compareplot_plotobs"]));
@@ -1458,7 +1458,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("-1")]
         public string obrazo_gainchart_FP {
             get {
                 return ((string)(this["obrazo_gainchart_FP"]));
@@ -1480,7 +1480,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
         public string obrazo_gainchart_TP {
             get {
                 return ((string)(this["obrazo_gainchart_TP"]));
@@ -1491,7 +1491,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
         public string obrazo_gainchart_count {
             get {
                 return ((string)(this["obrazo_gainchart_count"]));
@@ -1557,7 +1557,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("_gain")]
         public string obrazo_gainchart_gain {
             get {
                 return ((string)(this["obrazo_gainchart_gain"]));
@@ -1568,7 +1568,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("N")]
         public string obrazo_gainchart_groupnode {
             get {
                 return ((string)(this["obrazo_gainchart_groupnode"]));
@@ -1623,7 +1623,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Y")]
         public string obrazo_gainchart_pos {
             get {
                 return ((string)(this["obrazo_gainchart_pos"]));
@@ -1689,7 +1689,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("GAIN")]
         public string obrazo_gainchart_type {
             get {
                 return ((string)(this["obrazo_gainchart_type"]));
