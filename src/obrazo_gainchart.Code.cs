@@ -208,6 +208,7 @@ namespace WindowsFormsApplication1
 
             if (model.Text != "")
             {
+                label3.Visible = true;
                 test_btn.Visible = true;
                 test.Visible = true;
                 sasdisp_btn.Visible = File.Exists(rootfolder + "\\treemodel\\" + model.Text + "\\" + model.Text + datatype);
@@ -215,6 +216,7 @@ namespace WindowsFormsApplication1
             }
             else
             {
+                label3.Visible = false;
                 test_btn.Visible = false;
                 test.Visible = false;
                 sasdisp_btn.Visible = false;

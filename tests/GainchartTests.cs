@@ -1,0 +1,235 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+// The forms share Properties.Settings and WinForms is not thread safe under Mono: test classes run one at a time
+// (the same line is in treeedit's TreeEditTests.cs: keep one when both are merged)
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace WindowsFormsApplication1.Tests
+{
+    public class GainchartTests
+    {
+        // T.Stub is found from the runner's folder under -noappdomain: find the stand-in from this assembly instead
+        static readonly string Stub = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(GainchartTests).Assembly.Location), "../../../../stubs/sas.exe"));
+
+        /// <summary>T.Root() with submit.bat running the stand-in, plus html\gainchart and html\compareplot, which settei also lays.</summary>
+        internal static string Root()
+        {
+            string root = T.Root();
+            File.WriteAllText(Path.Combine(root, "submit.bat"), string.Format("set SASLOC={0}\r\nset PGMLOC={1}\r\n\"%SASLOC%\" \"%PGMLOC%\\incpgm.sas\" -encoding \"shift-jis\" -nologo -ICON\r\n", Stub, root));
+            Class1.Submit_bat(Path.Combine(root, "submit.bat"));
+            Directory.CreateDirectory(Path.Combine(root, "html", "gainchart"));
+            Directory.CreateDirectory(Path.Combine(root, "html", "compareplot"));
+            return root;
+        }
+
+        /// <summary>A model folder treemodel\name as the tree tools leave it (loadmodel 'O' lists it: ytype C, no control.txt).</summary>
+        internal static void Model(string root, string name, string memo)
+        {
+            string dir = Path.Combine(root, "treemodel", name);
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, name + ".sas7bdat"), "");
+            File.WriteAllText(Path.Combine(dir, "varlist.txt"), "1 y C 1 目的\r\n");
+            File.WriteAllText(Path.Combine(dir, "datetime.txt"), "2026/12/01 10:00:00\r\n");
+            File.WriteAllText(Path.Combine(dir, "memo.txt"), memo + "\r\n");
+            File.WriteAllText(Path.Combine(dir, "y.txt"), "y\r\n");
+            File.WriteAllText(Path.Combine(dir, "ytype.txt"), "C\r\n");
+            File.WriteAllText(Path.Combine(dir, "target.txt"), "\"1\"\r\n");
+            File.WriteAllText(Path.Combine(dir, "depth.txt"), "3\r\n");
+        }
+
+        /// <summary>Runs 実行 with the SAS stand-in kept running 2 seconds; writePage, if given, runs while it runs.</summary>
+        internal static void Run(Form f, Action writePage, params object[] answers)
+        {
+            Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", "2");
+            try
+            {
+                T.Answering(() =>
+                {
+                    T.Click(f, "submit");
+                    if (writePage != null) writePage();
+                    Assert.True(T.Until(() => T.Get<Label>(f, "status").Text == "実行が終了しました" && T.Get<Button>(f, "submit").Text == "実行"));
+                }, answers);
+            }
+            finally { Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", null); }
+        }
+
+        [Fact]
+        public void Gain_chart_of_a_model_runs_moves_the_page_and_shows_it_again()
+        {
+            string root = Root();
+            Model(root, "m1", "tree of d1");
+            Model(root, "t1", "%dmt_treescore(model=model.m1,data=testdata.d2,outmodel=testmdl.t1)");
+            var f = new obrazo_gainchart();
+            f.Show();
+            T.Answering(() => T.Click(f, "model_btn"),
+                (Action<Form>)(d => { T.Get<ListBox>(d, "listBox_name").SelectedItem = "m1"; T.Click(d, "OK_btn"); }), "Yes");
+            Assert.Equal("m1", T.Get<TextBox>(f, "model").Text);
+            Assert.Equal("t1", T.Get<TextBox>(f, "test").Text);   // the model's scored test, found from its memo
+            Assert.True(T.Get<Button>(f, "submit").Visible);
+            int browsers = Application.OpenForms.OfType<Browse>().Count();
+
+            Run(f, () => File.WriteAllText(Path.Combine(root, "html", "obrazo_gainchart.html"), "<html>gain</html>"), "OK", "Yes");
+
+            string pgm = T.Pgm(root);
+            Assert.Contains("%dmt_gainchart(model=model.m1,test=test.t1\r\n,type=GAIN\r\n,dev=GIF", pgm);
+            Assert.Contains(",outpath=" + root + "\\html\r\n)", pgm);
+            Assert.DoesNotContain(",TP=", pgm);
+            Assert.Contains("data out._gain;\r\nset _GAIN;run;", pgm);
+            Assert.True(File.Exists(Path.Combine(root, "html", "gainchart", "obrazo_gainchart.html")));
+            Assert.False(File.Exists(Path.Combine(root, "html", "obrazo_gainchart.html")));
+            Assert.Single(Directory.GetFiles(Path.Combine(root, "html", "temp"), "GAINCHART.html", SearchOption.AllDirectories));
+            Assert.Equal(browsers + 1, Application.OpenForms.OfType<Browse>().Count());
+            Assert.True(T.Get<Button>(f, "submit").Visible);
+
+            T.Click(f, "html");   // 前回表示
+            Assert.Equal(browsers + 2, Application.OpenForms.OfType<Browse>().Count());
+            foreach (Browse b in Application.OpenForms.OfType<Browse>().ToList()) b.Close();
+            f.Close();
+        }
+
+        [Theory]
+        [InlineData("ROC")]
+        [InlineData("PROFIT")]
+        public void Chart_of_data_writes_its_type_and_profit_only_parameters(string type)
+        {
+            string root = Root();
+            T.Data(root, "d1", "1 y C 1 目的", "2 p N 8 予測", "3 age N 8 年齢");
+            var f = new obrazo_gainchart();
+            f.Show();
+            T.Get<TextBox>(f, "data").Text = "d1";
+            T.Get<TextBox>(f, "y").Text = "y";
+            T.Get<TextBox>(f, "target").Text = "\"1\"";
+            T.Get<TextBox>(f, "pred").Text = "p";
+            T.Get<TextBox>(f, "data_where_var").Text = "age";
+            T.Get<ComboBox>(f, "data_where_hikaku_combo").SelectedItem = ">=";
+            T.Get<TextBox>(f, "data_where_value").Text = "30";
+            T.Get<RadioButton>(f, "radio_groupnum").Checked = true;
+            T.Get<TextBox>(f, "groupnum").Text = "5";
+            T.Get<RadioButton>(f, "radio_type_" + type).Checked = true;
+            if (type == "PROFIT")
+            {
+                T.Get<RadioButton>(f, "radio_neg").Checked = true;
+                T.Get<RadioButton>(f, "radio_relative_Y").Checked = true;
+                T.Get<TextBox>(f, "TP_value").Text = "100";
+                T.Get<TextBox>(f, "FP_value").Text = "-30";
+            }
+            Assert.Equal(type == "PROFIT", T.Get<Panel>(f, "panel4").Visible);   // TP/FP only for PROFIT
+            Assert.True(T.Get<Button>(f, "submit").Visible);
+
+            Run(f, null, "OK");
+
+            string pgm = T.Pgm(root);
+            Assert.Contains("libname data \"" + root + "\\data\\d1\";", pgm);
+            Assert.Contains("%dmt_gainchart(data=data.d1(where=(age>=30)),y=y,target=\"1\"\r\n,pred=p\r\n,groupnum=5\r\n,type=" + type + "\r\n", pgm);
+            if (type == "PROFIT")
+                Assert.Contains(",type=PROFIT\r\n,pos=N,TN=100,FN=-30,relative=Y\r\n,dev=GIF", pgm);
+            else
+                Assert.Contains(",type=ROC\r\n,dev=GIF", pgm);
+            Assert.Contains("data out._" + type.ToLower() + ";\r\nset _" + type + ";run;", pgm);
+            Assert.False(T.Get<Button>(f, "html").Visible);   // no page written: nothing to show again
+            f.Close();
+        }
+
+        [Fact]
+        public void Submit_waits_for_the_required_inputs_and_reset_restores_the_defaults()
+        {
+            string root = Root();
+            T.Data(root, "d1", "1 y C 1 目的", "2 p N 8 予測");
+            var f = new obrazo_gainchart();
+            f.Show();
+            var submit = T.Get<Button>(f, "submit");
+            Assert.False(submit.Visible);
+            T.Get<TextBox>(f, "data").Text = "d1";
+            T.Get<TextBox>(f, "y").Text = "y";
+            T.Get<TextBox>(f, "pred").Text = "p";
+            Assert.False(submit.Visible);   // target still missing
+            Assert.Equal(System.Drawing.Color.Yellow, T.Get<TextBox>(f, "target").BackColor);
+            T.Get<TextBox>(f, "target").Text = "\"1\"";
+            Assert.True(submit.Visible);
+            T.Get<RadioButton>(f, "radio_type_PROFIT").Checked = true;
+            T.Get<RadioButton>(f, "radio_TP_var").Checked = true;   // TP variable not chosen yet
+            Assert.False(submit.Visible);
+
+            T.Click(f, "reset_allparm_btn");
+            Assert.Equal("", T.Get<TextBox>(f, "data").Text);
+            Assert.Equal("GAIN", T.Get<TextBox>(f, "type").Text);
+            Assert.Equal("_gain", T.Get<TextBox>(f, "_gain").Text);
+            Assert.Equal("1", T.Get<TextBox>(f, "TP").Text);
+            Assert.Equal("-1", T.Get<TextBox>(f, "FP").Text);
+            Assert.False(T.Get<Panel>(f, "panel4").Visible);
+            Assert.False(submit.Visible);
+            f.Close();
+        }
+    }
+
+    public class CompareplotTests
+    {
+        [Fact]
+        public void Compareplot_of_model_and_test_runs_moves_the_page_and_shows_it_again()
+        {
+            string root = GainchartTests.Root();
+            GainchartTests.Model(root, "m1", "tree of d1");
+            GainchartTests.Model(root, "t1", "%dmt_treescore(model=model.m1,data=testdata.d2,outmodel=testmdl.t1)");
+            var f = new obrazo_compareplot();
+            f.Show();
+            T.Get<TextBox>(f, "model").Text = "m1";
+            Assert.Equal("t1", T.Get<TextBox>(f, "test").Text);
+            Assert.True(T.Get<Button>(f, "submit").Visible);
+            int browsers = Application.OpenForms.OfType<Browse>().Count();
+
+            GainchartTests.Run(f, () => File.WriteAllText(Path.Combine(root, "html", "obrazo_compareplot.html"), "<html>compare</html>"), "OK", "Yes");
+
+            string pgm = T.Pgm(root);
+            Assert.Contains("libname model \"" + root + "\\treemodel\\m1\";\r\nlibname test \"" + root + "\\treemodel\\t1\";", pgm);
+            Assert.Contains("%dmt_compareplot(model=model.m1,test=test.t1\r\n,dev=GIF,language=JAPANESE", pgm);
+            Assert.Contains("data out._compare;\r\nset _compare;run;", pgm);
+            Assert.True(File.Exists(Path.Combine(root, "html", "compareplot", "obrazo_compareplot.html")));
+            Assert.False(File.Exists(Path.Combine(root, "html", "obrazo_compareplot.html")));
+            Assert.Single(Directory.GetFiles(Path.Combine(root, "html", "temp"), "COMPAREPLOT.html", SearchOption.AllDirectories));
+            Assert.Equal(browsers + 1, Application.OpenForms.OfType<Browse>().Count());
+            Assert.True(T.Get<Button>(f, "html").Visible);
+
+            T.Click(f, "html");   // 前回表示
+            Assert.Equal(browsers + 2, Application.OpenForms.OfType<Browse>().Count());
+            foreach (Browse b in Application.OpenForms.OfType<Browse>().ToList()) b.Close();
+            T.Click(f, "reset_allparm_btn");
+            Assert.Equal("", T.Get<TextBox>(f, "model").Text);
+            Assert.Equal("_compare", T.Get<TextBox>(f, "_compare").Text);
+            Assert.False(T.Get<Button>(f, "submit").Visible);
+            f.Close();
+        }
+
+        [Fact]
+        public void Compareplot_of_data_writes_its_call_and_leaves_a_page_older_than_the_submit()
+        {
+            string root = GainchartTests.Root();
+            T.Data(root, "d1", "1 y N 8 実績", "2 p N 8 予測");
+            string page = Path.Combine(root, "html", "obrazo_compareplot.html");
+            File.WriteAllText(page, "<html>old</html>");
+            File.SetLastWriteTime(page, DateTime.Now.AddHours(-1));
+            var f = new obrazo_compareplot();
+            f.Show();
+            T.Get<TextBox>(f, "data").Text = "d1";
+            var list = T.Get<ListBox>(f, "varlistBox");
+            T.Click(f, "y_btn");
+            list.SelectedIndex = 0;
+            T.Click(f, "y_btn");
+            Assert.Equal("y", T.Get<TextBox>(f, "y").Text);
+            T.Get<TextBox>(f, "pred").Text = "p";
+            Assert.True(T.Get<Button>(f, "submit").Visible);   // numeric y: no target needed
+
+            GainchartTests.Run(f, null, "OK");
+
+            Assert.Contains("libname library (data);\r\n%dmt_compareplot(data=data.d1,y=y,target=\r\n,pred=p\r\n,dev=GIF", T.Pgm(root));
+            Assert.True(File.Exists(page));
+            Assert.Empty(Directory.GetFiles(Path.Combine(root, "html", "compareplot")));
+            Assert.Empty(Directory.GetDirectories(Path.Combine(root, "html", "temp")));
+            Assert.False(T.Get<Button>(f, "html").Visible);
+            f.Close();
+        }
+    }
+}
