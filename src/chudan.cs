@@ -57,4 +57,6 @@ namespace WindowsFormsApplication1
     public class treetab_chudan : chudan<treetab_chudan> { protected override void answer(string yn) { obrazo_treetab.crossInstance.textBoxText = yn; } }
     public class treecut_chudan : chudan<treecut_chudan> { protected override void answer(string yn) { obrazo_treecut.crossInstance.textBoxText = yn; } }
     public class treeadd_chudan : chudan<treeadd_chudan> { protected override void answer(string yn) { obrazo_treeadd.crossInstance.textBoxText = yn; } }
+    public class gainchart_chudan : chudan<gainchart_chudan> { protected override void answer(string yn) { obrazo_gainchart.crossInstance.textBoxText = yn; } }
+    public class compareplot_chudan : chudan<compareplot_chudan> { protected override void answer(string yn) { obrazo_compareplot.crossInstance.textBoxText = yn; } }
 }

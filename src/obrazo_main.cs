@@ -29,6 +29,8 @@ namespace WindowsFormsApplication1
             tool_btn("OBRAZO_TREETAB", () => new obrazo_treetab());
             tool_btn("OBRAZO_TREECUT", () => new obrazo_treecut());
             tool_btn("OBRAZO_TREEADD", () => new obrazo_treeadd());
+            tool_btn("OBRAZO_GAINCHART", () => new obrazo_gainchart());
+            tool_btn("OBRAZO_COMPAREPLOT", () => new obrazo_compareplot());
         }
 
         private void tool_btn(string text, Func<Form> open)
