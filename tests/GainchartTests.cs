@@ -4,28 +4,10 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
-// The forms share Properties.Settings and WinForms is not thread safe under Mono: test classes run one at a time
-// (the same line is in treeedit's TreeEditTests.cs: keep one when both are merged)
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace WindowsFormsApplication1.Tests
 {
     public class GainchartTests
     {
-        // T.Stub is found from the runner's folder under -noappdomain: find the stand-in from this assembly instead
-        static readonly string Stub = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(GainchartTests).Assembly.Location), "../../../../stubs/sas.exe"));
-
-        /// <summary>T.Root() with submit.bat running the stand-in, plus html\gainchart and html\compareplot, which settei also lays.</summary>
-        internal static string Root()
-        {
-            string root = T.Root();
-            File.WriteAllText(Path.Combine(root, "submit.bat"), string.Format("set SASLOC={0}\r\nset PGMLOC={1}\r\n\"%SASLOC%\" \"%PGMLOC%\\incpgm.sas\" -encoding \"shift-jis\" -nologo -ICON\r\n", Stub, root));
-            Class1.Submit_bat(Path.Combine(root, "submit.bat"));
-            Directory.CreateDirectory(Path.Combine(root, "html", "gainchart"));
-            Directory.CreateDirectory(Path.Combine(root, "html", "compareplot"));
-            return root;
-        }
-
         /// <summary>A model folder treemodel\name as the tree tools leave it (loadmodel 'O' lists it: ytype C, no control.txt).</summary>
         internal static void Model(string root, string name, string memo)
         {
@@ -60,7 +42,7 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void Gain_chart_of_a_model_runs_moves_the_page_and_shows_it_again()
         {
-            string root = Root();
+            string root = T.Root();
             Model(root, "m1", "tree of d1");
             Model(root, "t1", "%dmt_treescore(model=model.m1,data=testdata.d2,outmodel=testmdl.t1)");
             var f = new obrazo_gainchart();
@@ -96,7 +78,7 @@ namespace WindowsFormsApplication1.Tests
         [InlineData("PROFIT")]
         public void Chart_of_data_writes_its_type_and_profit_only_parameters(string type)
         {
-            string root = Root();
+            string root = T.Root();
             T.Data(root, "d1", "1 y C 1 目的", "2 p N 8 予測", "3 age N 8 年齢");
             var f = new obrazo_gainchart();
             f.Show();
@@ -137,7 +119,7 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void Submit_waits_for_the_required_inputs_and_reset_restores_the_defaults()
         {
-            string root = Root();
+            string root = T.Root();
             T.Data(root, "d1", "1 y C 1 目的", "2 p N 8 予測");
             var f = new obrazo_gainchart();
             f.Show();
@@ -171,7 +153,7 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void Compareplot_of_model_and_test_runs_moves_the_page_and_shows_it_again()
         {
-            string root = GainchartTests.Root();
+            string root = T.Root();
             GainchartTests.Model(root, "m1", "tree of d1");
             GainchartTests.Model(root, "t1", "%dmt_treescore(model=model.m1,data=testdata.d2,outmodel=testmdl.t1)");
             var f = new obrazo_compareplot();
@@ -206,7 +188,7 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void Compareplot_of_data_writes_its_call_and_leaves_a_page_older_than_the_submit()
         {
-            string root = GainchartTests.Root();
+            string root = T.Root();
             T.Data(root, "d1", "1 y N 8 実績", "2 p N 8 予測");
             string page = Path.Combine(root, "html", "obrazo_compareplot.html");
             File.WriteAllText(page, "<html>old</html>");

@@ -15,10 +15,14 @@ namespace WindowsFormsApplication1.Tests
     {
         public static readonly string Stub = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(T).Assembly.Location), "../../../../stubs/sas.exe"));
 
-        static readonly string[] Subdirs = { "data", "html", "html/temp", "cross", "treemodel", "statmodel", "treetab_data", "nodetab_data",
-            "scorecode", "compare_data", "correct_data", "gain_data", "uplift_data", "parmset", "sample" };
+        static readonly string[] Subdirs = { "data", "cross", "treemodel", "statmodel", "treetab_data", "nodetab_data",
+            "scorecode", "compare_data", "correct_data", "gain_data", "uplift_data", "parmset", "sample",
+            "html/compareplot", "html/correcttab", "html/cross", "html/crossplot1", "html/crossplot2", "html/crosstab", "html/gainchart",
+            "html/nodetab", "html/stat_compareplot", "html/stat_gainchart", "html/stat_output", "html/temp", "html/tree_compareplot",
+            "html/tree_gainchart", "html/tree_treetab", "html/tree_upliftchart", "html/treeadd", "html/treecut", "html/treescore2",
+            "html/treescore", "html/treetab", "html/upliftchart" };
 
-        /// <summary>A new work root laid out as settei lays it, with submit.bat running the SAS stand-in; set as Settings.rootfolder.</summary>
+        /// <summary>A new work root laid out as settei lays it (its folders and html\\<tool> folders), with submit.bat running the SAS stand-in; set as Settings.rootfolder.</summary>
         public static string Root()
         {
             string root = Path.Combine(Path.GetTempPath(), "obrazo_" + Guid.NewGuid().ToString("N").Substring(0, 8));
