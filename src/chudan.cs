@@ -54,4 +54,5 @@ namespace WindowsFormsApplication1
         /// <summary>答えを開いた画面の crossInstance.textBoxText に返す</summary>
         protected abstract void answer(string yn);
     }
+    public class tree_chudan : chudan<tree_chudan> { protected override void answer(string yn) { obrazo_tree.crossInstance.textBoxText = yn; } }
 }

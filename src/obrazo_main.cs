@@ -26,6 +26,7 @@ namespace WindowsFormsApplication1
             tool_btn("データの管理", () => new loaddata('D'));
             tool_btn("モデルの管理", () => new loadmodel('D'));
             tool_btn("スコアコードの管理", () => new loadscorecode('D'));
+            tool_btn("OBRAZO_TREE", () => new obrazo_tree());
         }
 
         private void tool_btn(string text, Func<Form> open)

@@ -1953,7 +1953,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("&y")]
         public string obrazo_tree_dropx {
             get {
                 return ((string)(this["obrazo_tree_dropx"]));
@@ -1964,7 +1964,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("0.1")]
         public string obrazo_tree_err_rate {
             get {
                 return ((string)(this["obrazo_tree_err_rate"]));
@@ -2019,7 +2019,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("N")]
         public string obrazo_tree_lastcatm {
             get {
                 return ((string)(this["obrazo_tree_lastcatm"]));
@@ -2041,7 +2041,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("1000")]
         public string obrazo_tree_maxcatn {
             get {
                 return ((string)(this["obrazo_tree_maxcatn"]));
@@ -2052,7 +2052,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("5")]
         public string obrazo_tree_maxlvl {
             get {
                 return ((string)(this["obrazo_tree_maxlvl"]));
@@ -2063,7 +2063,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("AUTO")]
         public string obrazo_tree_mincnt {
             get {
                 return ((string)(this["obrazo_tree_mincnt"]));
@@ -2074,7 +2074,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("STURGES")]
         public string obrazo_tree_nomergen {
             get {
                 return ((string)(this["obrazo_tree_nomergen"]));
@@ -2096,7 +2096,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("_tree")]
         public string obrazo_tree_outmodel {
             get {
                 return ((string)(this["obrazo_tree_outmodel"]));
@@ -2107,7 +2107,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Y")]
         public string obrazo_tree_precat {
             get {
                 return ((string)(this["obrazo_tree_precat"]));
@@ -2129,7 +2129,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("2")]
         public string obrazo_tree_splitpts {
             get {
                 return ((string)(this["obrazo_tree_splitpts"]));
