@@ -421,6 +421,7 @@ namespace WindowsFormsApplication1
                     System.IO.DirectoryInfo deldi = new System.IO.DirectoryInfo(rootfolder+"\\treemodel\\"+outmodel.Text);
                     deldi.Delete(true);
                 }
+                chk.Text = "1";
                 submit.Text = "実行";
                 submit.Visible = true;
                 cancel.Visible = true;

@@ -1,0 +1,101 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace WindowsFormsApplication1.Tests
+{
+    public class ObrazoTreeTests
+    {
+        /// <summary>A work root with data d1 (y, x1, x2), the tree form opened as the main screen opens it, data, y and x picked.</summary>
+        static obrazo_tree Open(out string root)
+        {
+            root = T.Root();
+            foreach (string d in new[] { "tree_treetab", "tree_gainchart", "tree_compareplot", "tree_upliftchart" })
+                Directory.CreateDirectory(Path.Combine(root, "html", d));
+            T.Data(root, "d1", "1 y N 目的", "2 x1 N 説明1", "3 x2 C 説明2");
+            var f = new obrazo_tree();
+            f.Show();
+            T.Answering(() => T.Click(f, "data_btn"),
+                (Action<Form>)(d => { T.Get<ListBox>(d, "listBox_name").SelectedIndex = 0; T.Click(d, "OK_btn"); }), "Yes");
+            Pick(f, "y_btn", "y");
+            Pick(f, "x_btn", "x1", "x2");
+            return f;
+        }
+
+        /// <summary>Lists the variables with the button, selects the named ones, sets them with the button again.</summary>
+        static void Pick(obrazo_tree f, string btn, params string[] names)
+        {
+            T.Click(f, btn);
+            var list = T.Get<ListBox>(f, "varlistBox");
+            for (int i = 0; i < list.Items.Count; i++)
+                if (names.Contains(list.Items[i].ToString().Split(' ').ElementAtOrDefault(1))) list.SetSelected(i, true);
+            T.Click(f, btn);
+        }
+
+        /// <summary>実行, answering the end-of-run message boxes; waits until the form is back to 実行, and stays so once the 1 s 中断 timer has ticked.</summary>
+        static void Run(obrazo_tree f, Action duringRun = null)
+        {
+            var submit = T.Get<Button>(f, "submit");
+            var clicked = System.Diagnostics.Stopwatch.StartNew();
+            T.Answering(() =>
+            {
+                T.Click(f, "submit");
+                if (duringRun != null) duringRun();
+                Assert.True(T.Until(() => T.Get<Label>(f, "status").Text == "実行が終了しました" && submit.Text == "実行" && submit.Visible));
+            });
+            T.Until(() => clicked.ElapsedMilliseconds > 1300);
+            Assert.Equal("実行", submit.Text);
+        }
+
+        [Theory]
+        [InlineData("N", "%dmt_tree(data=data.d1,y=y,target=\r\n,x=x1 x2\r\n,outmodel=model._tree,err_rate=0.1,splitpts=2,maxlvl=5,language=JAPANESE,precat=Y\r\n)")]
+        [InlineData("Y", "%dmt_cvtree(fold=3,seed=7,data=data.d1,y=y,target=\r\n,x=x1 x2\r\n,outmodel=model._tree,err_rate=0.1,splitpts=2,maxlvl=5,language=JAPANESE,precat=Y\r\n)")]
+        public void Submit_writes_the_tree_call_from_the_inputs_and_runs_it_back_to_jikkou(string cv, string call)
+        {
+            string root;
+            var f = Open(out root);
+            Assert.Equal("d1", T.Get<TextBox>(f, "data").Text);
+            if (cv == "Y")
+            {
+                T.Get<RadioButton>(f, "radio_CV_Y").Checked = true;
+                T.Get<ComboBox>(f, "cv_fold").Text = "3";
+                T.Get<TextBox>(f, "cv_seed").Text = "7";
+                T.Get<RadioButton>(f, "save_CV_models_Y").Checked = true;
+            }
+            Run(f);
+            string pgm = T.Pgm(root);
+            Assert.Contains("libname data \"" + root + "\\data\\d1\";", pgm);
+            Assert.Contains("libname library (data);\r\n" + call, pgm);
+            // no model data set came back: the model folder is removed, no result to show
+            Assert.False(Directory.Exists(Path.Combine(root, "treemodel", "_tree")));
+            Assert.Equal(cv == "Y", Directory.Exists(Path.Combine(root, "treemodel", "_tree_CV3")));
+            Assert.False(T.Get<Button>(f, "html").Visible);
+            f.Close();
+        }
+
+        [Fact]
+        public void After_the_run_a_new_model_data_set_gets_its_txt_files()
+        {
+            string root;
+            var f = Open(out root);
+            string model = Path.Combine(root, "treemodel", "_tree");
+            Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", "1");
+            Run(f, () =>
+            {
+                Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", null);
+                Assert.True(Directory.Exists(model));
+                File.WriteAllText(Path.Combine(model, "_tree.sas7bdat"), "");
+            });
+            Assert.Equal("d1", File.ReadAllText(Path.Combine(model, "data.txt")).Trim());
+            Assert.Equal("y", File.ReadAllText(Path.Combine(model, "y.txt")).Trim());
+            Assert.Equal("N", File.ReadAllText(Path.Combine(model, "ytype.txt")).Trim());
+            Assert.False(File.Exists(Path.Combine(model, "control.txt")));
+            Assert.StartsWith("[TREE] %dmt_tree(data=data.d1,y=y,target=,x=x1 x2,outmodel=model._tree", File.ReadAllText(Path.Combine(model, "memo.txt")));
+            Assert.True(File.Exists(Path.Combine(model, "datetime.txt")));
+            Assert.True(T.Get<Button>(f, "html").Visible);
+            f.Close();
+        }
+    }
+}
