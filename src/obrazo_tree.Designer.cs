@@ -164,17 +164,17 @@ namespace WindowsFormsApplication1
             pair(this.panel3, "panel3", 245, 404, this.radio_splitpts_1, "radio_splitpts_1", "1", this.radio_splitpts_2, "radio_splitpts_2", "2");
             put(this, this.label28, "label28", "最終カテゴリ併合 (lastcatm=)", 10, 433, 230, 18);
             pair(this.panel4, "panel4", 245, 430, this.radio_lastcatm_Y, "radio_lastcatm_Y", "Y", this.radio_lastcatm_N, "radio_lastcatm_N", "N");
-            put(this, this.label26, "label26", "文字説明変数の最大カテゴリ数 (maxcatn=)", 10, 459, 230, 18);
+            put(this, this.label26, "label26", "文字変数の最大カテゴリ数 (maxcatn=)", 10, 459, 230, 18);
             put(this, this.maxcatn, "maxcatn", "", 245, 456, 60, 20);
-            put(this, this.label25, "label25", "非併合数値説明変数の最大カテゴリ数 (nomergen=)", 10, 485, 230, 18);
+            put(this, this.label25, "label25", "非併合カテゴリ数 (nomergen=)", 10, 485, 230, 18);
             pair(this.panel5, "panel5", 245, 482, this.radio_nomergen_STURGES, "radio_nomergen_STURGES", "STURGES", this.radio_nomergen_CATN, "radio_nomergen_CATN", "カテゴリ件数");
             put(this, this.nomergen_txtBox, "nomergen_txtBox", "", 420, 482, 60, 20);
             put(this, this.label4, "label4", "事前カテゴリ化 (precat=)", 10, 511, 230, 18);
             pair(this.panel6, "panel6", 245, 508, this.radio_precat_Y, "radio_precat_Y", "Y", this.radio_precat_N, "radio_precat_N", "N");
             row(534, this.label3, "label3", "ラベルデータ (labeldat=)", this.labeldat, "labeldat", this.labeldat_btn);
 
-            put(this, this.sort_btn, "sort_btn", "ABC順に並べ替え", 600, 170, 150, 22);
-            put(this, this.varlistBox, "varlistBox", "", 600, 196, 380, 330);
+            put(this, this.sort_btn, "sort_btn", "ABC順に並べ替え", 690, 170, 150, 22);
+            put(this, this.varlistBox, "varlistBox", "", 690, 196, 290, 330);
             this.varlistBox.HorizontalScrollbar = true;
 
             put(this, this.label1, "label1", "[生成コード]", 10, 566, 200, 16);

@@ -2,26 +2,46 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using WindowsFormsApplication1.Properties;
 using Xunit;
 
 namespace WindowsFormsApplication1.Tests
 {
     public class ObrazoTreeTests
     {
-        /// <summary>A work root with data d1 (y, x1, x2), the tree form opened as the main screen opens it, data, y and x picked.</summary>
-        static obrazo_tree Open(out string root)
+        /// <summary>A work root laid out as settei lays it, with data d1 (y, x1, x2).</summary>
+        static string Root()
         {
-            root = T.Root();
+            string root = T.Root();
             foreach (string d in new[] { "tree_treetab", "tree_gainchart", "tree_compareplot", "tree_upliftchart" })
                 Directory.CreateDirectory(Path.Combine(root, "html", d));
             T.Data(root, "d1", "1 y N 目的", "2 x1 N 説明1", "3 x2 C 説明2");
+            return root;
+        }
+
+        /// <summary>The tree form opened as the main screen opens it.</summary>
+        static obrazo_tree Show()
+        {
             var f = new obrazo_tree();
             f.Show();
+            return f;
+        }
+
+        /// <summary>A work root, the form, and data, y and x picked with their buttons.</summary>
+        static obrazo_tree Open(out string root)
+        {
+            root = Root();
+            var f = Show();
             T.Answering(() => T.Click(f, "data_btn"),
                 (Action<Form>)(d => { T.Get<ListBox>(d, "listBox_name").SelectedIndex = 0; T.Click(d, "OK_btn"); }), "Yes");
             Pick(f, "y_btn", "y");
             Pick(f, "x_btn", "x1", "x2");
             return f;
+        }
+
+        static int Browses()
+        {
+            return Application.OpenForms.OfType<Browse>().Count();
         }
 
         /// <summary>Lists the variables with the button, selects the named ones, sets them with the button again.</summary>
@@ -81,10 +101,9 @@ namespace WindowsFormsApplication1.Tests
             string root;
             var f = Open(out root);
             string model = Path.Combine(root, "treemodel", "_tree");
-            Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", "1");
             Run(f, () =>
             {
-                Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", null);
+                // as SAS would, while the run goes on (its end is handled on this thread, after this)
                 Assert.True(Directory.Exists(model));
                 File.WriteAllText(Path.Combine(model, "_tree.sas7bdat"), "");
             });
@@ -95,6 +114,80 @@ namespace WindowsFormsApplication1.Tests
             Assert.StartsWith("[TREE] %dmt_tree(data=data.d1,y=y,target=,x=x1 x2,outmodel=model._tree", File.ReadAllText(Path.Combine(model, "memo.txt")));
             Assert.True(File.Exists(Path.Combine(model, "datetime.txt")));
             Assert.True(T.Get<Button>(f, "html").Visible);
+            f.Close();
+        }
+
+        [Fact]
+        public void Kekka_hyoji_runs_the_treetab_on_the_saved_model_and_opens_the_page_in_Browse()
+        {
+            string root = Root();
+            Settings.Default.obrazo_tree_data = "d1";
+            Settings.Default.obrazo_tree_y = "y";
+            Settings.Default.obrazo_tree_ytype = "N";
+            Settings.Default.obrazo_tree_x = "x1 x2";
+            Directory.CreateDirectory(Path.Combine(root, "treemodel", "_tree"));
+            File.WriteAllText(Path.Combine(root, "treemodel", "_tree", "_tree.sas7bdat"), "");
+            var f = Show();
+            Assert.Equal("x1 x2", T.Get<TextBox>(f, "x").Text);
+            var html = T.Get<Button>(f, "html");
+            Assert.True(html.Visible);
+            int before = Browses();
+            string pgm = null;
+            T.Answering(() =>
+            {
+                html.PerformClick();
+                pgm = T.Pgm(root);
+                File.WriteAllText(Path.Combine(root, "html", "dmt_treetab.html"), "<html></html>");
+                Assert.True(T.Until(() => T.Get<Button>(f, "cancel").Visible));
+            }, "Yes");
+            Assert.Contains("%dmt_treetab(model=model._tree,language=JAPANESE ,labeldat=data.d1,outpath=" + root + "\\html", pgm);
+            Assert.Equal(before + 1, Browses());
+            Assert.True(File.Exists(Path.Combine(root, "html", "tree_treetab", "obrazo_treetab.html")));
+            Assert.True(T.Get<Button>(f, "html2").Visible);
+            foreach (Browse b in Application.OpenForms.OfType<Browse>().ToList()) b.Close();
+            f.Close();
+        }
+
+        [Fact]
+        public void Zenkai_hyoji_opens_the_last_tree_page_in_Browse()
+        {
+            string root = Root();
+            File.WriteAllText(Path.Combine(root, "html", "tree_treetab", "obrazo_treetab.html"), "<html></html>");
+            var f = Show();
+            int before = Browses();
+            T.Answering(() => T.Click(f, "html2"), "Yes");
+            Assert.Equal(before + 1, Browses());
+            foreach (Browse b in Application.OpenForms.OfType<Browse>().ToList()) b.Close();
+            f.Close();
+        }
+
+        [Fact]
+        public void Reset_restores_the_default_inputs()
+        {
+            string root;
+            var f = Open(out root);
+            T.Get<TextBox>(f, "outmodel").Text = "m1";
+            T.Get<ComboBox>(f, "maxlvl").Text = "3";
+            T.Get<RadioButton>(f, "radio_splitpts_1").Checked = true;
+            T.Get<RadioButton>(f, "radio_lastcatm_Y").Checked = true;
+            T.Get<RadioButton>(f, "radio_precat_N").Checked = true;
+            T.Get<RadioButton>(f, "radio_mincnt_nodeN").Checked = true;
+            T.Get<TextBox>(f, "mincnt_txtBox").Text = "30";
+            T.Get<RadioButton>(f, "radio_CV_Y").Checked = true;
+            T.Click(f, "reset_allparm_btn");
+            Assert.Equal("", T.Get<TextBox>(f, "data").Text);
+            Assert.Equal("", T.Get<TextBox>(f, "x").Text);
+            Assert.Equal("_tree", T.Get<TextBox>(f, "outmodel").Text);
+            Assert.Equal("5", T.Get<ComboBox>(f, "maxlvl").Text);
+            Assert.Equal("0.1", T.Get<TextBox>(f, "err_rate").Text);
+            Assert.Equal("1000", T.Get<TextBox>(f, "maxcatn").Text);
+            Assert.True(T.Get<RadioButton>(f, "radio_splitpts_2").Checked);
+            Assert.True(T.Get<RadioButton>(f, "radio_lastcatm_N").Checked);
+            Assert.True(T.Get<RadioButton>(f, "radio_precat_Y").Checked);
+            Assert.True(T.Get<RadioButton>(f, "radio_mincnt_AUTO").Checked);
+            Assert.True(T.Get<RadioButton>(f, "radio_nomergen_STURGES").Checked);
+            Assert.True(T.Get<RadioButton>(f, "radio_CV_N").Checked);
+            Assert.False(T.Get<Button>(f, "submit").Visible);
             f.Close();
         }
     }
