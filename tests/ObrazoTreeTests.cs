@@ -118,6 +118,25 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void Chudan_stops_the_run_and_drops_its_model_folder()
+        {
+            string root;
+            var f = Open(out root);
+            var submit = T.Get<Button>(f, "submit");
+            Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", "10");
+            T.Click(f, "submit");
+            Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", null);
+            Assert.True(T.Until(() => submit.Text == "中断" && submit.Visible, 5));
+            T.Answering(() => submit.PerformClick(), "はい", "OK");
+            Assert.Equal("実行を中断しました", T.Get<Label>(f, "status").Text);
+            Assert.Equal("実行", submit.Text);
+            Assert.False(Directory.Exists(Path.Combine(root, "treemodel", "_tree")));
+            // the stand-in (sleeping 10 s) was killed: nothing runs on this root any more
+            Assert.True(T.Until(() => !Directory.GetDirectories("/proc").Any(d => { try { return File.ReadAllText(d + "/cmdline").Contains(root); } catch { return false; } }), 3));
+            f.Close();
+        }
+
+        [Fact]
         public void Kekka_hyoji_runs_the_treetab_on_the_saved_model_and_opens_the_page_in_Browse()
         {
             string root = Root();
