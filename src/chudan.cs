@@ -59,4 +59,5 @@ namespace WindowsFormsApplication1
     public class treeadd_chudan : chudan<treeadd_chudan> { protected override void answer(string yn) { obrazo_treeadd.crossInstance.textBoxText = yn; } }
     public class gainchart_chudan : chudan<gainchart_chudan> { protected override void answer(string yn) { obrazo_gainchart.crossInstance.textBoxText = yn; } }
     public class compareplot_chudan : chudan<compareplot_chudan> { protected override void answer(string yn) { obrazo_compareplot.crossInstance.textBoxText = yn; } }
+    public class tree_chudan : chudan<tree_chudan> { protected override void answer(string yn) { obrazo_tree.crossInstance.textBoxText = yn; } }
 }

@@ -31,6 +31,7 @@ namespace WindowsFormsApplication1
             tool_btn("OBRAZO_TREEADD", () => new obrazo_treeadd());
             tool_btn("OBRAZO_GAINCHART", () => new obrazo_gainchart());
             tool_btn("OBRAZO_COMPAREPLOT", () => new obrazo_compareplot());
+            tool_btn("OBRAZO_TREE", () => new obrazo_tree());
         }
 
         private void tool_btn(string text, Func<Form> open)
