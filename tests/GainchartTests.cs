@@ -70,7 +70,7 @@ namespace WindowsFormsApplication1.Tests
             T.Click(f, "html");   // 前回表示
             Assert.Equal(browsers + 2, Application.OpenForms.OfType<Browse>().Count());
             foreach (Browse b in Application.OpenForms.OfType<Browse>().ToList()) b.Close();
-            f.Close();
+            T.Close(f);
         }
 
         [Theory]
@@ -113,7 +113,7 @@ namespace WindowsFormsApplication1.Tests
                 Assert.Contains(",type=ROC\r\n,dev=GIF", pgm);
             Assert.Contains("data out._" + type.ToLower() + ";\r\nset _" + type + ";run;", pgm);
             Assert.False(T.Get<Button>(f, "html").Visible);   // no page written: nothing to show again
-            f.Close();
+            T.Close(f);
         }
 
         [Fact]
@@ -144,7 +144,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.Equal("-1", T.Get<TextBox>(f, "FP").Text);
             Assert.False(T.Get<Panel>(f, "panel4").Visible);
             Assert.False(submit.Visible);
-            f.Close();
+            T.Close(f);
         }
     }
 
@@ -182,7 +182,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.Equal("", T.Get<TextBox>(f, "model").Text);
             Assert.Equal("_compare", T.Get<TextBox>(f, "_compare").Text);
             Assert.False(T.Get<Button>(f, "submit").Visible);
-            f.Close();
+            T.Close(f);
         }
 
         [Fact]
@@ -211,7 +211,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.Empty(Directory.GetFiles(Path.Combine(root, "html", "compareplot")));
             Assert.Empty(Directory.GetDirectories(Path.Combine(root, "html", "temp")));
             Assert.False(T.Get<Button>(f, "html").Visible);
-            f.Close();
+            T.Close(f);
         }
     }
 }

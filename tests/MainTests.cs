@@ -37,7 +37,7 @@ namespace WindowsFormsApplication1.Tests
                 (System.Action<Form>)(r => { T.Get<TextBox>(r, "textBox1").Text = "d2"; T.Click(r, "OK_btn"); }), "Yes", "OK");
             Assert.True(File.Exists(Path.Combine(root, "data", "d2", "d2.sas7bdat")));
             Assert.Equal(new[] { "d2" }, names.Items.Cast<string>());
-            f.Close();
+            T.Close(f);
         }
         [Fact]
         public void Loadfolder_lists_and_loads_a_parameter_set()

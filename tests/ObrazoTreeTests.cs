@@ -13,8 +13,6 @@ namespace WindowsFormsApplication1.Tests
         static string Root()
         {
             string root = T.Root();
-            foreach (string d in new[] { "tree_treetab", "tree_gainchart", "tree_compareplot", "tree_upliftchart" })
-                Directory.CreateDirectory(Path.Combine(root, "html", d));
             T.Data(root, "d1", "1 y N 目的", "2 x1 N 説明1", "3 x2 C 説明2");
             return root;
         }
@@ -92,7 +90,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.False(Directory.Exists(Path.Combine(root, "treemodel", "_tree")));
             Assert.Equal(cv == "Y", Directory.Exists(Path.Combine(root, "treemodel", "_tree_CV3")));
             Assert.False(T.Get<Button>(f, "html").Visible);
-            f.Close();
+            T.Close(f);
         }
 
         [Fact]
@@ -114,7 +112,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.StartsWith("[TREE] %dmt_tree(data=data.d1,y=y,target=,x=x1 x2,outmodel=model._tree", File.ReadAllText(Path.Combine(model, "memo.txt")));
             Assert.True(File.Exists(Path.Combine(model, "datetime.txt")));
             Assert.True(T.Get<Button>(f, "html").Visible);
-            f.Close();
+            T.Close(f);
         }
 
         [Fact]
@@ -133,7 +131,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.False(Directory.Exists(Path.Combine(root, "treemodel", "_tree")));
             // the stand-in (sleeping 10 s) was killed: nothing runs on this root any more
             Assert.True(T.Until(() => !Directory.GetDirectories("/proc").Any(d => { try { return File.ReadAllText(d + "/cmdline").Contains(root); } catch { return false; } }), 3));
-            f.Close();
+            T.Close(f);
         }
 
         [Fact]
@@ -164,7 +162,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.True(File.Exists(Path.Combine(root, "html", "tree_treetab", "obrazo_treetab.html")));
             Assert.True(T.Get<Button>(f, "html2").Visible);
             foreach (Browse b in Application.OpenForms.OfType<Browse>().ToList()) b.Close();
-            f.Close();
+            T.Close(f);
         }
 
         [Fact]
@@ -177,7 +175,7 @@ namespace WindowsFormsApplication1.Tests
             T.Answering(() => T.Click(f, "html2"), "Yes");
             Assert.Equal(before + 1, Browses());
             foreach (Browse b in Application.OpenForms.OfType<Browse>().ToList()) b.Close();
-            f.Close();
+            T.Close(f);
         }
 
         [Fact]
@@ -207,7 +205,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.True(T.Get<RadioButton>(f, "radio_nomergen_STURGES").Checked);
             Assert.True(T.Get<RadioButton>(f, "radio_CV_N").Checked);
             Assert.False(T.Get<Button>(f, "submit").Visible);
-            f.Close();
+            T.Close(f);
         }
     }
 }

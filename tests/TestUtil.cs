@@ -113,6 +113,21 @@ namespace WindowsFormsApplication1.Tests
             return true;
         }
 
+        /// <summary>Puts a tool form away once nothing runs on the work root any more. It is hidden, not disposed:
+        /// output of a run that Mono hands on late still finds its form (a disposed one would end the test process).</summary>
+        public static void Close(Form f)
+        {
+            string root = Settings.Default.rootfolder;
+            var quiet = Stopwatch.StartNew();
+            Until(() =>
+            {
+                if (Directory.GetDirectories("/proc").Any(d => { try { return File.ReadAllText(d + "/cmdline").Contains(root); } catch { return false; } }))
+                    quiet.Restart();
+                return quiet.ElapsedMilliseconds > 200;
+            }, 30);
+            f.Hide();
+        }
+
         public static string Pgm(string root)
         {
             return File.ReadAllText(Path.Combine(root, "pgm.sas"), System.Text.Encoding.GetEncoding("shift_jis"));

@@ -120,7 +120,7 @@ namespace WindowsFormsApplication1.Tests
                 Assert.Equal(new[] { "", "", "N", "_treetab", "" }, new[] { "model", "test", "parent", "outtab", "labeldat" }.Select(n => T.Get<TextBox>(f, n).Text));
                 Assert.False(T.Get<Button>(f, "submit").Visible);
             }
-            f.Close();
+            T.Close(f);
         }
 
         [Fact]
@@ -149,7 +149,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.Equal("1", T.Get<TextBox>(f, "depth").Text);
             TreeModel.Pick(f, "labeldat_btn", "d2");
             Assert.Contains("%dmt_treetab(model=model.m1,test=testmdl.t1,parent=12,depth=1,outtab=outtab._treetab,labeldat=data.d2", T.Get<TextBox>(f, "textBox2").Text);
-            f.Close();
+            T.Close(f);
         }
 
         [Fact]
@@ -178,7 +178,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.False(File.Exists(Path.Combine(root, "html", "obrazo_treetab.html")));
             TreeModel.ShownOnce();
             Assert.True(T.Get<Button>(f, "html").Visible);
-            f.Close();
+            T.Close(f);
         }
 
         [Fact]
@@ -190,7 +190,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.True(T.Get<Button>(f, "html").Visible);
             T.Click(f, "html");
             TreeModel.ShownOnce();
-            f.Close();
+            T.Close(f);
         }
 
         [Fact]
@@ -210,7 +210,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.Equal(defaults, names.Select(n => T.Get<TextBox>(f, n).Text));
             Assert.Equal("_treetab", T.Get<TextBox>(f, "outtab").Text);
             Assert.False(T.Get<Button>(f, "submit").Visible);
-            f.Close();
+            T.Close(f);
         }
     }
 
@@ -246,7 +246,7 @@ namespace WindowsFormsApplication1.Tests
                 Assert.Equal(new[] { "", "", "", "" }, new[] { "model", "outmodel", "maxlvl", "test" }.Select(n => T.Get<TextBox>(f, n).Text));
                 Assert.False(T.Get<Button>(f, "submit").Visible);
             }
-            f.Close();
+            T.Close(f);
         }
 
         [Fact]
@@ -272,7 +272,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.Contains("libname twig2 \"" + root + "\\treemodel\\_TWIG12\";", code);
             Assert.Contains("%dmt_treecut(model=model.m1,outmodel=outmodel.m2\r\n,maxlvl=2,cutnode=11 12\r\n,outtwig=twig1._TWIG11 twig2._TWIG12", code);
             Assert.True(T.Get<Button>(f, "submit").Visible);
-            f.Close();
+            T.Close(f);
         }
 
         [Theory]
@@ -287,7 +287,7 @@ namespace WindowsFormsApplication1.Tests
             T.Get<TextBox>(f, box).Text = name;
             Assert.Equal(System.Drawing.Color.Red, T.Get<TextBox>(f, box).BackColor);
             Assert.Contains("エラー", T.Get<TextBox>(f, "textBox1").Text);
-            f.Close();
+            T.Close(f);
         }
 
         [Fact]
@@ -321,7 +321,7 @@ namespace WindowsFormsApplication1.Tests
             TreeModel.ShownOnce();
             Assert.True(T.Get<Button>(f, "html").Visible);
             Assert.Equal("m2", Settings.Default.obrazo_treecut_outmodel);
-            f.Close();
+            T.Close(f);
         }
 
         [Fact]
@@ -333,7 +333,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.True(T.Get<Button>(f, "html").Visible);
             T.Answering(() => T.Click(f, "html"), "Yes");
             TreeModel.ShownOnce();
-            f.Close();
+            T.Close(f);
         }
 
         [Fact]
@@ -348,7 +348,7 @@ namespace WindowsFormsApplication1.Tests
             T.Click(f, "reset_allparm_btn");
             Assert.All(new[] { "model", "test", "outmodel", "maxlvl", "cutnode", "outtwig", "labeldat" }, n => Assert.Equal("", T.Get<TextBox>(f, n).Text));
             Assert.False(T.Get<Button>(f, "submit").Visible);
-            f.Close();
+            T.Close(f);
         }
     }
 
@@ -383,7 +383,7 @@ namespace WindowsFormsApplication1.Tests
                 Assert.Equal(new[] { "", "", "", "" }, new[] { "model", "outmodel", "addnode", "addtwig" }.Select(n => T.Get<TextBox>(f, n).Text));
                 Assert.False(T.Get<Button>(f, "submit").Visible);
             }
-            f.Close();
+            T.Close(f);
         }
 
         [Fact]
@@ -406,7 +406,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.Contains("libname twig2 \"" + root + "\\treemodel\\t2\";", code);
             Assert.Contains("%dmt_treeadd(model=model.m1,outmodel=outmodel.m3\r\n,addnode=11\r\n12\r\n,addtwig=twig1.t1\r\ntwig2.t2\r\n", code);
             Assert.True(T.Get<Button>(f, "submit").Visible);
-            f.Close();
+            T.Close(f);
         }
 
         [Fact]
@@ -436,7 +436,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.Single(Directory.GetFiles(Path.Combine(root, "html", "temp"), "TREEADD.html", SearchOption.AllDirectories));
             TreeModel.ShownOnce();
             Assert.True(T.Get<Button>(f, "html").Visible);
-            f.Close();
+            T.Close(f);
         }
 
         [Fact]
@@ -448,7 +448,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.True(T.Get<Button>(f, "html").Visible);
             T.Answering(() => T.Click(f, "html"), "Yes");
             TreeModel.ShownOnce();
-            f.Close();
+            T.Close(f);
         }
 
         [Fact]
@@ -463,7 +463,7 @@ namespace WindowsFormsApplication1.Tests
             T.Click(f, "reset_allparm_btn");
             Assert.All(new[] { "model", "outmodel", "addnode", "addtwig", "labeldat" }, n => Assert.Equal("", T.Get<TextBox>(f, n).Text));
             Assert.False(T.Get<Button>(f, "submit").Visible);
-            f.Close();
+            T.Close(f);
         }
     }
 }
