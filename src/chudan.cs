@@ -59,4 +59,8 @@ namespace WindowsFormsApplication1
     public class treeadd_chudan : chudan<treeadd_chudan> { protected override void answer(string yn) { obrazo_treeadd.crossInstance.textBoxText = yn; } }
     public class gainchart_chudan : chudan<gainchart_chudan> { protected override void answer(string yn) { obrazo_gainchart.crossInstance.textBoxText = yn; } }
     public class compareplot_chudan : chudan<compareplot_chudan> { protected override void answer(string yn) { obrazo_compareplot.crossInstance.textBoxText = yn; } }
+    public class treescore_chudan : chudan<treescore_chudan> { protected override void answer(string yn) { obrazo_treescore.crossInstance.textBoxText = yn; } }
+    public class treescore2_chudan : chudan<treescore2_chudan> { protected override void answer(string yn) { obrazo_treescore2.crossInstance.textBoxText = yn; } }
+    public class treescore_model_chudan : chudan<treescore_model_chudan> { protected override void answer(string yn) { treescore_model.crossInstance.textBoxText = yn; } }
+    public class treescore_data_chudan : chudan<treescore_data_chudan> { protected override void answer(string yn) { treescore_data.crossInstance.textBoxText = yn; } }
 }

@@ -31,6 +31,10 @@ namespace WindowsFormsApplication1
             tool_btn("OBRAZO_TREEADD", () => new obrazo_treeadd());
             tool_btn("OBRAZO_GAINCHART", () => new obrazo_gainchart());
             tool_btn("OBRAZO_COMPAREPLOT", () => new obrazo_compareplot());
+            tool_btn("OBRAZO_TREESCORE", () => new obrazo_treescore());
+            tool_btn("OBRAZO_TREESCORE (OUTCODEのみ)", () => new obrazo_treescore2());
+            tool_btn("treescore_model", () => new treescore_model());
+            tool_btn("treescore_data", () => new treescore_data());
         }
 
         private void tool_btn(string text, Func<Form> open)
