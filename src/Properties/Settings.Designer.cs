@@ -2481,7 +2481,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("_score_sas_code")]
         public string obrazo_treescore2_outcode {
             get {
                 return ((string)(this["obrazo_treescore2_outcode"]));
@@ -2503,7 +2503,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("MISSING")]
         public string obrazo_treescore2_unmatch {
             get {
                 return ((string)(this["obrazo_treescore2_unmatch"]));
@@ -2657,7 +2657,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("_score_sas_code")]
         public string obrazo_treescore_outcode {
             get {
                 return ((string)(this["obrazo_treescore_outcode"]));
@@ -2679,7 +2679,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("_treescore")]
         public string obrazo_treescore_outscore {
             get {
                 return ((string)(this["obrazo_treescore_outscore"]));
@@ -2723,7 +2723,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("MISSING")]
         public string obrazo_treescore_unmatch {
             get {
                 return ((string)(this["obrazo_treescore_unmatch"]));
