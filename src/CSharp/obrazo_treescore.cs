@@ -1101,7 +1101,7 @@ namespace WindowsFormsApplication1 {
 				System.IO.StreamReader fr = new System.IO.StreamReader(filename5, System.Text.Encoding.GetEncoding("shift_jis"));
 					string t1 = fr.ReadToEnd();
 					fr.Close();
-						if(t1 == "N") {
+						if(t1 == "N" + Environment.NewLine) {
 							if(pred.Text == "") {pred.Text = "_MEAN";}
 							predtype.Text = "_MEAN";
 							target.Text = "";
@@ -1624,7 +1624,7 @@ namespace WindowsFormsApplication1 {
 			string reportFileName;
 
 			if(outscore.Text != "") {
-				reportFileName = rootfolder + String.Format("\\data\\{0}", outscore.Text) + Properties.Settings.Default.datatype;
+				reportFileName = rootfolder + String.Format("\\data\\{0}\\{0}", outscore.Text) + Properties.Settings.Default.datatype;
 			} else {
 				reportFileName = "";
 			}
@@ -1642,7 +1642,7 @@ namespace WindowsFormsApplication1 {
 						MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
 
 			//SASプログラム作成
-			string foo1 = String.Format("libname data \"{0}\";" + "\r\n", datadir.Text);
+			string foo1 = String.Format("libname data \"{0}\";" + "\r\n", datadir.Text + "\\" + outscore.Text);
 			string foo2 = String.Format("libname model \"{0}\";" + "\r\n", rootfolder + "\\treemodel");
 
 			string foo8 = "options nofmterr;" + "\r\n";

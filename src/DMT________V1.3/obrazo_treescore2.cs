@@ -516,7 +516,7 @@ namespace WindowsFormsApplication1
 
 			generate_code();
 
-			if (System.IO.File.Exists(userdir + "\\scorecode\\" + this.outcode.Text))
+			if (System.IO.File.Exists(userdir + "\\scorecode\\" + this.outcode.Text + "\\" + this.outcode.Text))
 			{
 				this.html.Visible = true;
 			}

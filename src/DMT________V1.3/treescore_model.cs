@@ -1226,7 +1226,7 @@ namespace WindowsFormsApplication1
                     string ytype = sr.ReadToEnd();
                     sr.Close();
 
-                    if (ytype == "N\r\n")
+                    if (ytype == "N" + Environment.NewLine)
                     {
                         predtype.Text = "_MEAN";
                         target.Text = "";

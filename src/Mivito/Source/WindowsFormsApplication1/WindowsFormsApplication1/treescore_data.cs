@@ -1805,7 +1805,7 @@ namespace WindowsFormsApplication1
                     StreamReader sr = new StreamReader(contents, System.Text.Encoding.GetEncoding("shift_jis"));
                     string textline1 = sr.ReadToEnd();
                     sr.Close();
-                    if (textline1 == "N\r\n")
+                    if (textline1 == "N" + Environment.NewLine)
                     {
                         predtype.Text = "_MEAN";
                     }
@@ -1822,7 +1822,7 @@ namespace WindowsFormsApplication1
                         StreamReader sr = new StreamReader(contents2, System.Text.Encoding.GetEncoding("shift_jis"));
                         string textline1 = sr.ReadToEnd();
                         sr.Close();
-                        if (textline1 != "\r\n")
+                        if (textline1 != Environment.NewLine)
                         {
                             predtype.Text = "_CONF";
                         }
