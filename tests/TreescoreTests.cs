@@ -1,0 +1,185 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using WindowsFormsApplication1.Properties;
+using Xunit;
+
+namespace WindowsFormsApplication1.Tests
+{
+    public class TreescoreTests
+    {
+        /// <summary>A model folder treemodel\name as obrazo_tree leaves it (its txt files written by WriteLine).</summary>
+        static string Model(string root, string name, string ytype, string target, bool control = false)
+        {
+            string dir = Path.Combine(root, "treemodel", name);
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, name + ".sas7bdat"), "");
+            File.WriteAllText(Path.Combine(dir, "data.txt"), "d1" + Environment.NewLine);
+            foreach (var kv in new[] { new[] { "varlist.txt", "x1 N\r\ny " + ytype }, new[] { "datetime.txt", "2026/12/01 10:00" },
+                new[] { "memo.txt", "memo of " + name }, new[] { "y.txt", "y" }, new[] { "ytype.txt", ytype }, new[] { "target.txt", target }, new[] { "depth.txt", "3" } })
+                File.WriteAllText(Path.Combine(dir, kv[0]), kv[1] + Environment.NewLine);
+            if (control) File.WriteAllText(Path.Combine(dir, "control.txt"), "c1" + Environment.NewLine);
+            return dir;
+        }
+
+        /// <summary>A work root with settei's html\treescore folders; the TREESCORE settings at their defaults (Mono's Settings.Reset
+        /// brings back what an earlier test saved), then the given name/value pairs as remembered by a previous run.</summary>
+        static string Root(params string[] remembered)
+        {
+            string root = T.Root();
+            // T.Stub is found from the runner's folder under -noappdomain: point submit.bat at stubs/ beside the tests
+            string stub = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(TreescoreTests).Assembly.Location), "../../../../stubs/sas.exe"));
+            File.WriteAllText(Path.Combine(root, "submit.bat"), string.Format("set SASLOC={0}\r\nset PGMLOC={1}\r\n\"%SASLOC%\" \"%PGMLOC%\\incpgm.sas\"\r\n", stub, root));
+            Class1.Submit_bat(Path.Combine(root, "submit.bat"));
+            foreach (System.Configuration.SettingsProperty p in Settings.Default.Properties)
+                if (p.Name.StartsWith("obrazo_treescore")) Settings.Default[p.Name] = p.DefaultValue;
+            for (int i = 0; i < remembered.Length; i += 2) Settings.Default["obrazo_treescore_" + remembered[i]] = remembered[i + 1];
+            Directory.CreateDirectory(Path.Combine(root, "html", "treescore"));
+            Directory.CreateDirectory(Path.Combine(root, "html", "treescore2"));
+            return root;
+        }
+
+        static bool Shown(Form f, string name) { return T.Get<Control>(f, name).Visible; }
+
+        /// <summary>Clicks 実行 with the stand-in kept running past the form's 1 s timer; returns pgm.sas as the click wrote it.</summary>
+        static string Submit(Form f, string root)
+        {
+            Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", "2");
+            try { T.Click(f, "submit"); } finally { Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", null); }
+            return T.Pgm(root);
+        }
+
+        static TextBox Box(Form f, string name) { return T.Get<TextBox>(f, name); }
+
+        /// <summary>Answer for a picker (loadmodel / loaddata): choose the name, OK, then はい to the load question.</summary>
+        static Action<Form> Pick(string name)
+        {
+            return d => { T.Get<ListBox>(d, "listBox_name").SelectedItem = name; T.Click(d, "OK_btn"); };
+        }
+
+        /// <summary>Chooses item in the form's variable list and sets it with the button (... then セット).</summary>
+        static void Choose(Form f, string btn, string item)
+        {
+            T.Click(f, btn);
+            var list = T.Get<ListBox>(f, "varlistBox");
+            list.SelectedItem = list.Items.Cast<object>().First(x => x.ToString() == item);
+            T.Click(f, btn);
+        }
+
+        static bool Finished(Form f)
+        {
+            return T.Until(() => T.Get<Label>(f, "status").Text == "実行が終了しました" && T.Get<Button>(f, "submit").Text == "実行" && Shown(f, "submit"));
+        }
+
+        static Form Opened(string name) { return Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Name == name); }
+
+        [Fact]
+        public void Treescore_runs_and_writes_the_score_model_and_code_folders()
+        {
+            string root = Root("model", "m1", "data", "d1", "outmodel", "m2", "y", "y", "target", "\"1\"", "pred", "_CONF", "predtype", "_CONF");
+            Model(root, "m1", "C", "\"1\"");
+            T.Data(root, "d1", "x1 N", "y C");
+            var f = new obrazo_treescore();
+            f.Show();
+            Assert.True(Shown(f, "submit"));
+            string pgm = null;
+            string code = Path.Combine(Environment.CurrentDirectory, "_score_sas_code");
+            T.Answering(() =>
+            {
+                pgm = Submit(f, root);
+                // what SAS would leave: the new model, the scored data, the score code in the current folder
+                File.WriteAllText(Path.Combine(root, "treemodel", "m2", "m2.sas7bdat"), "");
+                File.WriteAllText(Path.Combine(root, "data", "_treescore", "_treescore.sas7bdat"), "");
+                File.WriteAllText(code, "score code");
+                Assert.True(Finished(f));
+            });
+            Assert.Contains("%dmt_treescore(data=data.d1,model=model.m1,outscore=outscore._treescore\r\n,pred=_CONF\r\n,outmodel=outmodel.m2\r\n,y=y,target=\"1\"\r\n,language=", pgm);
+            Assert.StartsWith("[TREESCORE] %dmt_treescore(data=data.d1", File.ReadAllText(Path.Combine(root, "treemodel", "m2", "memo.txt")));
+            Assert.StartsWith("[TREESCORE] %dmt_treescore(data=data.d1", File.ReadAllText(Path.Combine(root, "data", "_treescore", "memo.txt")));
+            Assert.True(File.Exists(Path.Combine(root, "data", "_treescore", "datetime.txt")));
+            string cdir = Path.Combine(root, "scorecode", "_score_sas_code");
+            foreach (string t in new[] { "memo.txt", "datetime.txt", "y.txt", "ytype.txt", "target.txt", "varlist.txt" })
+                Assert.True(File.Exists(Path.Combine(cdir, t)), t);
+            Assert.False(File.Exists(code));
+            f.Close();
+        }
+
+        [Theory]
+        [InlineData("C", "_CONF", true)]
+        [InlineData("N", "_MEAN", false)]
+        public void Treescore_picked_model_and_data_set_the_prediction_by_the_target_type(string ytype, string pred, bool target)
+        {
+            string root = Root("outmodel", "m2");
+            Model(root, "m1", ytype, ytype == "C" ? "\"1\"" : "");
+            T.Data(root, "d1", "x1 N", "y " + ytype);
+            var f = new obrazo_treescore();
+            f.Show();
+            Assert.False(Shown(f, "submit"));
+            T.Answering(() => T.Click(f, "model_btn"), Pick("m1"), "Yes");
+            T.Answering(() => T.Click(f, "data_btn"), Pick("d1"), "Yes");
+            Assert.Equal("m1", Box(f, "model").Text);
+            Assert.Equal("d1", Box(f, "data").Text);
+            Assert.Equal(pred, Box(f, "pred").Text);
+            Assert.Equal(target, Shown(f, "target_btn"));
+            Assert.True(Shown(f, "submit"));
+            Assert.Contains(",pred=" + pred + "\r\n", T.Get<Label>(f, "code").Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void Treescore_sets_the_target_variable_and_value_from_the_lists()
+        {
+            string root = Root("model", "m1", "data", "d1", "outmodel", "m2", "pred", "_CONF", "predtype", "_CONF");
+            Model(root, "m1", "C", "\"1\"");
+            T.Data(root, "d1", "x1 N", "y C");
+            var f = new obrazo_treescore();
+            f.Show();
+            Choose(f, "y_btn", "x1 N");
+            Assert.Equal("x1", Box(f, "y").Text);
+            File.WriteAllText(Path.Combine(root, "target.txt"), "0\r\n1\r\n");   // what the proc freq run leaves
+            Choose(f, "target_btn", "1");
+            Assert.Equal("1", Box(f, "target").Text);
+            Assert.Contains("data d1(keep=x1);tables x1", T.Pgm(root).Replace("data=data.", "data "));
+            Assert.Contains(",y=x1,target=1\r\n", T.Get<Label>(f, "code").Text);
+            Assert.True(Shown(f, "submit"));
+            f.Close();
+        }
+
+        [Fact]
+        public void Treescore_shows_the_scored_data_page_moved_to_html_treescore()
+        {
+            string root = Root("model", "m1", "data", "d1", "outscore", "s1", "pred", "_CONF", "predtype", "_CONF");
+            Model(root, "m1", "C", "\"1\"");
+            T.Data(root, "d1", "x1 N", "y C");
+            T.Data(root, "s1", "x1 N", "y C", "_CONF N");
+            string page = Path.Combine(root, "html", "treescore", "obrazo_outscore.html");
+            File.WriteAllText(page, "<html></html>");   // the page of the previous 表示
+            var f = new obrazo_treescore();
+            f.Show();
+            Assert.True(Shown(f, "html"));
+            string shown = null;
+            T.Answering(() => T.Click(f, "html"), "Yes", (Action<Form>)(b => { shown = b.Name + " " + b.Text; b.Close(); }));
+            Assert.Contains(string.Format("file \"{0}\\html\\treescore\\obrazo_outscore.html\"", root), T.Pgm(root));
+            Assert.Equal("Browse 表示", shown);
+            f.Close();
+        }
+
+        [Fact]
+        public void Treescore_reset_restores_the_defaults()
+        {
+            string root = Root("model", "m1", "data", "d1", "outscore", "s1", "outcode", "c1", "unmatch", "HIGH");
+            Model(root, "m1", "C", "\"1\"");
+            T.Data(root, "d1", "x1 N", "y C");
+            var f = new obrazo_treescore();
+            f.Show();
+            Assert.True(T.Get<RadioButton>(f, "radio_unmatch_high").Checked);
+            T.Click(f, "reset_allparm_btn");
+            Assert.Equal(new[] { "", "", "_treescore", "MISSING", "_score_sas_code" },
+                new[] { "model", "data", "outscore", "unmatch", "outcode" }.Select(n => Box(f, n).Text));
+            Assert.True(T.Get<RadioButton>(f, "radio_unmatch_missing").Checked);
+            Assert.False(Shown(f, "submit"));
+            f.Close();
+        }
+    }
+}
