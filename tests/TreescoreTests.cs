@@ -34,7 +34,7 @@ namespace WindowsFormsApplication1.Tests
             Class1.Submit_bat(Path.Combine(root, "submit.bat"));
             foreach (System.Configuration.SettingsProperty p in Settings.Default.Properties)
                 if (p.Name.StartsWith("obrazo_treescore")) Settings.Default[p.Name] = p.DefaultValue;
-            for (int i = 0; i < remembered.Length; i += 2) Settings.Default["obrazo_treescore_" + remembered[i]] = remembered[i + 1];
+            for (int i = 0; i < remembered.Length; i += 2) Settings.Default["obrazo_treescore" + (remembered[i].StartsWith("2_") ? "" : "_") + remembered[i]] = remembered[i + 1];
             Directory.CreateDirectory(Path.Combine(root, "html", "treescore"));
             Directory.CreateDirectory(Path.Combine(root, "html", "treescore2"));
             return root;
@@ -177,6 +177,81 @@ namespace WindowsFormsApplication1.Tests
             T.Click(f, "reset_allparm_btn");
             Assert.Equal(new[] { "", "", "_treescore", "MISSING", "_score_sas_code" },
                 new[] { "model", "data", "outscore", "unmatch", "outcode" }.Select(n => Box(f, n).Text));
+            Assert.True(T.Get<RadioButton>(f, "radio_unmatch_missing").Checked);
+            Assert.False(Shown(f, "submit"));
+            f.Close();
+        }
+        [Fact]
+        public void Treescore2_runs_and_writes_the_score_code_folder()
+        {
+            string root = Root("2_model", "m1", "2_pred", "_CONF");
+            Model(root, "m1", "C", "\"1\"");
+            var f = new obrazo_treescore2();
+            f.Show();
+            Assert.True(Shown(f, "submit"));
+            string pgm = null;
+            string cdir = Path.Combine(root, "scorecode", "_score_sas_code");
+            T.Answering(() =>
+            {
+                pgm = Submit(f, root);
+                File.WriteAllText(Path.Combine(cdir, "_score_sas_code"), "score code");   // what the macro writes
+                Assert.True(Finished(f));
+            });
+            Assert.Contains(string.Format("%dmt_treescore(model=model.m1,pred=_CONF\r\n,outcode={0}\\scorecode\\_score_sas_code\\_score_sas_code,language=", root), pgm);
+            Assert.StartsWith("[TREESCORE] %dmt_treescore(model=model.m1", File.ReadAllText(Path.Combine(cdir, "memo.txt")));
+            foreach (string t in new[] { "datetime.txt", "y.txt", "ytype.txt", "target.txt", "varlist.txt" })
+                Assert.True(File.Exists(Path.Combine(cdir, t)), t);
+            Assert.True(Shown(f, "html"));
+            f.Close();
+        }
+
+        [Fact]
+        public void Treescore2_shows_the_saved_score_code()
+        {
+            string root = Root("2_model", "m1", "2_pred", "_CONF", "2_outcode", "c1");
+            Model(root, "m1", "C", "\"1\"");
+            Directory.CreateDirectory(Path.Combine(root, "scorecode", "c1"));
+            File.WriteAllText(Path.Combine(root, "scorecode", "c1", "c1"), "score code");
+            var f = new obrazo_treescore2();
+            f.Show();
+            Assert.True(Shown(f, "html"));
+            T.Answering(() => T.Click(f, "html"), "Yes");
+            Form b = Opened("Browse");
+            Assert.NotNull(b);
+            b.Close();
+            f.Close();
+        }
+
+        [Theory]
+        [InlineData("C", false, "_CONF", "")]
+        [InlineData("N", false, "_MEAN", "")]
+        [InlineData("C", true, "DIF_CONF", "D_CONF")]
+        public void Treescore2_picked_model_sets_the_prediction_names(string ytype, bool control, string pred, string data_pred)
+        {
+            string root = Root();
+            Model(root, "m1", ytype, ytype == "C" ? "\"1\"" : "", control);
+            var f = new obrazo_treescore2();
+            f.Show();
+            Assert.False(Shown(f, "submit"));
+            T.Answering(() => T.Click(f, "model_btn"), Pick("m1"), "Yes");
+            Assert.Equal(pred, Box(f, "pred").Text);
+            Assert.Equal(data_pred, Box(f, "data_pred").Text);
+            Assert.Equal(control, Shown(f, "control_pred"));
+            Assert.Contains(",pred=" + pred + "\r\n", T.Get<Label>(f, "code").Text);
+            Assert.True(Shown(f, "submit"));
+            f.Close();
+        }
+
+        [Fact]
+        public void Treescore2_reset_restores_the_defaults()
+        {
+            string root = Root("2_model", "m1", "2_pred", "p1", "2_outcode", "c1", "2_unmatch", "LOW");
+            Model(root, "m1", "C", "\"1\"");
+            var f = new obrazo_treescore2();
+            f.Show();
+            Assert.True(T.Get<RadioButton>(f, "radio_unmatch_low").Checked);
+            T.Click(f, "reset_allparm_btn");
+            Assert.Equal(new[] { "", "", "MISSING", "_score_sas_code" }, new[] { "model", "pred", "unmatch", "outcode" }.Select(n => Box(f, n).Text));
             Assert.True(T.Get<RadioButton>(f, "radio_unmatch_missing").Checked);
             Assert.False(Shown(f, "submit"));
             f.Close();
