@@ -256,5 +256,163 @@ namespace WindowsFormsApplication1.Tests
             Assert.False(Shown(f, "submit"));
             f.Close();
         }
+        [Fact]
+        public void Treescore_model_runs_and_writes_the_new_model_folder()
+        {
+            string root = Root("model", "m1", "data", "d1", "outmodel", "m2", "y", "y", "target", "\"1\"", "predtype", "_CONF");
+            Model(root, "m1", "C", "\"1\"");
+            T.Data(root, "d1", "1 x1 N", "2 y C");
+            var f = new treescore_model();
+            f.Show();
+            Assert.True(Shown(f, "submit"));
+            string pgm = null;
+            T.Answering(() =>
+            {
+                pgm = Submit(f, root);
+                File.WriteAllText(Path.Combine(root, "treemodel", "m2", "m2.sas7bdat"), "");
+                Assert.True(Finished(f));
+            });
+            Assert.Contains(string.Format("%dmt_treescore(data=data.d1,model=model.m1,outmodel=outmodel.m2\r\n,y=y,target=\"1\",outcode={0}\\scorecode\\_temp_code,language=", root), pgm);
+            string mdir = Path.Combine(root, "treemodel", "m2");
+            Assert.StartsWith("[TREESCORE] %dmt_treescore(data=data.d1", File.ReadAllText(Path.Combine(mdir, "memo.txt")));
+            foreach (string t in new[] { "datetime.txt", "data.txt", "depth.txt", "y.txt", "ytype.txt", "target.txt", "varlist.txt" })
+                Assert.True(File.Exists(Path.Combine(mdir, t)), t);
+            f.Close();
+        }
+
+        [Theory]
+        [InlineData("C", "_CONF")]
+        [InlineData("N", "_MEAN")]
+        public void Treescore_model_picks_model_data_and_variables(string ytype, string predtype)
+        {
+            string root = Root();
+            Model(root, "m1", ytype, ytype == "C" ? "\"1\"" : "");
+            T.Data(root, "d1", "1 x1 N", "2 y " + ytype);
+            var f = new treescore_model();
+            f.Show();
+            T.Answering(() => T.Click(f, "model_btn"), Pick("m1"), "Yes");
+            T.Answering(() => T.Click(f, "data_btn"), Pick("d1"), "Yes");
+            Assert.Equal(predtype, T.Get<Label>(f, "predtype").Text);
+            Box(f, "outmodel").Text = "m2";
+            Choose(f, "y_btn", "2 y " + ytype);
+            Assert.Equal("y", Box(f, "y").Text);
+            Assert.Equal(ytype == "C", Shown(f, "target_btn"));
+            if (ytype == "C")
+            {
+                File.WriteAllText(Path.Combine(root, "target.txt"), "0\r\n1\r\n");   // what the proc freq run leaves
+                Choose(f, "target_btn", "1");
+            }
+            Assert.Contains(ytype == "C" ? ",y=y,target=\"1\",outcode=" : ",y=y,outcode=", T.Get<Label>(f, "code").Text);
+            Assert.True(Shown(f, "submit"));
+            f.Close();
+        }
+
+        [Theory]
+        [InlineData("", false, "%dmt_treescore(data=data.d1,model=model.m1")]
+        [InlineData("x1", false, "%dmt_treescore(data=data.d1(where=(x1=1)),model=model.m1")]
+        [InlineData("", true, "%dmt_treescore(data=data.d1,control=control.c1,model=model.m1")]
+        public void Treescore_model_builds_the_data_and_control_of_the_call(string where, bool control, string call)
+        {
+            string root = Root("model", "m1", "data", "d1", "outmodel", "m2", "y", "y", "target", "\"1\"", "predtype", "_CONF",
+                "data_where_var", where, "data_where_value", where == "" ? "" : "1", "control", control ? "c1" : "");
+            Model(root, "m1", "C", "\"1\"", control);
+            T.Data(root, "d1", "1 x1 N", "2 y C");
+            T.Data(root, "c1", "1 x1 N", "2 y C");
+            var f = new treescore_model();
+            f.Show();
+            Assert.Contains(call, T.Get<Label>(f, "code").Text);
+            Assert.True(Shown(f, "submit"));
+            f.Close();
+        }
+
+        [Fact]
+        public void Treescore_model_reset_restores_the_defaults()
+        {
+            string root = Root("model", "m1", "data", "d1", "outmodel", "m2", "unmatch", "FREQ");
+            Model(root, "m1", "C", "\"1\"");
+            T.Data(root, "d1", "1 x1 N", "2 y C");
+            var f = new treescore_model();
+            f.Show();
+            Assert.True(T.Get<RadioButton>(f, "radio_unmatch_freq").Checked);
+            T.Click(f, "reset_allparm_btn");
+            Assert.Equal(new[] { "", "", "", "MISSING" }, new[] { "model", "data", "outmodel", "unmatch" }.Select(n => Box(f, n).Text));
+            Assert.True(T.Get<RadioButton>(f, "radio_unmatch_missing").Checked);
+            Assert.False(Shown(f, "submit"));
+            f.Close();
+        }
+
+        [Fact]
+        public void Treescore_data_runs_and_writes_the_scored_data_folder()
+        {
+            string root = Root("model", "m1", "data", "d1", "outscore", "s1", "pred", "p1", "predtype", "_CONF");
+            Model(root, "m1", "C", "\"1\"");
+            T.Data(root, "d1", "1 x1 N", "2 y C");
+            var f = new treescore_data();
+            f.Show();
+            Assert.True(Shown(f, "submit"));
+            string pgm = null;
+            T.Answering(() =>
+            {
+                pgm = Submit(f, root);
+                File.WriteAllText(Path.Combine(root, "data", "s1", "s1.sas7bdat"), "");
+                Assert.True(Finished(f));
+            });
+            Assert.Contains(string.Format("%dmt_treescore(data=data.d1,model=model.m1,outscore=outscore.s1\r\n,pred=p1\r\n,outcode={0}\\scorecode\\_temp_code,language=", root), pgm);
+            Assert.StartsWith("[TREESCORE] %dmt_treescore(data=data.d1", File.ReadAllText(Path.Combine(root, "data", "s1", "memo.txt")));
+            Assert.True(File.Exists(Path.Combine(root, "data", "s1", "datetime.txt")));
+            Assert.Contains("proc contents data=data.s1", T.Pgm(root));
+            Assert.True(Shown(f, "html"));
+            f.Close();
+        }
+
+        [Fact]
+        public void Treescore_data_shows_the_scored_data_page_moved_to_html_treescore()
+        {
+            string root = Root("model", "m1", "data", "d1", "outscore", "s1", "pred", "p1", "predtype", "_CONF");
+            Model(root, "m1", "C", "\"1\"");
+            T.Data(root, "d1", "1 x1 N", "2 y C");
+            T.Data(root, "s1", "1 x1 N", "2 y C", "3 p1 N");
+            File.WriteAllText(Path.Combine(root, "html", "treescore", "obrazo_outscore.html"), "<html></html>");   // the page of the previous 表示
+            var f = new treescore_data();
+            f.Show();
+            Assert.True(Shown(f, "html"));
+            T.Answering(() => T.Click(f, "html"), "Yes");
+            Assert.Contains(string.Format("file \"{0}\\html\\treescore\\obrazo_outscore.html\"", root), T.Pgm(root));
+            Form b = Opened("Browse");
+            Assert.NotNull(b);
+            b.Close();
+            f.Close();
+        }
+
+        [Theory]
+        [InlineData("p1", true)]
+        [InlineData("x1", false)]
+        public void Treescore_data_refuses_a_prediction_name_already_in_the_data(string pred, bool submit)
+        {
+            string root = Root("model", "m1", "data", "d1", "outscore", "s1", "pred", pred, "predtype", "_CONF");
+            Model(root, "m1", "C", "\"1\"");
+            T.Data(root, "d1", "1 x1 N", "2 y C");
+            var f = new treescore_data();
+            f.Show();
+            Assert.Equal(submit, Shown(f, "submit"));
+            Assert.Equal(!submit, Box(f, "textBox1").Text.Contains("エラー: 指定した予測変数名 pred=" + pred));
+            f.Close();
+        }
+
+        [Fact]
+        public void Treescore_data_reset_restores_the_defaults()
+        {
+            string root = Root("model", "m1", "data", "d1", "outscore", "s1", "pred", "p1", "unmatch", "HIGH");
+            Model(root, "m1", "C", "\"1\"");
+            T.Data(root, "d1", "1 x1 N", "2 y C");
+            var f = new treescore_data();
+            f.Show();
+            Assert.True(T.Get<RadioButton>(f, "radio_unmatch_high").Checked);
+            T.Click(f, "reset_allparm_btn");
+            Assert.Equal(new[] { "", "", "_treescore", "", "MISSING" }, new[] { "model", "data", "outscore", "pred", "unmatch" }.Select(n => Box(f, n).Text));
+            Assert.True(T.Get<RadioButton>(f, "radio_unmatch_missing").Checked);
+            Assert.False(Shown(f, "submit"));
+            f.Close();
+        }
     }
 }
