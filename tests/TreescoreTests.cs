@@ -23,20 +23,14 @@ namespace WindowsFormsApplication1.Tests
             return dir;
         }
 
-        /// <summary>A work root with settei's html\treescore folders; the TREESCORE settings at their defaults (Mono's Settings.Reset
-        /// brings back what an earlier test saved), then the given name/value pairs as remembered by a previous run.</summary>
+        /// <summary>A work root; the TREESCORE settings at their defaults (Mono's Settings.Reset brings back what an earlier test
+        /// saved), then the given pairs as a previous run left them ("model" is obrazo_treescore_model, "2_model" obrazo_treescore2_model).</summary>
         static string Root(params string[] remembered)
         {
             string root = T.Root();
-            // T.Stub is found from the runner's folder under -noappdomain: point submit.bat at stubs/ beside the tests
-            string stub = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(TreescoreTests).Assembly.Location), "../../../../stubs/sas.exe"));
-            File.WriteAllText(Path.Combine(root, "submit.bat"), string.Format("set SASLOC={0}\r\nset PGMLOC={1}\r\n\"%SASLOC%\" \"%PGMLOC%\\incpgm.sas\"\r\n", stub, root));
-            Class1.Submit_bat(Path.Combine(root, "submit.bat"));
             foreach (System.Configuration.SettingsProperty p in Settings.Default.Properties)
                 if (p.Name.StartsWith("obrazo_treescore")) Settings.Default[p.Name] = p.DefaultValue;
             for (int i = 0; i < remembered.Length; i += 2) Settings.Default["obrazo_treescore" + (remembered[i].StartsWith("2_") ? "" : "_") + remembered[i]] = remembered[i + 1];
-            Directory.CreateDirectory(Path.Combine(root, "html", "treescore"));
-            Directory.CreateDirectory(Path.Combine(root, "html", "treescore2"));
             return root;
         }
 
