@@ -23,13 +23,10 @@ namespace WindowsFormsApplication1.Tests
             return dir;
         }
 
-        /// <summary>A work root; the TREESCORE settings at their defaults (Mono's Settings.Reset brings back what an earlier test
-        /// saved), then the given pairs as a previous run left them ("model" is obrazo_treescore_model, "2_model" obrazo_treescore2_model).</summary>
+        /// <summary>A work root, then the given pairs as a previous run left them ("model" is obrazo_treescore_model, "2_model" obrazo_treescore2_model).</summary>
         static string Root(params string[] remembered)
         {
             string root = T.Root();
-            foreach (System.Configuration.SettingsProperty p in Settings.Default.Properties)
-                if (p.Name.StartsWith("obrazo_treescore")) Settings.Default[p.Name] = p.DefaultValue;
             for (int i = 0; i < remembered.Length; i += 2) Settings.Default["obrazo_treescore" + (remembered[i].StartsWith("2_") ? "" : "_") + remembered[i]] = remembered[i + 1];
             return root;
         }
