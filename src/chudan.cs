@@ -54,4 +54,7 @@ namespace WindowsFormsApplication1
         /// <summary>答えを開いた画面の crossInstance.textBoxText に返す</summary>
         protected abstract void answer(string yn);
     }
+    public class cross_chudan : chudan<cross_chudan> { protected override void answer(string yn) { obrazo_cross.crossInstance.textBoxText = yn; } }
+    public class crosstab_chudan : chudan<crosstab_chudan> { protected override void answer(string yn) { obrazo_crosstab.crossInstance.textBoxText = yn; } }
+    public class crossplot_chudan : chudan<crossplot_chudan> { protected override void answer(string yn) { obrazo_crossplot.crossInstance.textBoxText = yn; } }
 }

@@ -975,6 +975,7 @@ namespace WindowsFormsApplication1
 
                     submit.Visible = false;
                     string rootfolder_prg = Properties.Settings.Default.rootfolder;
+                    string filepath;
 
                     string outpath = rootfolder_prg + "\\html\\obrazo_crosstab.html";
                     if (File.Exists(outpath))
@@ -1064,7 +1065,6 @@ namespace WindowsFormsApplication1
                                         html.Visible = false;
                                     }
                                 }
-                                string filepath;
 
                                 if (crosslvl.Text == "1")
                                 {
@@ -1101,7 +1101,6 @@ namespace WindowsFormsApplication1
                     }
                     submit.Text = "実行";
                     submit.Visible = true;
-                    string filepath;
                     if (crosslvl.Text == "1")
                     {
                         filepath = rootfolder_prg + "\\html\\crosstab\\obrazo_crosstab1.html";
