@@ -342,7 +342,7 @@ namespace WindowsFormsApplication1
                 {
                     ytype = sr.ReadToEnd();
                 }
-                if (ytype == "C\r\n")
+                if (ytype == "C" + Environment.NewLine)
                 {
                     radio_type_SUM.Enabled = false;
                     radio_type_blank.Checked = true;
@@ -382,7 +382,7 @@ namespace WindowsFormsApplication1
                 {
                     ytype = sr.ReadToEnd();
                 }
-                if (ytype == "C\r\n")
+                if (ytype == "C" + Environment.NewLine)
                 {
                     radio_type_SUM.Enabled = false;
                     radio_type_blank.Checked = true;

@@ -26,6 +26,10 @@ namespace WindowsFormsApplication1
             tool_btn("データの管理", () => new loaddata('D'));
             tool_btn("モデルの管理", () => new loadmodel('D'));
             tool_btn("スコアコードの管理", () => new loadscorecode('D'));
+            tool_btn("OBRAZO_CROSS", () => new obrazo_cross());
+            tool_btn("OBRAZO_CROSSTAB", () => new obrazo_crosstab());
+            tool_btn("OBRAZO_CROSSPLOT", () => new obrazo_crossplot());
+            tool_btn("クロス結果の管理", () => new loadcross('D'));
         }
 
         private void tool_btn(string text, Func<Form> open)

@@ -787,7 +787,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
         public string obrazo_cross_crosslvl {
             get {
                 return ((string)(this["obrazo_cross_crosslvl"]));
@@ -919,7 +919,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("N")]
         public string obrazo_cross_lastcatm {
             get {
                 return ((string)(this["obrazo_cross_lastcatm"]));
@@ -941,7 +941,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("1000")]
         public string obrazo_cross_maxcatn {
             get {
                 return ((string)(this["obrazo_cross_maxcatn"]));
@@ -952,7 +952,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("STURGES")]
         public string obrazo_cross_nomergen {
             get {
                 return ((string)(this["obrazo_cross_nomergen"]));
@@ -985,7 +985,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("_cross")]
         public string obrazo_cross_outcross {
             get {
                 return ((string)(this["obrazo_cross_outcross"]));
@@ -1084,7 +1084,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
         public string obrazo_crossplot_crosslvl {
             get {
                 return ((string)(this["obrazo_crossplot_crosslvl"]));
@@ -1194,7 +1194,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
         public string obrazo_crosstab_crosslvl {
             get {
                 return ((string)(this["obrazo_crosstab_crosslvl"]));
@@ -1238,7 +1238,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Y")]
         public string obrazo_crosstab_no0 {
             get {
                 return ((string)(this["obrazo_crosstab_no0"]));

@@ -1,0 +1,180 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace WindowsFormsApplication1.Tests
+{
+    public class CrossTests
+    {
+        /// <summary>T.Root() plus the html folders that settei also lays for the cross tools.</summary>
+        static string Root()
+        {
+            string root = T.Root();
+            foreach (string d in new[] { "cross", "crosstab", "crossplot1", "crossplot2" }) Directory.CreateDirectory(Path.Combine(root, "html", d));
+            return root;
+        }
+
+        /// <summary>A cross result cross\name as a %dmt_cross run and obrazo_cross leave it.</summary>
+        static string Cross(string root, string name, string ytype)
+        {
+            string dir = Path.Combine(root, "cross", name);
+            Directory.CreateDirectory(dir);
+            foreach (string ds in new[] { name, "_aic", "_aicall", "_fmt" }) File.WriteAllText(Path.Combine(dir, ds + ".sas7bdat"), "");
+            File.WriteAllText(Path.Combine(dir, "varlist.txt"), "1 x1 N 説明1\r\n2 x2 C 説明2\r\n");
+            File.WriteAllText(Path.Combine(dir, "item_no.txt"), "1 x1 N 説明1\r\n2 x2 C 説明2\r\n");
+            File.WriteAllText(Path.Combine(dir, "memo.txt"), "memo of " + name + "\r\n");
+            File.WriteAllText(Path.Combine(dir, "datetime.txt"), "2026/12/01 10:00\r\n");
+            using (var sw = new StreamWriter(Path.Combine(dir, "ytype.txt"))) sw.WriteLine(ytype);
+            return dir;
+        }
+
+        /// <summary>Picks the first name in a loaddata/loadcross picker and loads it.</summary>
+        static readonly Action<Form> PickFirst = d => { T.Get<ListBox>(d, "listBox_name").SelectedIndex = 0; T.Click(d, "OK_btn"); };
+
+        static void Run(Form f)
+        {
+            T.Answering(() => { T.Click(f, "submit"); Assert.True(T.Until(() => T.Get<Label>(f, "status").Text == "実行が終了しました")); }, "OK", "Yes");
+        }
+
+        static Form Browse()
+        {
+            return Application.OpenForms.Cast<Form>().LastOrDefault(x => x is Browse);
+        }
+
+        [Fact]
+        public void Cross_picks_data_y_x_and_runs_dmt_cross()
+        {
+            string root = Root();
+            T.Data(root, "d1", "1 y N 8 目的", "2 x1 N 8 説明1", "3 x2 C 8 説明2");
+            var f = new obrazo_cross();
+            f.Show();
+            T.Answering(() => T.Click(f, "data_btn"), PickFirst, "Yes");
+            Assert.Equal("d1", T.Get<TextBox>(f, "data").Text);
+            var list = T.Get<ListBox>(f, "varlistBox");
+            T.Click(f, "y_btn");
+            list.SelectedIndex = 0;
+            T.Click(f, "y_btn");
+            Assert.Equal("y", T.Get<TextBox>(f, "y").Text);
+            T.Click(f, "x_btn");
+            list.SetSelected(0, true);
+            list.SetSelected(1, true);
+            T.Click(f, "x_btn");
+            Assert.Equal("x1 x2", T.Get<TextBox>(f, "x").Text);
+            Assert.True(T.Get<Button>(f, "submit").Visible);
+            Run(f);
+            string pgm = T.Pgm(root);
+            Assert.Contains("%dmt_cross(data=data.d1,labeldat=data.d1,y=y,target=", pgm);
+            Assert.Contains(",x=x1 x2", pgm);
+            Assert.Contains(",outcross=cross._cross,outfmt=cross._fmt", pgm);
+            Assert.True(Directory.Exists(Path.Combine(root, "cross", "_cross")));
+            Assert.Equal("d1", Properties.Settings.Default.obrazo_cross_data);
+            Assert.True(T.Get<Button>(f, "submit").Visible);
+            f.Close();
+        }
+
+        [Fact]
+        public void Crosstab_picks_a_cross_result_runs_dmt_crosstab_and_keeps_its_page()
+        {
+            string root = Root();
+            Cross(root, "c1", "N");
+            var f = new obrazo_crosstab();
+            f.Show();
+            T.Answering(() => T.Click(f, "cross_btn"), PickFirst, "Yes");
+            Assert.Equal("c1", T.Get<TextBox>(f, "cross").Text);
+            // the page that %dmt_crosstab writes
+            string page = Path.Combine(root, "html", "obrazo_crosstab.html");
+            File.WriteAllText(page, "<html>crosstab</html>");
+            File.SetLastWriteTime(page, DateTime.Now.AddMinutes(1));
+            Run(f);
+            string pgm = T.Pgm(root);
+            Assert.Contains("libname cross \"" + root + "\\cross\\c1\"", pgm);
+            Assert.Contains("%dmt_crosstab(cross=cross.c1,fmt=cross._fmt", pgm);
+            Assert.True(File.Exists(Path.Combine(root, "html", "crosstab", "obrazo_crosstab1.html")));
+            Assert.False(File.Exists(page));
+            Assert.NotNull(Browse());
+            Assert.True(T.Get<Button>(f, "html").Visible);
+            Browse().Close();
+            f.Close();
+        }
+
+        [Fact]
+        public void Crossplot_picks_a_cross_result_and_runs_dmt_crossplot()
+        {
+            string root = Root();
+            Cross(root, "c1", "N");
+            var f = new obrazo_crossplot();
+            f.Show();
+            T.Answering(() => T.Click(f, "cross_btn"), PickFirst, "Yes");
+            Assert.Equal("c1", T.Get<TextBox>(f, "cross").Text);
+            Run(f);
+            string pgm = T.Pgm(root);
+            Assert.Contains("libname cross \"" + root + "\\cross\\c1\"", pgm);
+            Assert.Contains("%dmt_crossplot(cross=cross.c1,fmt=cross._fmt", pgm);
+            f.Close();
+        }
+
+        [Theory]
+        [InlineData("C", false)]
+        [InlineData("N", true)]
+        public void Crossplot_offers_type_SUM_only_for_a_numeric_target(string ytype, bool sum)
+        {
+            string root = Root();
+            Cross(root, "c1", ytype);
+            var f = new obrazo_crossplot();
+            f.Show();
+            T.Answering(() => T.Click(f, "cross_btn"), PickFirst, "Yes");
+            Assert.Equal(sum, T.Get<RadioButton>(f, "radio_type_SUM").Enabled);
+            f.Close();
+        }
+
+        [Theory]
+        [InlineData("obrazo_cross", "cross/obrazo_cross.html")]
+        [InlineData("obrazo_crosstab", "crosstab/obrazo_crosstab1.html")]
+        [InlineData("obrazo_crossplot", "crossplot1/obrazo_crossplot1.html")]
+        public void Last_result_button_shows_the_saved_page(string form, string page)
+        {
+            string root = Root();
+            File.WriteAllText(Path.Combine(root, "html", page), "<html>last</html>");
+            var f = (Form)Activator.CreateInstance(typeof(obrazo_main).Assembly.GetType("WindowsFormsApplication1." + form));
+            f.Show();
+            if (form != "obrazo_cross")
+            {
+                Cross(root, "c1", "N");
+                T.Answering(() => T.Click(f, "cross_btn"), PickFirst, "Yes");
+            }
+            Assert.True(T.Get<Button>(f, "html").Visible);
+            T.Answering(() => T.Click(f, "html"), "Yes");
+            Assert.NotNull(Browse());
+            Browse().Close();
+            f.Close();
+        }
+
+        [Fact]
+        public void Loadcross_manage_lists_shows_renames_and_deletes_cross_results()
+        {
+            string root = Root();
+            Cross(root, "c1", "N");
+            File.Delete(Path.Combine(Cross(root, "half", "N"), "_fmt.sas7bdat"));
+            var f = new loadcross('D');
+            f.Show();
+            var names = T.Get<ListBox>(f, "listBox_name");
+            Assert.Equal(new[] { "c1" }, names.Items.Cast<string>());
+            names.SelectedIndex = 0;
+            T.Answering(() => T.Click(f, "disp_btn"), "Yes");
+            Assert.Contains("proc print data=sasds.c1;", T.Pgm(root));
+            Assert.NotNull(Browse());
+            Browse().Close();
+            T.Answering(() => T.Click(f, "rename_btn"),
+                (Action<Form>)(r => { T.Get<TextBox>(r, "textBox1").Text = "c2"; T.Click(r, "OK_btn"); }), "Yes", "OK");
+            Assert.True(File.Exists(Path.Combine(root, "cross", "c2", "c2.sas7bdat")));
+            Assert.Equal(new[] { "c2" }, names.Items.Cast<string>());
+            names.SelectedIndex = 0;
+            T.Answering(() => T.Click(f, "delete_btn"), "Yes", "OK");
+            Assert.False(Directory.Exists(Path.Combine(root, "cross", "c2")));
+            Assert.Empty(names.Items);
+            f.Close();
+        }
+    }
+}
