@@ -8,11 +8,16 @@ namespace WindowsFormsApplication1.Tests
 {
     public class CrossTests
     {
-        /// <summary>T.Root() plus the html folders that settei also lays for the cross tools.</summary>
+        static readonly string Stub = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(CrossTests).Assembly.Location), "../../../../stubs/sas.exe"));
+
+        /// <summary>T.Root() plus the html folders that settei also lays for the cross tools, and a submit.bat that finds the
+        /// SAS stand-in from the tests' own folder (T.Stub is taken from the runner's folder under -noappdomain).</summary>
         static string Root()
         {
             string root = T.Root();
             foreach (string d in new[] { "cross", "crosstab", "crossplot1", "crossplot2" }) Directory.CreateDirectory(Path.Combine(root, "html", d));
+            File.WriteAllText(Path.Combine(root, "submit.bat"), string.Format("set SASLOC={0}\r\nset PGMLOC={1}\r\n\"%SASLOC%\" \"%PGMLOC%\\incpgm.sas\" -encoding \"shift-jis\" -nologo -ICON\r\n", Stub, root));
+            Class1.Submit_bat(Path.Combine(root, "submit.bat"));
             return root;
         }
 
@@ -75,6 +80,33 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void Cross_interrupt_stops_the_run_and_drops_its_result_folder()
+        {
+            string root = Root();
+            T.Data(root, "d1", "1 y N 8 目的", "2 x1 N 8 説明1");
+            Properties.Settings.Default.obrazo_cross_data = "d1";
+            Properties.Settings.Default.obrazo_cross_y = "y";
+            Properties.Settings.Default.obrazo_cross_ytype = "N";
+            Properties.Settings.Default.obrazo_cross_x = "x1";
+            var f = new obrazo_cross();
+            f.Show();
+            var submit = T.Get<Button>(f, "submit");
+            Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", "10");
+            try
+            {
+                submit.PerformClick();
+                Assert.True(T.Until(() => submit.Visible && submit.Text == "中断"));
+                T.Answering(() => submit.PerformClick(), "はい", "OK");
+            }
+            finally { Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", null); }
+            Assert.Equal("実行を中断しました", T.Get<Label>(f, "status").Text);
+            Assert.Equal("実行", submit.Text);
+            Assert.False(Directory.Exists(Path.Combine(root, "cross", "_cross")));
+            Assert.Empty(System.Diagnostics.Process.GetProcessesByName("sas").Where(p => p.StartTime.ToString() == T.Get<Control>(f, "Submit_time").Text));
+            f.Close();
+        }
+
+        [Fact]
         public void Crosstab_picks_a_cross_result_runs_dmt_crosstab_and_keeps_its_page()
         {
             string root = Root();
@@ -112,6 +144,21 @@ namespace WindowsFormsApplication1.Tests
             string pgm = T.Pgm(root);
             Assert.Contains("libname cross \"" + root + "\\cross\\c1\"", pgm);
             Assert.Contains("%dmt_crossplot(cross=cross.c1,fmt=cross._fmt", pgm);
+            f.Close();
+        }
+
+        [Fact]
+        public void Crosstab_reopens_with_the_nolabel_choice_it_writes()
+        {
+            Root();
+            var f = new obrazo_crosstab();
+            f.Show();
+            T.Get<CheckBox>(f, "nolabel").Checked = true;
+            f.Close();
+            f = new obrazo_crosstab();
+            f.Show();
+            Assert.True(T.Get<CheckBox>(f, "nolabel").Checked);
+            Assert.Contains(",nolabel=Y", T.Get<Label>(f, "code").Text);
             f.Close();
         }
 

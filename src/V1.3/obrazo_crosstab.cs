@@ -32,7 +32,7 @@ namespace WindowsFormsApplication1
             order.Text = Properties.Settings.Default.obrazo_crosstab_order;
             title.Text = Properties.Settings.Default.obrazo_crosstab_title;
             disp_obs.Text = Properties.Settings.Default.disp_obs;
-            if (Properties.Settings.Default.obrazo_crossplot_nolabel == "Y")
+            if (Properties.Settings.Default.obrazo_crosstab_nolabel == "Y")
                 { nolabel.Checked = true; }
             else
                 { nolabel.Checked = false; }
