@@ -43,6 +43,15 @@ namespace WindowsFormsApplication1.Tests
             T.Answering(() => { T.Click(f, "submit"); Assert.True(T.Until(() => T.Get<Label>(f, "status").Text == "実行が終了しました")); }, "OK", "Yes");
         }
 
+        /// <summary>Closes a tool form once its run's log has stopped growing (the output comes in through Invoke on the form).</summary>
+        static void Close(Form f)
+        {
+            var log = T.Get<TextBox>(f, "textBox1");
+            string last = null;
+            T.Until(() => { bool still = log.Text == last; last = log.Text; System.Threading.Thread.Sleep(300); return still; });
+            f.Close();
+        }
+
         static Form Browse()
         {
             return Application.OpenForms.Cast<Form>().LastOrDefault(x => x is Browse);
@@ -76,7 +85,31 @@ namespace WindowsFormsApplication1.Tests
             Assert.True(Directory.Exists(Path.Combine(root, "cross", "_cross")));
             Assert.Equal("d1", Properties.Settings.Default.obrazo_cross_data);
             Assert.True(T.Get<Button>(f, "submit").Visible);
-            f.Close();
+            Close(f);
+        }
+
+        [Fact]
+        public void Cross_run_that_makes_its_data_set_saves_memo_datetime_and_ytype_beside_it()
+        {
+            string root = Root();
+            T.Data(root, "d1", "1 y N 8 目的", "2 x1 N 8 説明1");
+            Properties.Settings.Default.obrazo_cross_data = "d1";
+            Properties.Settings.Default.obrazo_cross_y = "y";
+            Properties.Settings.Default.obrazo_cross_ytype = "N";
+            Properties.Settings.Default.obrazo_cross_x = "x1";
+            var f = new obrazo_cross();
+            f.Show();
+            // the data set that %dmt_cross writes
+            string dir = Path.Combine(root, "cross", "_cross");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, "_cross.sas7bdat"), "");
+            File.SetLastWriteTime(Path.Combine(dir, "_cross.sas7bdat"), DateTime.Now.AddMinutes(1));
+            T.Answering(() => { T.Click(f, "submit"); Assert.True(T.Until(() => T.Pgm(root).Contains("%put %str(Skipped)"))); }, "OK", "OK", "No");
+            Assert.StartsWith("[CROSS] dmt_cross(data=data.d1,labeldat=data.d1,y=y,target=,x=x1,outcross=cross._cross", File.ReadAllText(Path.Combine(dir, "memo.txt")));
+            Assert.Equal("N", File.ReadAllText(Path.Combine(dir, "ytype.txt")).Trim());
+            Assert.True(File.Exists(Path.Combine(dir, "datetime.txt")));
+            Assert.True(T.Get<Button>(f, "submit").Visible);
+            Close(f);
         }
 
         [Fact]
@@ -103,7 +136,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.Equal("実行", submit.Text);
             Assert.False(Directory.Exists(Path.Combine(root, "cross", "_cross")));
             Assert.Empty(System.Diagnostics.Process.GetProcessesByName("sas").Where(p => p.StartTime.ToString() == T.Get<Control>(f, "Submit_time").Text));
-            f.Close();
+            Close(f);
         }
 
         [Fact]
@@ -128,7 +161,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.NotNull(Browse());
             Assert.True(T.Get<Button>(f, "html").Visible);
             Browse().Close();
-            f.Close();
+            Close(f);
         }
 
         [Fact]
@@ -144,7 +177,7 @@ namespace WindowsFormsApplication1.Tests
             string pgm = T.Pgm(root);
             Assert.Contains("libname cross \"" + root + "\\cross\\c1\"", pgm);
             Assert.Contains("%dmt_crossplot(cross=cross.c1,fmt=cross._fmt", pgm);
-            f.Close();
+            Close(f);
         }
 
         [Fact]
