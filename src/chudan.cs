@@ -64,4 +64,7 @@ namespace WindowsFormsApplication1
     public class treescore2_chudan : chudan<treescore2_chudan> { protected override void answer(string yn) { obrazo_treescore2.crossInstance.textBoxText = yn; } }
     public class treescore_model_chudan : chudan<treescore_model_chudan> { protected override void answer(string yn) { treescore_model.crossInstance.textBoxText = yn; } }
     public class treescore_data_chudan : chudan<treescore_data_chudan> { protected override void answer(string yn) { treescore_data.crossInstance.textBoxText = yn; } }
+    public class cross_chudan : chudan<cross_chudan> { protected override void answer(string yn) { obrazo_cross.crossInstance.textBoxText = yn; } }
+    public class crosstab_chudan : chudan<crosstab_chudan> { protected override void answer(string yn) { obrazo_crosstab.crossInstance.textBoxText = yn; } }
+    public class crossplot_chudan : chudan<crossplot_chudan> { protected override void answer(string yn) { obrazo_crossplot.crossInstance.textBoxText = yn; } }
 }

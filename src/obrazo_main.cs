@@ -36,6 +36,10 @@ namespace WindowsFormsApplication1
             tool_btn("OBRAZO_TREESCORE (OUTCODEのみ)", () => new obrazo_treescore2());
             tool_btn("treescore_model", () => new treescore_model());
             tool_btn("treescore_data", () => new treescore_data());
+            tool_btn("OBRAZO_CROSS", () => new obrazo_cross());
+            tool_btn("OBRAZO_CROSSTAB", () => new obrazo_crosstab());
+            tool_btn("OBRAZO_CROSSPLOT", () => new obrazo_crossplot());
+            tool_btn("クロス結果の管理", () => new loadcross('D'));
         }
 
         private void tool_btn(string text, Func<Form> open)
