@@ -8,19 +8,6 @@ namespace WindowsFormsApplication1.Tests
 {
     public class CrossTests
     {
-        static readonly string Stub = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(CrossTests).Assembly.Location), "../../../../stubs/sas.exe"));
-
-        /// <summary>T.Root() plus the html folders that settei also lays for the cross tools, and a submit.bat that finds the
-        /// SAS stand-in from the tests' own folder (T.Stub is taken from the runner's folder under -noappdomain).</summary>
-        static string Root()
-        {
-            string root = T.Root();
-            foreach (string d in new[] { "cross", "crosstab", "crossplot1", "crossplot2" }) Directory.CreateDirectory(Path.Combine(root, "html", d));
-            File.WriteAllText(Path.Combine(root, "submit.bat"), string.Format("set SASLOC={0}\r\nset PGMLOC={1}\r\n\"%SASLOC%\" \"%PGMLOC%\\incpgm.sas\" -encoding \"shift-jis\" -nologo -ICON\r\n", Stub, root));
-            Class1.Submit_bat(Path.Combine(root, "submit.bat"));
-            return root;
-        }
-
         /// <summary>A cross result cross\name as a %dmt_cross run and obrazo_cross leave it.</summary>
         static string Cross(string root, string name, string ytype)
         {
@@ -43,15 +30,6 @@ namespace WindowsFormsApplication1.Tests
             T.Answering(() => { T.Click(f, "submit"); Assert.True(T.Until(() => T.Get<Label>(f, "status").Text == "実行が終了しました")); }, "OK", "Yes");
         }
 
-        /// <summary>Closes a tool form once its run's log has stopped growing (the output comes in through Invoke on the form).</summary>
-        static void Close(Form f)
-        {
-            var log = T.Get<TextBox>(f, "textBox1");
-            string last = null;
-            T.Until(() => { bool still = log.Text == last; last = log.Text; System.Threading.Thread.Sleep(300); return still; });
-            f.Close();
-        }
-
         static Form Browse()
         {
             return Application.OpenForms.Cast<Form>().LastOrDefault(x => x is Browse);
@@ -60,7 +38,7 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void Cross_picks_data_y_x_and_runs_dmt_cross()
         {
-            string root = Root();
+            string root = T.Root();
             T.Data(root, "d1", "1 y N 8 目的", "2 x1 N 8 説明1", "3 x2 C 8 説明2");
             var f = new obrazo_cross();
             f.Show();
@@ -85,13 +63,13 @@ namespace WindowsFormsApplication1.Tests
             Assert.True(Directory.Exists(Path.Combine(root, "cross", "_cross")));
             Assert.Equal("d1", Properties.Settings.Default.obrazo_cross_data);
             Assert.True(T.Get<Button>(f, "submit").Visible);
-            Close(f);
+            T.Close(f);
         }
 
         [Fact]
         public void Cross_run_that_makes_its_data_set_saves_memo_datetime_and_ytype_beside_it()
         {
-            string root = Root();
+            string root = T.Root();
             T.Data(root, "d1", "1 y N 8 目的", "2 x1 N 8 説明1");
             Properties.Settings.Default.obrazo_cross_data = "d1";
             Properties.Settings.Default.obrazo_cross_y = "y";
@@ -109,13 +87,13 @@ namespace WindowsFormsApplication1.Tests
             Assert.Equal("N", File.ReadAllText(Path.Combine(dir, "ytype.txt")).Trim());
             Assert.True(File.Exists(Path.Combine(dir, "datetime.txt")));
             Assert.True(T.Get<Button>(f, "submit").Visible);
-            Close(f);
+            T.Close(f);
         }
 
         [Fact]
         public void Cross_interrupt_stops_the_run_and_drops_its_result_folder()
         {
-            string root = Root();
+            string root = T.Root();
             T.Data(root, "d1", "1 y N 8 目的", "2 x1 N 8 説明1");
             Properties.Settings.Default.obrazo_cross_data = "d1";
             Properties.Settings.Default.obrazo_cross_y = "y";
@@ -136,13 +114,13 @@ namespace WindowsFormsApplication1.Tests
             Assert.Equal("実行", submit.Text);
             Assert.False(Directory.Exists(Path.Combine(root, "cross", "_cross")));
             Assert.Empty(System.Diagnostics.Process.GetProcessesByName("sas").Where(p => p.StartTime.ToString() == T.Get<Control>(f, "Submit_time").Text));
-            Close(f);
+            T.Close(f);
         }
 
         [Fact]
         public void Crosstab_picks_a_cross_result_runs_dmt_crosstab_and_keeps_its_page()
         {
-            string root = Root();
+            string root = T.Root();
             Cross(root, "c1", "N");
             var f = new obrazo_crosstab();
             f.Show();
@@ -161,13 +139,13 @@ namespace WindowsFormsApplication1.Tests
             Assert.NotNull(Browse());
             Assert.True(T.Get<Button>(f, "html").Visible);
             Browse().Close();
-            Close(f);
+            T.Close(f);
         }
 
         [Fact]
         public void Crossplot_picks_a_cross_result_and_runs_dmt_crossplot()
         {
-            string root = Root();
+            string root = T.Root();
             Cross(root, "c1", "N");
             var f = new obrazo_crossplot();
             f.Show();
@@ -177,22 +155,22 @@ namespace WindowsFormsApplication1.Tests
             string pgm = T.Pgm(root);
             Assert.Contains("libname cross \"" + root + "\\cross\\c1\"", pgm);
             Assert.Contains("%dmt_crossplot(cross=cross.c1,fmt=cross._fmt", pgm);
-            Close(f);
+            T.Close(f);
         }
 
         [Fact]
         public void Crosstab_reopens_with_the_nolabel_choice_it_writes()
         {
-            Root();
+            T.Root();
             var f = new obrazo_crosstab();
             f.Show();
             T.Get<CheckBox>(f, "nolabel").Checked = true;
-            f.Close();
+            T.Close(f);
             f = new obrazo_crosstab();
             f.Show();
             Assert.True(T.Get<CheckBox>(f, "nolabel").Checked);
             Assert.Contains(",nolabel=Y", T.Get<Label>(f, "code").Text);
-            f.Close();
+            T.Close(f);
         }
 
         [Theory]
@@ -200,13 +178,13 @@ namespace WindowsFormsApplication1.Tests
         [InlineData("N", true)]
         public void Crossplot_offers_type_SUM_only_for_a_numeric_target(string ytype, bool sum)
         {
-            string root = Root();
+            string root = T.Root();
             Cross(root, "c1", ytype);
             var f = new obrazo_crossplot();
             f.Show();
             T.Answering(() => T.Click(f, "cross_btn"), PickFirst, "Yes");
             Assert.Equal(sum, T.Get<RadioButton>(f, "radio_type_SUM").Enabled);
-            f.Close();
+            T.Close(f);
         }
 
         [Theory]
@@ -215,7 +193,7 @@ namespace WindowsFormsApplication1.Tests
         [InlineData("obrazo_crossplot", "crossplot1/obrazo_crossplot1.html")]
         public void Last_result_button_shows_the_saved_page(string form, string page)
         {
-            string root = Root();
+            string root = T.Root();
             File.WriteAllText(Path.Combine(root, "html", page), "<html>last</html>");
             var f = (Form)Activator.CreateInstance(typeof(obrazo_main).Assembly.GetType("WindowsFormsApplication1." + form));
             f.Show();
@@ -228,13 +206,13 @@ namespace WindowsFormsApplication1.Tests
             T.Answering(() => T.Click(f, "html"), "Yes");
             Assert.NotNull(Browse());
             Browse().Close();
-            f.Close();
+            T.Close(f);
         }
 
         [Fact]
         public void Loadcross_manage_lists_shows_renames_and_deletes_cross_results()
         {
-            string root = Root();
+            string root = T.Root();
             Cross(root, "c1", "N");
             File.Delete(Path.Combine(Cross(root, "half", "N"), "_fmt.sas7bdat"));
             var f = new loadcross('D');
@@ -254,7 +232,7 @@ namespace WindowsFormsApplication1.Tests
             T.Answering(() => T.Click(f, "delete_btn"), "Yes", "OK");
             Assert.False(Directory.Exists(Path.Combine(root, "cross", "c2")));
             Assert.Empty(names.Items);
-            f.Close();
+            T.Close(f);
         }
     }
 }
