@@ -67,6 +67,34 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void From_cross_to_tree_opens_the_tree_form_with_the_cross_inputs_and_its_dropped_variables()
+        {
+            string root = T.Root();
+            T.Data(root, "d1", "1 y N 8 目的", "2 x1 N 8 説明1", "3 x2 C 8 説明2");
+            string cross = Path.Combine(root, "cross", "_cross");
+            Directory.CreateDirectory(cross);
+            File.WriteAllText(Path.Combine(cross, "_aic.sas7bdat"), "");
+            File.WriteAllText(Path.Combine(cross, "XDEL.txt"), "x2\r\n");
+            var set = Properties.Settings.Default;
+            set.obrazo_cross_data = "d1";
+            set.obrazo_cross_y = "y";
+            set.obrazo_cross_x = "x1 x2";
+            set.obrazo_cross_ytype = "N";
+            var f = new obrazo_cross();
+            f.Show();
+            Assert.True(T.Get<Button>(f, "from_cross_to_tree").Visible);
+            T.Answering(() => T.Click(f, "from_cross_to_tree"), (Action<Form>)(tree =>
+            {
+                Assert.IsType<obrazo_tree>(tree);
+                Assert.Equal("d1", T.Get<TextBox>(tree, "data").Text);
+                Assert.Equal("x1 x2", T.Get<TextBox>(tree, "x").Text);
+                Assert.Equal("x2", T.Get<TextBox>(tree, "dropx").Text);
+                tree.Close();
+            }));
+            Assert.Equal("N", set.from_cross_to_tree);
+        }
+
+        [Fact]
         public void Cross_run_that_makes_its_data_set_saves_memo_datetime_and_ytype_beside_it()
         {
             string root = T.Root();

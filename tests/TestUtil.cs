@@ -13,6 +13,12 @@ namespace WindowsFormsApplication1.Tests
     /// <summary>Drives the forms as a user does: a work root of its own, controls by name, answers to dialogs.</summary>
     static class T
     {
+        static T()
+        {
+            // an error in the program's own event handling fails the test instead of opening an error dialog
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
+        }
+
         public static readonly string Stub = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(T).Assembly.Location), "../../../../stubs/sas.exe"));
 
         static readonly string[] Subdirs = { "data", "cross", "treemodel", "statmodel", "treetab_data", "nodetab_data",
@@ -70,6 +76,7 @@ namespace WindowsFormsApplication1.Tests
         {
             int next = 0;
             bool pending = false;
+            Exception failure = null;
             var timer = new Timer { Interval = 150 };
             timer.Tick += (s, e) =>
             {
@@ -84,17 +91,27 @@ namespace WindowsFormsApplication1.Tests
                     f.BeginInvoke((Action)(() =>
                     {
                         pending = false;
-                        if (ans is Action<Form>) { ((Action<Form>)ans)(f); return; }
-                        string a = (string)ans;
-                        Button b = All(f).OfType<Button>().FirstOrDefault(x => x.Text == a);
-                        if (b != null) b.PerformClick();
-                        else { f.DialogResult = a == "Yes" || a == "はい" ? DialogResult.Yes : a == "No" || a == "いいえ" ? DialogResult.No : DialogResult.OK; f.Close(); }
+                        try
+                        {
+                            if (ans is Action<Form>) { ((Action<Form>)ans)(f); return; }
+                            string a = (string)ans;
+                            Button b = All(f).OfType<Button>().FirstOrDefault(x => x.Text == a);
+                            if (b != null) b.PerformClick();
+                            else { f.DialogResult = a == "Yes" || a == "はい" ? DialogResult.Yes : a == "No" || a == "いいえ" ? DialogResult.No : DialogResult.OK; f.Close(); }
+                        }
+                        catch (Exception ex)
+                        {
+                            // a failed check inside a dialog fails the test, once the dialog is closed
+                            if (failure == null) failure = ex;
+                            f.Close();
+                        }
                     }));
                     return;
                 }
             };
             timer.Start();
             try { action(); } finally { timer.Stop(); timer.Dispose(); }
+            if (failure != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
         }
 
         static System.Collections.Generic.IEnumerable<Control> All(Control c)
