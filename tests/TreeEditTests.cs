@@ -27,14 +27,6 @@ namespace WindowsFormsApplication1.Tests
             return dir;
         }
 
-        /// <summary>A work root with the tool's html folder, as settei makes it.</summary>
-        public static string Root(string tool)
-        {
-            string root = T.Root();
-            Directory.CreateDirectory(Path.Combine(root, "html", tool));
-            return root;
-        }
-
         /// <summary>Picks name in the loadmodel / loaddata picker that button opens.</summary>
         public static void Pick(Form f, string button, string name)
         {
@@ -100,7 +92,7 @@ namespace WindowsFormsApplication1.Tests
         [InlineData(false)]
         public void Opens_with_the_remembered_model_or_the_defaults_when_it_is_gone(bool present)
         {
-            string root = TreeModel.Root("treetab");
+            string root = T.Root();
             TreeModel.Make(root, "m1", data: "d1");
             TreeModel.Make(root, "t1", memo: "[TREESCORE] %dmt_treescore(model=model.m1,data=data.d1)");
             T.Data(root, "d1", "X1", "Y");
@@ -126,7 +118,7 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void Picking_a_model_brings_its_label_data_depth_and_scored_test_model_then_parent_depth_and_data_are_chosen()
         {
-            string root = TreeModel.Root("treetab");
+            string root = T.Root();
             TreeModel.Make(root, "m1", depth: "3", data: "d1");
             TreeModel.Make(root, "t1", memo: "[TREESCORE] %dmt_treescore(model=model.m1,data=data.d1)");
             T.Data(root, "d1", "X1", "Y");
@@ -155,7 +147,7 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void Submit_writes_the_treetab_call_runs_it_and_moves_and_shows_the_page()
         {
-            string root = TreeModel.Root("treetab");
+            string root = T.Root();
             TreeModel.Make(root, "m1");
             T.Data(root, "d1", "X1", "Y");
             Settings.Default.obrazo_treetab_model = "m1";
@@ -184,7 +176,7 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void Last_page_button_shows_the_saved_page()
         {
-            string root = TreeModel.Root("treetab");
+            string root = T.Root();
             File.WriteAllText(Path.Combine(root, "html", "treetab", "obrazo_treetab.html"), "<html>tab</html>");
             var f = Open();
             Assert.True(T.Get<Button>(f, "html").Visible);
@@ -196,7 +188,7 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void Reset_restores_what_a_fresh_form_shows()
         {
-            string root = TreeModel.Root("treetab");
+            string root = T.Root();
             TreeModel.Make(root, "m1");
             var fresh = Open();
             string[] names = { "model", "test", "parent", "depth", "outtab", "labeldat", "print", "title", "detail" };
@@ -228,7 +220,7 @@ namespace WindowsFormsApplication1.Tests
         [InlineData(false)]
         public void Opens_with_the_remembered_model_or_empty_when_it_is_gone(bool present)
         {
-            string root = TreeModel.Root("treecut");
+            string root = T.Root();
             TreeModel.Make(root, "m1", data: "d1");
             TreeModel.Make(root, "t1", memo: "[TREESCORE] %dmt_treescore(model=model.m1,data=data.d1)");
             Settings.Default.obrazo_treecut_model = present ? "m1" : "gone";
@@ -252,7 +244,7 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void Picking_a_model_brings_its_scored_test_model_then_depth_nodes_and_data_are_chosen()
         {
-            string root = TreeModel.Root("treecut");
+            string root = T.Root();
             TreeModel.Make(root, "m1");
             TreeModel.Make(root, "t1", memo: "[TREESCORE] %dmt_treescore(model=model.m1,data=data.d1)");
             T.Data(root, "d2", "X1", "Y");
@@ -280,7 +272,7 @@ namespace WindowsFormsApplication1.Tests
         [InlineData("outtwig", "_TWIG11 m1")]
         public void An_output_named_as_the_input_model_is_refused(string box, string name)
         {
-            string root = TreeModel.Root("treecut");
+            string root = T.Root();
             TreeModel.Make(root, "m1");
             Settings.Default.obrazo_treecut_model = "m1";
             var f = Open();
@@ -293,7 +285,7 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void Submit_writes_the_treecut_call_then_makes_the_new_model_and_twig_folders_and_shows_the_pruned_tree()
         {
-            string root = TreeModel.Root("treecut");
+            string root = T.Root();
             TreeModel.Make(root, "m1", data: "d1");
             Settings.Default.obrazo_treecut_model = "m1";
             var f = Open();
@@ -327,7 +319,7 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void Last_page_button_shows_the_saved_page()
         {
-            string root = TreeModel.Root("treecut");
+            string root = T.Root();
             File.WriteAllText(Path.Combine(root, "html", "treecut", "obrazo_treetab.html"), "<html>cut</html>");
             var f = Open();
             Assert.True(T.Get<Button>(f, "html").Visible);
@@ -339,7 +331,7 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void Reset_clears_every_input()
         {
-            string root = TreeModel.Root("treecut");
+            string root = T.Root();
             TreeModel.Make(root, "m1");
             Settings.Default.obrazo_treecut_model = "m1";
             Settings.Default.obrazo_treecut_outmodel = "m2";
@@ -366,7 +358,7 @@ namespace WindowsFormsApplication1.Tests
         [InlineData(false)]
         public void Opens_with_the_remembered_model_or_empty_when_it_is_gone(bool present)
         {
-            string root = TreeModel.Root("treeadd");
+            string root = T.Root();
             TreeModel.Make(root, "m1");
             Settings.Default.obrazo_treeadd_model = present ? "m1" : "gone";
             Settings.Default.obrazo_treeadd_outmodel = "m3";
@@ -389,7 +381,7 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void Model_terminal_nodes_and_twig_models_are_chosen()
         {
-            string root = TreeModel.Root("treeadd");
+            string root = T.Root();
             TreeModel.Make(root, "m1");
             TreeModel.Make(root, "t1");
             TreeModel.Make(root, "t2");
@@ -412,7 +404,7 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void Submit_writes_the_treeadd_call_then_makes_the_new_model_folder_and_shows_the_grafted_tree()
         {
-            string root = TreeModel.Root("treeadd");
+            string root = T.Root();
             TreeModel.Make(root, "m1", data: "d1");
             TreeModel.Make(root, "t1");
             Settings.Default.obrazo_treeadd_model = "m1";
@@ -442,7 +434,7 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void Last_page_button_shows_the_saved_page()
         {
-            string root = TreeModel.Root("treeadd");
+            string root = T.Root();
             File.WriteAllText(Path.Combine(root, "html", "treeadd", "obrazo_treetab.html"), "<html>add</html>");
             var f = Open();
             Assert.True(T.Get<Button>(f, "html").Visible);
@@ -454,7 +446,7 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void Reset_clears_every_input()
         {
-            string root = TreeModel.Root("treeadd");
+            string root = T.Root();
             TreeModel.Make(root, "m1");
             Settings.Default.obrazo_treeadd_model = "m1";
             Settings.Default.obrazo_treeadd_outmodel = "m3";
