@@ -22,6 +22,7 @@ namespace WindowsFormsApplication1
             this.Name = "obrazo_main";
             this.Text = "OBRAZO メイン画面";
 
+            tool_btn("設定", () => new settei());
             tool_btn("パラメータロード", () => new loadfolder());
             tool_btn("データの管理", () => new loaddata('D'));
             tool_btn("モデルの管理", () => new loadmodel('D'));

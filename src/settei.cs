@@ -16,7 +16,7 @@ namespace WindowsFormsApplication1
         private void exe_loc_btn_Click(object sender, EventArgs e)
         {
             string exe_loc_chk = exe_loc.Text;
-            DialogResult ret = this.openFileDialog1.ShowDialog();
+            DialogResult ret = exe_loc_typed ? DialogResult.OK : this.openFileDialog1.ShowDialog();
             {
                 if (ret == DialogResult.OK)
                 {
@@ -77,6 +77,7 @@ namespace WindowsFormsApplication1
                             StreamWriter fs21 = new StreamWriter(this.submit_bat.Text);
                             fs21.WriteLine(bat1);
                             fs21.Close();
+                            Class1.Submit_bat(this.submit_bat.Text);
 
                             string bat2 = "";
                             StreamWriter fs20 = new System.IO.StreamWriter(
@@ -230,6 +231,7 @@ namespace WindowsFormsApplication1
                         StreamWriter fs21 = new StreamWriter(rootdir.Text + @"\submit.bat");
                         fs21.WriteLine(bat1);
                         fs21.Close();
+                        Class1.Submit_bat(rootdir.Text + @"\submit.bat");
                         this.sample_btn.Enabled = true;
                         if (File.Exists(rootdir.Text + @"\sample\samp_data.csv") &&
                             File.Exists(rootdir.Text + @"\sample\test_data.csv") &&
@@ -391,6 +393,7 @@ namespace WindowsFormsApplication1
                     StreamWriter fs21 = new StreamWriter(rootdir.Text+@"\submit.bat");
                     fs21.WriteLine(bat1);
                     fs21.Close();
+                    Class1.Submit_bat(rootdir.Text + @"\submit.bat");
                     this.sample_btn.Enabled = true;
                     if (File.Exists(rootdir.Text+@"\sample\samp_data.csv") && 
                         File.Exists(rootdir.Text+@"\sample\test_data.csv") &&

@@ -54,7 +54,7 @@ namespace WindowsFormsApplication1
                         foreach (string str in Directory.GetFiles(dlgFolderOpen.SelectedPath, "*"))
                         {
                             file_num++;
-                            if (str == dlgFolderOpen.SelectedPath + "\\incpgm.sas" || str == dlgFolderOpen.SelectedPath + "\\submit.bat")
+                            if (str == dlgFolderOpen.SelectedPath + Path.DirectorySeparatorChar + "incpgm.sas" || str == dlgFolderOpen.SelectedPath + Path.DirectorySeparatorChar + "submit.bat")
                             {
                                 file_num_ok++;
                             }
@@ -62,12 +62,12 @@ namespace WindowsFormsApplication1
                         foreach (string str in Directory.GetDirectories(dlgFolderOpen.SelectedPath, "*"))
                         {
                             file_num++;
-                            if (str == dlgFolderOpen.SelectedPath + "\\cross" || str == dlgFolderOpen.SelectedPath + "\\data" || str == dlgFolderOpen.SelectedPath + "\\html" ||
-                            str == dlgFolderOpen.SelectedPath + "\\nodetab_data" || str == dlgFolderOpen.SelectedPath + "\\parmset" || str == dlgFolderOpen.SelectedPath + "\\scorecode" ||
-                            str == dlgFolderOpen.SelectedPath + "\\treemodel" || str == dlgFolderOpen.SelectedPath + "\\statmodel" ||
-                            str == dlgFolderOpen.SelectedPath + "\\treetab_data" || str == dlgFolderOpen.SelectedPath + "\\compare_data" ||
-                            str == dlgFolderOpen.SelectedPath + "\\correct_data" || str == dlgFolderOpen.SelectedPath + "\\sample" ||
-                            str == dlgFolderOpen.SelectedPath + "\\gain_data")
+                            if (str == dlgFolderOpen.SelectedPath + Path.DirectorySeparatorChar + "cross" || str == dlgFolderOpen.SelectedPath + Path.DirectorySeparatorChar + "data" || str == dlgFolderOpen.SelectedPath + Path.DirectorySeparatorChar + "html" ||
+                            str == dlgFolderOpen.SelectedPath + Path.DirectorySeparatorChar + "nodetab_data" || str == dlgFolderOpen.SelectedPath + Path.DirectorySeparatorChar + "parmset" || str == dlgFolderOpen.SelectedPath + Path.DirectorySeparatorChar + "scorecode" ||
+                            str == dlgFolderOpen.SelectedPath + Path.DirectorySeparatorChar + "treemodel" || str == dlgFolderOpen.SelectedPath + Path.DirectorySeparatorChar + "statmodel" ||
+                            str == dlgFolderOpen.SelectedPath + Path.DirectorySeparatorChar + "treetab_data" || str == dlgFolderOpen.SelectedPath + Path.DirectorySeparatorChar + "compare_data" ||
+                            str == dlgFolderOpen.SelectedPath + Path.DirectorySeparatorChar + "correct_data" || str == dlgFolderOpen.SelectedPath + Path.DirectorySeparatorChar + "sample" ||
+                            str == dlgFolderOpen.SelectedPath + Path.DirectorySeparatorChar + "gain_data")
                             {
                                 file_num_ok++;
                             }
@@ -1612,6 +1612,7 @@ namespace WindowsFormsApplication1
                 StreamWriter sw2 = new StreamWriter(rootdir.Text + "\\submit.bat");
                 sw2.WriteLine(versionstr);
                 sw2.Close();
+                Class1.Submit_bat(rootdir.Text + "\\submit.bat");
                 try
                 {
                     string program = "data _null_;\r\n" + string.Format("file '{0}';\r\n", (rootdir.Text + "\\version.txt"))
@@ -1693,6 +1694,7 @@ namespace WindowsFormsApplication1
                 StreamWriter sw2 = new StreamWriter(rootdir.Text + "\\submit.bat");
                 sw2.WriteLine(versionstr);
                 sw2.Close();
+                Class1.Submit_bat(rootdir.Text + "\\submit.bat");
                 sample_btn.Enabled = true;
                 if (File.Exists(rootdir.Text + "\\sample\\samp_data.csv") &&
                 File.Exists(rootdir.Text + "\\sample\\test_data.csv") &&

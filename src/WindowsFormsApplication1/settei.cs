@@ -61,7 +61,7 @@ namespace WindowsFormsApplication1
                             {
                                 aa = aa + 1;
                                 {
-                                    if (aaa == rootdir.Text + @"\" + @"incpgm.sas" || aaa == rootdir.Text + @"\" + @"submit.bat")
+                                    if (aaa == rootdir.Text + Path.DirectorySeparatorChar + @"incpgm.sas" || aaa == rootdir.Text + Path.DirectorySeparatorChar + @"submit.bat")
                                     {
                                         bb = bb + 1;
                                     }
@@ -71,7 +71,7 @@ namespace WindowsFormsApplication1
                             foreach (string aaa in Directory.GetDirectories(rootdir.Text, "*"))
                             {
                                 aa = aa + 1;
-                                if (aaa == rootdir.Text + @"\" + @"cross" || aaa == rootdir.Text + @"\" + @"data" || aaa == rootdir.Text + @"\" + @"html" || aaa == rootdir.Text + @"\" + @"nodetab_data" || aaa == rootdir.Text + @"\" + @"parmset" || aaa == rootdir.Text + @"\" + @"scorecode" || aaa == rootdir.Text + @"\" + @"treemodel" || aaa == rootdir.Text + @"\" + @"treetab_data" || aaa == rootdir.Text + @"\" + @"compare_data" || aaa == rootdir.Text + @"\" + @"correct_data" || aaa == rootdir.Text + @"\" + @"sample" || aaa == rootdir.Text + @"\" + @"gain_data")
+                                if (aaa == rootdir.Text + Path.DirectorySeparatorChar + @"cross" || aaa == rootdir.Text + Path.DirectorySeparatorChar + @"data" || aaa == rootdir.Text + Path.DirectorySeparatorChar + @"html" || aaa == rootdir.Text + Path.DirectorySeparatorChar + @"nodetab_data" || aaa == rootdir.Text + Path.DirectorySeparatorChar + @"parmset" || aaa == rootdir.Text + Path.DirectorySeparatorChar + @"scorecode" || aaa == rootdir.Text + Path.DirectorySeparatorChar + @"treemodel" || aaa == rootdir.Text + Path.DirectorySeparatorChar + @"treetab_data" || aaa == rootdir.Text + Path.DirectorySeparatorChar + @"compare_data" || aaa == rootdir.Text + Path.DirectorySeparatorChar + @"correct_data" || aaa == rootdir.Text + Path.DirectorySeparatorChar + @"sample" || aaa == rootdir.Text + Path.DirectorySeparatorChar + @"gain_data")
                                 {
                                     bb = bb + 1;
                                 }
@@ -1553,6 +1553,7 @@ namespace WindowsFormsApplication1
                     StreamWriter file4 = new StreamWriter(rootdir.Text + @"\submit.bat");
                     file4.WriteLine(qstr);
                     file4.Close();
+                    Class1.Submit_bat(rootdir.Text + @"\submit.bat");
                 }
                 if (exe_loc.Text != "まだ設定されていません" && System.IO.File.Exists(exe_loc.Text) && rootdir.Text != "まだ設定されていません" && System.IO.Directory.Exists(rootdir.Text))
                 {
@@ -1573,6 +1574,7 @@ namespace WindowsFormsApplication1
                     StreamWriter file5 = new StreamWriter(rootdir.Text + @"\submit.bat");
                     file5.WriteLine(qstr2);
                     file5.Close();
+                    Class1.Submit_bat(rootdir.Text + @"\submit.bat");
                 }
                 if (System.IO.Directory.Exists(rootdir.Text) && System.IO.File.Exists(exe_loc.Text) && Directory.Exists(SASMACR.Text))
                 {
@@ -1608,6 +1610,7 @@ namespace WindowsFormsApplication1
                     StreamWriter file5 = new StreamWriter(rootdir.Text + @"\submit.bat");
                     file5.WriteLine(qstr2);
                     file5.Close();
+                    Class1.Submit_bat(rootdir.Text + @"\submit.bat");
                     sample_btn.Enabled = true;
                     if (File.Exists(rootdir.Text + @"\sample\samp_data.csv") && File.Exists(rootdir.Text + @"\sample\test_data.csv") && File.Exists(rootdir.Text + @"\sample\samp_label_fmt.csv"))
                     {
