@@ -143,10 +143,6 @@ namespace WindowsFormsApplication1
 
         private void settei1_FormClosing(object sender, FormClosingEventArgs e)
         {
-            Properties.Settings.Default.rootfolder = rootdir.Text;
-            Properties.Settings.Default.parmsetdir = parmsetdir.Text;
-            Properties.Settings.Default.exefile = exe_loc.Text;
-            Properties.Settings.Default.SASMACRFILE = USEMACR.Text;
             Properties.Settings.Default.Save();
         }
     }
