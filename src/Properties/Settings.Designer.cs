@@ -226,7 +226,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("10")]
         public string disp_obs {
             get {
                 return ((string)(this["disp_obs"]));
@@ -864,7 +864,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("100")]
         public string obrazo_cross_itmunit1 {
             get {
                 return ((string)(this["obrazo_cross_itmunit1"]));
@@ -875,7 +875,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("10")]
         public string obrazo_cross_itmunit2 {
             get {
                 return ((string)(this["obrazo_cross_itmunit2"]));
@@ -886,7 +886,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("&data")]
         public string obrazo_cross_labeldat {
             get {
                 return ((string)(this["obrazo_cross_labeldat"]));
@@ -963,7 +963,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("_aicall")]
         public string obrazo_cross_oaicall {
             get {
                 return ((string)(this["obrazo_cross_oaicall"]));
@@ -974,7 +974,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("_aic")]
         public string obrazo_cross_outaic {
             get {
                 return ((string)(this["obrazo_cross_outaic"]));
@@ -996,7 +996,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("_fmt")]
         public string obrazo_cross_outfmt {
             get {
                 return ((string)(this["obrazo_cross_outfmt"]));
@@ -1007,7 +1007,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("N")]
         public string obrazo_cross_print {
             get {
                 return ((string)(this["obrazo_cross_print"]));
@@ -1106,7 +1106,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("_fmt")]
         public string obrazo_crossplot_fmt {
             get {
                 return ((string)(this["obrazo_crossplot_fmt"]));
@@ -1216,7 +1216,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("_fmt")]
         public string obrazo_crosstab_fmt {
             get {
                 return ((string)(this["obrazo_crosstab_fmt"]));
@@ -1447,7 +1447,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("-1")]
         public string obrazo_gainchart_FN {
             get {
                 return ((string)(this["obrazo_gainchart_FN"]));
@@ -1469,7 +1469,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
         public string obrazo_gainchart_TN {
             get {
                 return ((string)(this["obrazo_gainchart_TN"]));
@@ -1634,7 +1634,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("_CONF")]
         public string obrazo_gainchart_pred {
             get {
                 return ((string)(this["obrazo_gainchart_pred"]));
@@ -1777,7 +1777,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("ascending")]
         public string obrazo_nodetab_order {
             get {
                 return ((string)(this["obrazo_nodetab_order"]));
@@ -1788,7 +1788,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("_nodetab")]
         public string obrazo_nodetab_outtab {
             get {
                 return ((string)(this["obrazo_nodetab_outtab"]));
@@ -1799,7 +1799,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Y")]
         public string obrazo_nodetab_print {
             get {
                 return ((string)(this["obrazo_nodetab_print"]));
