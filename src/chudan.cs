@@ -60,4 +60,8 @@ namespace WindowsFormsApplication1
     public class gainchart_chudan : chudan<gainchart_chudan> { protected override void answer(string yn) { obrazo_gainchart.crossInstance.textBoxText = yn; } }
     public class compareplot_chudan : chudan<compareplot_chudan> { protected override void answer(string yn) { obrazo_compareplot.crossInstance.textBoxText = yn; } }
     public class tree_chudan : chudan<tree_chudan> { protected override void answer(string yn) { obrazo_tree.crossInstance.textBoxText = yn; } }
+    public class data_read_chudan : chudan<data_read_chudan> { protected override void answer(string yn) { data_read.crossInstance.textBoxText = yn; } }
+    public class format_def_chudan : chudan<format_def_chudan> { protected override void answer(string yn) { format_def.crossInstance.textBoxText = yn; } }
+    public class data_conv_chudan : chudan<data_conv_chudan> { protected override void answer(string yn) { data_conv.crossInstance.textBoxText = yn; } }
+    public class datasamp_chudan : chudan<datasamp_chudan> { protected override void answer(string yn) { obrazo_datasamp.crossInstance.textBoxText = yn; } }
 }

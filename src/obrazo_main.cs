@@ -32,6 +32,10 @@ namespace WindowsFormsApplication1
             tool_btn("OBRAZO_GAINCHART", () => new obrazo_gainchart());
             tool_btn("OBRAZO_COMPAREPLOT", () => new obrazo_compareplot());
             tool_btn("OBRAZO_TREE", () => new obrazo_tree());
+            tool_btn("データ読込み", () => new data_read());
+            tool_btn("ラベル・フォーマット", () => new format_def());
+            tool_btn("データ加工", () => new data_conv());
+            tool_btn("OBRAZO_DATASAMP", () => new obrazo_datasamp());
         }
 
         private void tool_btn(string text, Func<Form> open)

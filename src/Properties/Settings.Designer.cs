@@ -72,7 +72,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("50")]
         public string data_conv_maxcat {
             get {
                 return ((string)(this["data_conv_maxcat"]));
@@ -160,7 +160,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("csvdata")]
         public string data_read_inputtype {
             get {
                 return ((string)(this["data_read_inputtype"]));
@@ -292,7 +292,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("csvdata")]
         public string format_def_inputtype {
             get {
                 return ((string)(this["format_def_inputtype"]));
@@ -1359,7 +1359,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("100")]
         public string obrazo_datasamp_maxgrp {
             get {
                 return ((string)(this["obrazo_datasamp_maxgrp"]));
@@ -1392,7 +1392,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("0.5")]
         public string obrazo_datasamp_samprate {
             get {
                 return ((string)(this["obrazo_datasamp_samprate"]));
@@ -1403,7 +1403,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
         public string obrazo_datasamp_seed {
             get {
                 return ((string)(this["obrazo_datasamp_seed"]));
