@@ -183,7 +183,7 @@ namespace WindowsFormsApplication1
                     {
                         varlabel += varlabel1;
                     }
-                    labelstate1 = String.Format(" label _dummy_{0}=\"&_label_{1}\";\r\n", i, varchar[i]);
+                    labelstate1 = String.Format(" label _dummy_{0}=\"&_label_{0}\";\r\n", i, varchar[i]);
                     if (i == 0)
                     {
                         labelstate = labelstate1;
@@ -234,7 +234,7 @@ namespace WindowsFormsApplication1
                     {
                         varlabel += varlabel1;
                     }
-                    labelstate1 = String.Format(" label _dummy_{0}=\"&_label_{1}\";\r\n", i, varchar[i]);
+                    labelstate1 = String.Format(" label _dummy_{0}=\"&_label_{0}\";\r\n", i, varchar[i]);
                     if (i == 0)
                     {
                         labelstate = labelstate1;
@@ -296,7 +296,7 @@ namespace WindowsFormsApplication1
                     {
                         varlabel += varlabel1;
                     }
-                    labelstate1 = String.Format(" label _dummy_{0}=\"&_label_{1}\";\r\n", i, varchar[i]);
+                    labelstate1 = String.Format(" label _dummy_{0}=\"&_label_{0}\";\r\n", i, varchar[i]);
                     if (i == 0)
                     {
                         labelstate = labelstate1;
