@@ -859,6 +859,7 @@ namespace WindowsFormsApplication1
                              "エラー", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                  }
             }
+            chk.Text                    = "1";
             submit.Text                 = "実行";
             submit.Visible              = true;
             cancel.Visible              = true;

@@ -1650,6 +1650,7 @@ namespace WindowsFormsApplication1
                 }
             }
 
+            this.chk.Text = "1";
             submit.Text = "実行";
             this.submit.Visible = true;
             this.cancel.Visible = true;

@@ -565,6 +565,7 @@ namespace WindowsFormsApplication1
 								MessageBoxIcon.Error);
 						}
 					}
+					chk.Text="1";
 					submit.Text="実行";
 					submit.Visible=true;
 					cancel.Visible=true;
