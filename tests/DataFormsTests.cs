@@ -62,7 +62,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.True(T.Get<Button>(f, "submit").Visible);
         }
 
-        /// <summary>Clicks 実行 and, a second into the run, puts the data sets where SAS would write them (from another thread: the
+        /// <summary>Clicks 実行 and, a second into the run, puts the data sets where SAS would write them (from a thread of its own: the
         /// window may be busy showing the log); returns the program of that run.</summary>
         static string RunLeaving(Form f, string root, params string[] datasets)
         {
@@ -73,9 +73,16 @@ namespace WindowsFormsApplication1.Tests
                 T.Click(f, "submit");
                 Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", null);
                 pgm = T.Pgm(root);
-                var put = System.Threading.Tasks.Task.Delay(1200).ContinueWith(t => { foreach (string d in datasets) File.WriteAllText(d, ""); });
+                Exception failed = null;
+                var put = new System.Threading.Thread(() =>
+                {
+                    System.Threading.Thread.Sleep(1200);
+                    try { foreach (string d in datasets) File.WriteAllText(d, ""); } catch (Exception e) { failed = e; }
+                });
+                put.Start();
                 Assert.True(T.Until(() => Status(f) == "実行が終了しました"));
-                put.Wait();
+                put.Join();
+                Assert.Null(failed);
             });
             Settle(f);
             return pgm;
