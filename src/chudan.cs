@@ -67,4 +67,8 @@ namespace WindowsFormsApplication1
     public class cross_chudan : chudan<cross_chudan> { protected override void answer(string yn) { obrazo_cross.crossInstance.textBoxText = yn; } }
     public class crosstab_chudan : chudan<crosstab_chudan> { protected override void answer(string yn) { obrazo_crosstab.crossInstance.textBoxText = yn; } }
     public class crossplot_chudan : chudan<crossplot_chudan> { protected override void answer(string yn) { obrazo_crossplot.crossInstance.textBoxText = yn; } }
+    public class data_read_chudan : chudan<data_read_chudan> { protected override void answer(string yn) { data_read.crossInstance.textBoxText = yn; } }
+    public class format_def_chudan : chudan<format_def_chudan> { protected override void answer(string yn) { format_def.crossInstance.textBoxText = yn; } }
+    public class data_conv_chudan : chudan<data_conv_chudan> { protected override void answer(string yn) { data_conv.crossInstance.textBoxText = yn; } }
+    public class datasamp_chudan : chudan<datasamp_chudan> { protected override void answer(string yn) { obrazo_datasamp.crossInstance.textBoxText = yn; } }
 }

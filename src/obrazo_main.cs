@@ -41,6 +41,10 @@ namespace WindowsFormsApplication1
             tool_btn("OBRAZO_CROSSTAB", () => new obrazo_crosstab());
             tool_btn("OBRAZO_CROSSPLOT", () => new obrazo_crossplot());
             tool_btn("クロス結果の管理", () => new loadcross('D'));
+            tool_btn("データ読込み", () => new data_read());
+            tool_btn("ラベル・フォーマット", () => new format_def());
+            tool_btn("データ加工", () => new data_conv());
+            tool_btn("OBRAZO_DATASAMP", () => new obrazo_datasamp());
         }
 
         private void tool_btn(string text, Func<Form> open)
