@@ -11,14 +11,6 @@ namespace WindowsFormsApplication1.Tests
     /// <summary>データ読込み, ラベル・フォーマット, データ加工, OBRAZO_DATASAMP: the program each writes, and what a run leaves.</summary>
     public class DataFormsTests
     {
-        /// <summary>T.Root, with every setting read once: Mono's Save writes a setting never read since Reset as empty, and reads it back so.</summary>
-        static string Root()
-        {
-            string root = T.Root();
-            foreach (SettingsProperty p in Settings.Default.Properties) { object v = Settings.Default[p.Name]; }
-            return root;
-        }
-
         static string Sample(string root, string name, string text)
         {
             string file = Path.Combine(root, "sample", name);
@@ -99,7 +91,7 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void DataRead_imports_a_csv_with_names_and_notes_the_new_data_folder()
         {
-            string root = Root();
+            string root = T.Root();
             string csv = Sample(root, "a.csv", "x1,y\r\n1,2\r\n");
             var f = new data_read();
             f.Show();
@@ -116,7 +108,7 @@ namespace WindowsFormsApplication1.Tests
             AssertNoted(dir, "[READDATA]", "proc import datafile=\"" + csv + "\" out=a replace;getnames=YES;");
             Assert.Contains("file '" + root + "\\data\\a1\\varlist.txt';put varnum name type2 label;run;", T.Pgm(root));
             Assert.Equal("実行", T.Get<Button>(f, "submit").Text);
-            f.Close();
+            T.Close(f);
         }
 
         [Theory]
@@ -124,7 +116,7 @@ namespace WindowsFormsApplication1.Tests
         [InlineData("sas", "libname in \"{dir}\";\r\noptions nofmterr;data data.b1;set in.s1;format _all_;run;")]
         public void DataRead_reads_a_csv_without_names_or_a_data_set_and_drops_the_folder_of_a_run_that_left_none(string kind, string expected)
         {
-            string root = Root();
+            string root = T.Root();
             string input = kind == "csv" ? Sample(root, "b.csv", "1,2\r\n3,4\r\n") : Sample(root, "s1.sas7bdat", "");
             if (kind == "sas")
             {   // as the file dialog of the last session left them
@@ -142,7 +134,7 @@ namespace WindowsFormsApplication1.Tests
 
             Assert.Contains(expected.Replace("{in}", input).Replace("{dir}", Path.GetDirectoryName(input)), T.Pgm(root));
             Assert.False(Directory.Exists(Path.Combine(root, "data", "b1")));
-            f.Close();
+            T.Close(f);
         }
 
         /// <summary>ラベル・フォーマット on data set d1 (older than the run, as the stand-in leaves it), from the given source.</summary>
@@ -167,7 +159,7 @@ namespace WindowsFormsApplication1.Tests
         [InlineData("remove", "", "proc datasets nolist library=data;modify d1;attrib _all_ label='';attrib _character_ format=;;run;quit;")]
         public void FormatDef_builds_the_label_and_format_program_from_its_source(string source, string text, string expected)
         {
-            string root = Root();
+            string root = T.Root();
             var f = FormatDef(root, "radio_" + source);
             if (source == "csvdata") T.Get<TextBox>(f, "csvdata").Text = Utf8(root, "lab.csv", text);
             if (source == "saspgm") T.Get<TextBox>(f, "saspgm").Text = Sample(root, "lab.sas", text);
@@ -179,7 +171,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.Contains("libname data \"" + root + "\\data\\d1\";", pgm);
             Assert.Contains(expected, pgm);
             if (source == "csvdata") Assert.Contains("proc datasets nolist library=data;modify d1;label &&L&i.;run;quit;", pgm);
-            f.Close();
+            T.Close(f);
         }
 
         [Theory]
@@ -188,7 +180,7 @@ namespace WindowsFormsApplication1.Tests
         [InlineData("saspgm", "data a;set b;run;\r\n", "LABELステートメント も FORMATプロシジャ と FORMATステートメント も含まれていません!")]
         public void FormatDef_runs_nothing_from_a_source_it_cannot_use(string source, string text, string error)
         {
-            string root = Root();
+            string root = T.Root();
             var f = FormatDef(root, "radio_" + source);
             T.Get<TextBox>(f, source).Text = source == "csvdata" ? Utf8(root, "bad.csv", text) : Sample(root, "bad.sas", text);
 
@@ -196,7 +188,7 @@ namespace WindowsFormsApplication1.Tests
 
             Assert.Contains(error, T.Get<TextBox>(f, "textBox1").Text);
             Assert.False(File.Exists(Path.Combine(root, "pgm.sas")));
-            f.Close();
+            T.Close(f);
         }
 
         /// <summary>データ加工 of d1 into d2, the variables typed as the list would set them.</summary>
@@ -215,7 +207,7 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void DataConv_converts_the_chosen_variables_and_notes_the_new_data_folder()
         {
-            string root = Root();
+            string root = T.Root();
             var f = DataConv(root, "x1", "c1");
             string dir = Path.Combine(root, "data", "d2");
 
@@ -227,7 +219,7 @@ namespace WindowsFormsApplication1.Tests
                 " label _dummy_0=\"&_label_0\";\r\n label _dummy_1=\"&_label_1\";\r\ndrop x1 c1;\r\nrun;", pgm);
             AssertNoted(dir, "[CONVDATA]", "data outdata.d2(rename=(_dummy_0=x1 _dummy_1=c1));set indata.d1;");
             Assert.Contains("file '" + root + "\\data\\d2\\varlist.txt';", T.Pgm(root));
-            f.Close();
+            T.Close(f);
         }
 
         [Theory]
@@ -236,7 +228,7 @@ namespace WindowsFormsApplication1.Tests
         [InlineData("", "c1", "", "data outdata.d2(rename=(_dummy_0=c1));\r\nset indata.d1;\r\n _dummy_0=input(c1,best12.);\r\n")]
         public void DataConv_step_by_direction_with_the_formats_copied_and_no_data_set_left(string num_to_char, string char_to_num, string saspgm, string expected)
         {
-            string root = Root();
+            string root = T.Root();
             File.WriteAllText(Path.Combine(T.Data(root, "d1"), "formats.sas7bcat"), "");
             var f = DataConv(root, num_to_char, char_to_num);
             T.Get<TextBox>(f, "saspgm").Text = saspgm;
@@ -247,17 +239,17 @@ namespace WindowsFormsApplication1.Tests
             Assert.Contains("proc catalog cat=indata.formats;copy out=outdata.formats;run;quit;", pgm);
             Assert.Contains(expected, pgm);
             Assert.False(Directory.Exists(Path.Combine(root, "data", "d2")));
-            f.Close();
+            T.Close(f);
         }
 
         [Fact]
         public void DataConv_will_not_write_over_its_input()
         {
-            var f = DataConv(Root(), "x1", "");
+            var f = DataConv(T.Root(), "x1", "");
             T.Get<TextBox>(f, "outdata").Text = "d1";
             Assert.False(T.Get<Button>(f, "submit").Visible);
             Assert.Contains("対象データと異なる名前を指定して下さい", T.Get<TextBox>(f, "textBox1").Text);
-            f.Close();
+            T.Close(f);
         }
 
         static obrazo_datasamp DataSamp(string root)
@@ -273,7 +265,7 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void DataSamp_splits_with_rate_seed_groups_and_where_and_notes_both_folders()
         {
-            string root = Root();
+            string root = T.Root();
             var f = DataSamp(root);
             T.Get<TextBox>(f, "samprate").Text = "0.7";
             T.Get<TextBox>(f, "seed").Text = "123";
@@ -291,13 +283,13 @@ namespace WindowsFormsApplication1.Tests
             AssertNoted(samp, "[SAMPDATA]", call);
             AssertNoted(test, "[TESTDATA]", call);
             Assert.Equal(System.Drawing.Color.LightBlue, T.Get<TextBox>(f, "outsamp").BackColor);
-            f.Close();
+            T.Close(f);
         }
 
         [Fact]
         public void DataSamp_leaves_the_macro_defaults_out_and_drops_both_folders_of_a_run_that_left_no_data()
         {
-            string root = Root();
+            string root = T.Root();
             var f = DataSamp(root);
             T.Get<TextBox>(f, "samprate").Text = "0.66667";
 
@@ -306,7 +298,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.Contains("%dmt_datasamp(data=data.d1,y=y,outsamp=outsamp.SAMP_d1,outtest=outtest.TEST_d1,language=JAPANESE)", T.Pgm(root));
             Assert.False(Directory.Exists(Path.Combine(root, "data", "SAMP_d1")));
             Assert.False(Directory.Exists(Path.Combine(root, "data", "TEST_d1")));
-            f.Close();
+            T.Close(f);
         }
     }
 }
