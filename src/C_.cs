@@ -16,11 +16,6 @@ namespace WindowsFormsApplication1
 {
 	public partial class stat_model_build : System.Windows.Forms.Form
 	{
-		private System.Windows.Forms.ListBox varlistBox2;
-		private System.Windows.Forms.ListBox varlistBox1;
-        private System.Windows.Forms.Button sasdisp_btn3;
-		private System.Windows.Forms.Button sasdisp_btn5;
-		private System.Windows.Forms.TextBox outcode;
 
 		private void classx_btn_Click(object sender, System.EventArgs e)
 		{

@@ -8,7 +8,6 @@ namespace WindowsFormsApplication1
 {
     public partial class stat_model_build : System.Windows.Forms.Form
     {
-        private System.Windows.Forms.TextBox selection_method;
 
         protected override void Dispose(bool disposing)
         {

@@ -54,4 +54,7 @@ namespace WindowsFormsApplication1
         /// <summary>答えを開いた画面の crossInstance.textBoxText に返す</summary>
         protected abstract void answer(string yn);
     }
+    public class stat_model_build_chudan : chudan<stat_model_build_chudan> { protected override void answer(string yn) { stat_model_build.crossInstance.textBoxText = yn; } }
+    public class correcttab_chudan : chudan<correcttab_chudan> { protected override void answer(string yn) { obrazo_correcttab.crossInstance.textBoxText = yn; } }
+    public class upliftchart_chudan : chudan<upliftchart_chudan> { protected override void answer(string yn) { obrazo_upliftchart.crossInstance.textBoxText = yn; } }
 }

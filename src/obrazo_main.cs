@@ -26,6 +26,9 @@ namespace WindowsFormsApplication1
             tool_btn("データの管理", () => new loaddata('D'));
             tool_btn("モデルの管理", () => new loadmodel('D'));
             tool_btn("スコアコードの管理", () => new loadscorecode('D'));
+            tool_btn("統計モデル作成", () => new stat_model_build());
+            tool_btn("OBRAZO_CORRECTTAB", () => new obrazo_correcttab());
+            tool_btn("OBRAZO_UPLIFTCHART", () => new obrazo_upliftchart());
         }
 
         private void tool_btn(string text, Func<Form> open)

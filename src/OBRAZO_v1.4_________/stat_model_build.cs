@@ -686,6 +686,7 @@ namespace WindowsFormsApplication1
 
 
         }
+        public delegate void MyEventHandler(object sender, System.Diagnostics.DataReceivedEventArgs e);
         public event MyEventHandler myEvent;
 
     }
