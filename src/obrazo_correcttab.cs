@@ -1690,7 +1690,7 @@ namespace WindowsFormsApplication1
 
 
         		foreach ( string flist in Directory.GetDirectories(pathlist1) ){ datelist_ar1.Add(flist + System.Environment.NewLine); }
-				for (int i=0; i<datelist_ar1.Count; i++) { datelist_ar1[i] = datelist_ar1[i].ToString().Replace("\r\n",""); }
+				for (int i=0; i<datelist_ar1.Count; i++) { datelist_ar1[i] = datelist_ar1[i].ToString().Replace(System.Environment.NewLine, ""); }
 
 				memopath2 = new string[datelist_ar1.Count];
 				for (int i=0; i<datelist_ar1.Count; i++) {
@@ -1713,7 +1713,7 @@ namespace WindowsFormsApplication1
 				}
 
 				sortlist = new string[datelist_ar1.Count];
-				for (int i=0; i<datelist_ar1.Count; i++) { sortlist[i] = timelist[i] + "{}ｷ*ｷ{}" + datelist_ar1[i].ToString().Replace(@"" + pathlist1 + @"\", "") + "//ｷ*ｷ//" + memopath2[i]; }
+				for (int i=0; i<datelist_ar1.Count; i++) { sortlist[i] = timelist[i] + "{}ｷ*ｷ{}" + System.IO.Path.GetFileName(datelist_ar1[i].ToString()) + "//ｷ*ｷ//" + memopath2[i]; }
 
 				Array.Sort(sortlist);
 
@@ -2474,7 +2474,7 @@ namespace WindowsFormsApplication1
 		//p_incpgm実行中データ参照  obrazo1.5　中断
 		private void event_DataReceived(object sender, DataReceivedEventArgs e)
 		{
-		  textBox1.Text += e.Data + "\r\n";
+		  textBox1.AppendText(e.Data + "\r\n");
 			textBox1.SelectionStart = textBox1.Text.Length;
 			textBox1.Focus();
 			textBox1.ScrollToCaret();

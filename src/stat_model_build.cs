@@ -698,7 +698,7 @@ namespace WindowsFormsApplication1
 		
 		void event_DataReceived(Object sender, DataReceivedEventArgs e)
 		{   
-			textBox1.Text += e.Data + "\r\n";
+			textBox1.AppendText(e.Data + "\r\n");
 			textBox1.SelectionStart = textBox1.Text.Length;
 			textBox1.Focus();
 			textBox1.ScrollToCaret();

@@ -556,7 +556,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("_correct")]
         public string obrazo_correcttab_correct {
             get {
                 return ((string)(this["obrazo_correcttab_correct"]));
@@ -567,7 +567,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("1")]
         public string obrazo_correcttab_count {
             get {
                 return ((string)(this["obrazo_correcttab_count"]));
@@ -578,7 +578,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("0.5")]
         public string obrazo_correcttab_cutoff {
             get {
                 return ((string)(this["obrazo_correcttab_cutoff"]));
@@ -3251,7 +3251,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("stat_model_parameters")]
         public string stat_model_ParameterEstimates {
             get {
                 return ((string)(this["stat_model_ParameterEstimates"]));
@@ -3284,7 +3284,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Y")]
         public string stat_model_intselect {
             get {
                 return ((string)(this["stat_model_intselect"]));
@@ -3295,7 +3295,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("100")]
         public string stat_model_maxiter {
             get {
                 return ((string)(this["stat_model_maxiter"]));
@@ -3317,7 +3317,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("_stat_model_outcode")]
         public string stat_model_outcode {
             get {
                 return ((string)(this["stat_model_outcode"]));
@@ -3328,7 +3328,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("NONE")]
         public string stat_model_selection {
             get {
                 return ((string)(this["stat_model_selection"]));
@@ -3339,7 +3339,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("0.15")]
         public string stat_model_slentry {
             get {
                 return ((string)(this["stat_model_slentry"]));
@@ -3350,7 +3350,7 @@ namespace WindowsFormsApplication1.Properties {
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        [global::System.Configuration.DefaultSettingValueAttribute("0.15")]
         public string stat_model_slstay {
             get {
                 return ((string)(this["stat_model_slstay"]));

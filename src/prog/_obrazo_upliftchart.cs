@@ -1280,7 +1280,7 @@ namespace WindowsFormsApplication1
         private void event_DataReceived(object sender, DataReceivedEventArgs e)
         {
             TextBox box = this.textBox1;
-            box.Text = box.Text + e.Data + "\r\n";
+            box.AppendText(e.Data + "\r\n");
             this.textBox1.SelectionStart = this.textBox1.Text.Length;
             this.textBox1.Focus();
             this.textBox1.ScrollToCaret();
