@@ -9,18 +9,20 @@ namespace WindowsFormsApplication1.Tests
 {
     public class StatModelBuildTests
     {
+        const string PE = "stat_model_parameters", OUT = "_stat_model_outcode";
+
         /// <summary>A work root with data\d1 (y, t, x1, x2 numeric; c1 character) and the stat html folders settei makes.</summary>
         static string Root()
         {
             // load the settings first: under Mono a Reset before the first load leaves the saved user.config values
-            Assert.NotNull(Properties.Settings.Default.rootfolder);
+            _ = Properties.Settings.Default.rootfolder;
             string root = T.Root();
             foreach (string d in new[] { "stat_output", "stat_gainchart", "stat_compareplot" }) Directory.CreateDirectory(Path.Combine(root, "html", d));
             T.Data(root, "d1", "1 y N 目的", "2 t N フラグ", "3 x1 N 説明1", "4 x2 N 説明2", "5 c1 C 区分");
             return root;
         }
 
-        /// <summary>Opens the variable list with btn, selects the named variables and sets them with btn again.</summary>
+        /// <summary>Opens the variable list with btn, selects the named variables (or values) and sets them with btn again.</summary>
         static void Pick(Form f, string btn, params string[] names)
         {
             T.Click(f, btn);
@@ -30,6 +32,7 @@ namespace WindowsFormsApplication1.Tests
             T.Click(f, btn);
         }
 
+        /// <summary>The form as the main screen opens it, with data d1 picked through loaddata and y and x from its varlist.</summary>
         static stat_model_build Open(string y, string numx, string classx = "")
         {
             var f = new stat_model_build();
@@ -42,7 +45,20 @@ namespace WindowsFormsApplication1.Tests
             return f;
         }
 
-        static void Run(Form f, Action whileRunning = null, params object[] answers)
+        /// <summary>Closes the form once the run's log has stopped arriving (under Mono it can follow the end of the run).</summary>
+        internal static void Close(Form f)
+        {
+            var log = T.Get<TextBox>(f, "textBox1");
+            int len = -1;
+            var quiet = Stopwatch.StartNew();
+            T.Until(() => { if (log.TextLength != len) { len = log.TextLength; quiet.Restart(); } return quiet.ElapsedMilliseconds > 300; });
+            f.Close();
+        }
+
+        static string Submit(Form f) { return T.Get<Button>(f, "submit").Text; }
+
+        /// <summary>実行, kept running until 中断 shows (whileRunning then acts), and waits until the form is back to 実行.</summary>
+        static void Run(Form f, Action whileRunning, params object[] answers)
         {
             Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", "2");
             try
@@ -50,10 +66,10 @@ namespace WindowsFormsApplication1.Tests
                 T.Answering(() =>
                 {
                     T.Click(f, "submit");
-                    Assert.True(T.Until(() => T.Get<Button>(f, "submit").Text == "中断"), "DBG1 " + T.Get<Button>(f, "submit").Text + "|" + T.Get<Button>(f, "submit").Visible + "|" + T.Get<Label>(f, "status").Text + "|" + T.Get<TextBox>(f, "textBox1").Text);
-                    if (whileRunning != null) whileRunning();
+                    Assert.True(T.Until(() => Submit(f) == "中断"));
+                    whileRunning();
                     Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", null);
-                    Assert.True(T.Until(() => T.Get<Button>(f, "submit").Text == "実行" && T.Get<Button>(f, "submit").Visible), "DBG2 " + T.Get<Button>(f, "submit").Text + "|" + T.Get<Button>(f, "submit").Visible + "|" + T.Get<Label>(f, "status").Text + "|" + T.Get<TextBox>(f, "textBox1").Text);
+                    Assert.True(T.Until(() => Submit(f) == "実行" && T.Get<Button>(f, "submit").Visible));
                 }, answers);
             }
             finally { Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", null); }
@@ -66,7 +82,7 @@ namespace WindowsFormsApplication1.Tests
         public void Run_writes_the_model_procedure_the_inputs_choose(string classx, string target, string proc)
         {
             string root = Root();
-            string stale = Path.Combine(root, "statmodel", "stat_model_parameters", "old.txt");
+            string stale = Path.Combine(root, "statmodel", PE, "old.txt");
             Directory.CreateDirectory(Path.GetDirectoryName(stale));
             File.WriteAllText(stale, "");
             var f = Open("y", "x1 x2", classx);
@@ -76,18 +92,117 @@ namespace WindowsFormsApplication1.Tests
                 File.WriteAllText(Path.Combine(root, "target.txt"), "0\r\n1\r\n");
                 Pick(f, "target_btn", target);
             }
-            Assert.True(T.Get<Button>(f, "submit").Visible);
             bool recreated = false;
-            Run(f, () => recreated = Directory.Exists(Path.Combine(root, "scorecode", "_stat_model_outcode")) && !File.Exists(stale), "OK");
+            Run(f, () => recreated = Directory.Exists(Path.Combine(root, "scorecode", OUT)) && !File.Exists(stale), "OK");
             string pgm = T.Pgm(root);
-            Assert.True(pgm.Contains(proc), pgm);
-            Assert.Contains("libname outparm \"" + root + "\\statmodel\\stat_model_parameters\"", pgm);
-            Assert.Contains("file '" + root + "\\scorecode\\_stat_model_outcode\\_stat_model_outcode'", pgm);
+            Assert.Contains(proc, pgm);
+            Assert.Contains("libname outparm \"" + root + "\\statmodel\\" + PE + "\"", pgm);
+            Assert.Contains("file '" + root + "\\scorecode\\" + OUT + "\\" + OUT + "'", pgm);
             Assert.True(recreated);
             // no score code came back: the run's folders are removed again
-            Assert.False(Directory.Exists(Path.Combine(root, "statmodel", "stat_model_parameters")));
+            Assert.False(Directory.Exists(Path.Combine(root, "statmodel", PE)));
+            Assert.False(Directory.Exists(Path.Combine(root, "scorecode", OUT)));
             Assert.Equal("実行が終了しました", T.Get<Label>(f, "status").Text);
-            f.Close();
+            Close(f);
+        }
+
+        [Fact]
+        public void Run_that_returns_a_model_saves_its_description_with_the_model_and_the_score_code()
+        {
+            string root = Root();
+            var f = Open("y", "x1");
+            string model = Path.Combine(root, "statmodel", PE), code = Path.Combine(root, "scorecode", OUT);
+            // what SAS leaves: the parameter data set, the score code, the model's varlist
+            Run(f, () =>
+            {
+                File.WriteAllText(Path.Combine(model, PE + ".sas7bdat"), "");
+                File.WriteAllText(Path.Combine(code, OUT), "&stat_pred = 1;");
+                File.WriteAllText(Path.Combine(model, "varlist.txt"), "X1 N 説明1\r\n");
+            }, "OK", "OK", "OK");
+            Assert.Equal("d1", File.ReadAllText(Path.Combine(model, "data.txt")).Trim());
+            Assert.StartsWith("[STAT_MODEL] libname data", File.ReadAllText(Path.Combine(model, "memo.txt")));
+            foreach (string t in new[] { "memo.txt", "datetime.txt", "y.txt", "ytype.txt", "target.txt", "varlist.txt" })
+                Assert.Equal(File.ReadAllText(Path.Combine(model, t)), File.ReadAllText(Path.Combine(code, t)));
+            Assert.Equal("N", File.ReadAllText(Path.Combine(code, "ytype.txt")).Trim());
+            // the model's varlist is made from the data's by a second run
+            Assert.Contains("file '" + root + "\\statmodel\\" + PE + "\\varlist.txt';put item type label;run;", T.Pgm(root));
+            Assert.True(T.Get<Button>(f, "html").Visible);
+            Close(f);
+        }
+
+        [Fact]
+        public void Result_pages_are_shown_in_Browse_and_the_new_one_kept_under_html_temp()
+        {
+            string root = Root();
+            Directory.CreateDirectory(Path.Combine(root, "statmodel", PE));
+            File.WriteAllText(Path.Combine(root, "statmodel", PE, PE + ".sas7bdat"), "");
+            File.WriteAllText(Path.Combine(root, "html", "stat_output", "stat_output.html"), "<html>stat</html>");
+            var f = new stat_model_build();
+            f.Show();
+            Assert.True(T.Get<Button>(f, "html").Visible && T.Get<Button>(f, "html2").Visible);
+            Func<int> browsers = () => Application.OpenForms.OfType<Browse>().Count();
+            T.Answering(() => T.Click(f, "html2"), "はい");
+            Assert.Equal(1, browsers());
+            T.Answering(() => { T.Click(f, "html"); Assert.True(T.Until(() => T.Get<Button>(f, "html2").Visible)); }, "はい", "いいえ");
+            Assert.Equal(2, browsers());
+            string kept = Directory.GetDirectories(Path.Combine(root, "html", "temp"), "stat_output_*").Single();
+            Assert.Equal("<html>stat</html>", File.ReadAllText(Path.Combine(kept, "STAT_OUTPUT.html")));
+            foreach (Browse b in Application.OpenForms.OfType<Browse>().ToList()) b.Close();
+            Close(f);
+        }
+
+        [Fact]
+        public void Interrupt_asks_first_no_leaves_the_run_going_yes_ends_it()
+        {
+            string root = Root();
+            var f = Open("y", "x1");
+            string started = "";
+            Func<Process[]> run = () => Process.GetProcessesByName("sas").Where(p => p.StartTime.ToString() == started).ToArray();
+            // the stand-in's sleep outlives the kill and holds the log open: short, and waited out before closing
+            Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", "4");
+            var clock = Stopwatch.StartNew();
+            try
+            {
+                T.Answering(() =>
+                {
+                    T.Click(f, "submit");
+                    Assert.True(T.Until(() => Submit(f) == "中断"));
+                });
+                Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", null);
+                started = T.Get<Label>(f, "Submit_time").Text;
+                Assert.NotEmpty(run());
+                T.Answering(() => T.Click(f, "submit"), "いいえ");
+                Assert.NotEmpty(run());
+                Assert.Equal("中断", Submit(f));
+                T.Answering(() => { T.Click(f, "submit"); Assert.True(T.Until(() => run().Length == 0, 5)); }, "はい", "OK");
+                Assert.Equal("実行", Submit(f));
+                Assert.Equal("実行を中断しました", T.Get<Label>(f, "status").Text);
+                Assert.False(Directory.Exists(Path.Combine(root, "statmodel", PE)));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", null);
+                foreach (Process p in run()) p.Kill();
+            }
+            T.Until(() => clock.Elapsed.TotalSeconds > 4.5);
+            Close(f);
+        }
+
+        [Fact]
+        public void Reset_restores_the_defaults()
+        {
+            Root();
+            var f = Open("y", "x1");
+            T.Get<TextBox>(f, "ParameterEstimates").Text = "pe2";
+            T.Get<TextBox>(f, "maxiter").Text = "50";
+            T.Get<RadioButton>(f, "radio_selection_stepwise").Checked = true;
+            T.Click(f, "reset_allparm_btn");
+            Assert.Equal("", T.Get<TextBox>(f, "data").Text);
+            Assert.Equal(PE, T.Get<TextBox>(f, "ParameterEstimates").Text);
+            Assert.Equal("100", T.Get<TextBox>(f, "maxiter").Text);
+            Assert.True(T.Get<RadioButton>(f, "radio_selection_nothing").Checked);
+            Assert.False(T.Get<Button>(f, "submit").Visible);
+            Close(f);
         }
     }
 }
