@@ -11,19 +11,19 @@ namespace WindowsFormsApplication1.Tests
     {
         const string PE = "stat_model_parameters", OUT = "_stat_model_outcode";
 
-        /// <summary>A work root with data\d1 (y, t, x1, x2 numeric; c1 character) and the stat html folders settei makes.</summary>
-        static string Root()
+        /// <summary>A work root with data\d1 (y, t, x1, x2 numeric; c1 character) and the html folders settei makes for these tools.</summary>
+        internal static string Root()
         {
             // load the settings first: under Mono a Reset before the first load leaves the saved user.config values
             _ = Properties.Settings.Default.rootfolder;
             string root = T.Root();
-            foreach (string d in new[] { "stat_output", "stat_gainchart", "stat_compareplot" }) Directory.CreateDirectory(Path.Combine(root, "html", d));
+            foreach (string d in new[] { "stat_output", "stat_gainchart", "stat_compareplot", "correcttab", "upliftchart" }) Directory.CreateDirectory(Path.Combine(root, "html", d));
             T.Data(root, "d1", "1 y N 目的", "2 t N フラグ", "3 x1 N 説明1", "4 x2 N 説明2", "5 c1 C 区分");
             return root;
         }
 
         /// <summary>Opens the variable list with btn, selects the named variables (or values) and sets them with btn again.</summary>
-        static void Pick(Form f, string btn, params string[] names)
+        internal static void Pick(Form f, string btn, params string[] names)
         {
             T.Click(f, btn);
             var list = T.Get<ListBox>(f, "varlistBox");
@@ -32,13 +32,19 @@ namespace WindowsFormsApplication1.Tests
             T.Click(f, btn);
         }
 
+        /// <summary>Picks name in the data or model list (loaddata / loadmodel) that btn opens.</summary>
+        internal static void Load(Form f, string btn, string name)
+        {
+            T.Answering(() => T.Click(f, btn),
+                (Action<Form>)(d => { var l = T.Get<ListBox>(d, "listBox_name"); l.SelectedIndex = l.Items.IndexOf(name); T.Click(d, "OK_btn"); }), "Yes");
+        }
+
         /// <summary>The form as the main screen opens it, with data d1 picked through loaddata and y and x from its varlist.</summary>
         static stat_model_build Open(string y, string numx, string classx = "")
         {
             var f = new stat_model_build();
             f.Show();
-            T.Answering(() => T.Click(f, "data_btn"),
-                (Action<Form>)(d => { T.Get<ListBox>(d, "listBox_name").SelectedIndex = 0; T.Click(d, "OK_btn"); }), "Yes");
+            Load(f, "data_btn", "d1");
             Pick(f, "y_btn", y);
             if (numx != "") Pick(f, "numx_btn", numx.Split(' '));
             if (classx != "") Pick(f, "classx_btn", classx.Split(' '));
@@ -55,10 +61,10 @@ namespace WindowsFormsApplication1.Tests
             f.Close();
         }
 
-        static string Submit(Form f) { return T.Get<Button>(f, "submit").Text; }
+        internal static string Submit(Form f) { return T.Get<Button>(f, "submit").Text; }
 
         /// <summary>実行, kept running until 中断 shows (whileRunning then acts), and waits until the form is back to 実行.</summary>
-        static void Run(Form f, Action whileRunning, params object[] answers)
+        internal static void Run(Form f, Action whileRunning, params object[] answers)
         {
             Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", "2");
             try
