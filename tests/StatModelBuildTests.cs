@@ -51,14 +51,15 @@ namespace WindowsFormsApplication1.Tests
             return f;
         }
 
-        /// <summary>Closes the form once the run's log has stopped arriving (under Mono it can follow the end of the run).</summary>
+        /// <summary>Puts the form away once the run's log has stopped arriving. Hidden, not disposed: under Mono a run's
+        /// last output can follow the end of the run, and on a disposed form it would end the test process.</summary>
         internal static void Close(Form f)
         {
             var log = T.Get<TextBox>(f, "textBox1");
             int len = -1;
             var quiet = Stopwatch.StartNew();
             T.Until(() => { if (log.TextLength != len) { len = log.TextLength; quiet.Restart(); } return quiet.ElapsedMilliseconds > 300; });
-            f.Close();
+            f.Hide();
         }
 
         internal static string Submit(Form f) { return T.Get<Button>(f, "submit").Text; }
