@@ -71,4 +71,7 @@ namespace WindowsFormsApplication1
     public class format_def_chudan : chudan<format_def_chudan> { protected override void answer(string yn) { format_def.crossInstance.textBoxText = yn; } }
     public class data_conv_chudan : chudan<data_conv_chudan> { protected override void answer(string yn) { data_conv.crossInstance.textBoxText = yn; } }
     public class datasamp_chudan : chudan<datasamp_chudan> { protected override void answer(string yn) { obrazo_datasamp.crossInstance.textBoxText = yn; } }
+    public class stat_model_build_chudan : chudan<stat_model_build_chudan> { protected override void answer(string yn) { stat_model_build.crossInstance.textBoxText = yn; } }
+    public class correcttab_chudan : chudan<correcttab_chudan> { protected override void answer(string yn) { obrazo_correcttab.crossInstance.textBoxText = yn; } }
+    public class upliftchart_chudan : chudan<upliftchart_chudan> { protected override void answer(string yn) { obrazo_upliftchart.crossInstance.textBoxText = yn; } }
 }

@@ -45,6 +45,9 @@ namespace WindowsFormsApplication1
             tool_btn("ラベル・フォーマット", () => new format_def());
             tool_btn("データ加工", () => new data_conv());
             tool_btn("OBRAZO_DATASAMP", () => new obrazo_datasamp());
+            tool_btn("統計モデル作成", () => new stat_model_build());
+            tool_btn("OBRAZO_CORRECTTAB", () => new obrazo_correcttab());
+            tool_btn("OBRAZO_UPLIFTCHART", () => new obrazo_upliftchart());
         }
 
         private void tool_btn(string text, Func<Form> open)
