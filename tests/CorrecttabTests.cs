@@ -61,7 +61,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.Contains(call + ",outpath=" + root + "\\html\r\n)", pgm);
             Assert.Contains("libname out \"" + root + "\\correct_data\";\r\ndata out._correct;set _correct;run;", pgm);
             Assert.Equal("実行が終了しました", T.Get<Label>(f, "status").Text);
-            S.Close(f);
+            T.Close(f);
         }
 
         [Fact]
@@ -86,7 +86,7 @@ namespace WindowsFormsApplication1.Tests
             T.Click(f, "html");
             Assert.Equal(2, Application.OpenForms.OfType<Browse>().Count());
             foreach (Browse b in Application.OpenForms.OfType<Browse>().ToList()) b.Close();
-            S.Close(f);
+            T.Close(f);
         }
 
         [Fact]
@@ -104,7 +104,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.Equal("0.5", T.Get<TextBox>(f, "cutoff").Text);
             Assert.Equal("1", T.Get<TextBox>(f, "count").Text);
             Assert.False(T.Get<Button>(f, "submit").Visible);
-            S.Close(f);
+            T.Close(f);
         }
     }
 }

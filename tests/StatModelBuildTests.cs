@@ -11,13 +11,10 @@ namespace WindowsFormsApplication1.Tests
     {
         const string PE = "stat_model_parameters", OUT = "_stat_model_outcode";
 
-        /// <summary>A work root with data\d1 (y, t, x1, x2 numeric; c1 character) and the html folders settei makes for these tools.</summary>
+        /// <summary>A work root with data\d1 (y, t, x1, x2 numeric; c1 character).</summary>
         internal static string Root()
         {
-            // load the settings first: under Mono a Reset before the first load leaves the saved user.config values
-            _ = Properties.Settings.Default.rootfolder;
             string root = T.Root();
-            foreach (string d in new[] { "stat_output", "stat_gainchart", "stat_compareplot", "correcttab", "upliftchart" }) Directory.CreateDirectory(Path.Combine(root, "html", d));
             T.Data(root, "d1", "1 y N 目的", "2 t N フラグ", "3 x1 N 説明1", "4 x2 N 説明2", "5 c1 C 区分");
             return root;
         }
@@ -49,17 +46,6 @@ namespace WindowsFormsApplication1.Tests
             if (numx != "") Pick(f, "numx_btn", numx.Split(' '));
             if (classx != "") Pick(f, "classx_btn", classx.Split(' '));
             return f;
-        }
-
-        /// <summary>Puts the form away once the run's log has stopped arriving. Hidden, not disposed: under Mono a run's
-        /// last output can follow the end of the run, and on a disposed form it would end the test process.</summary>
-        internal static void Close(Form f)
-        {
-            var log = T.Get<TextBox>(f, "textBox1");
-            int len = -1;
-            var quiet = Stopwatch.StartNew();
-            T.Until(() => { if (log.TextLength != len) { len = log.TextLength; quiet.Restart(); } return quiet.ElapsedMilliseconds > 300; });
-            f.Hide();
         }
 
         internal static string Submit(Form f) { return T.Get<Button>(f, "submit").Text; }
@@ -110,7 +96,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.False(Directory.Exists(Path.Combine(root, "statmodel", PE)));
             Assert.False(Directory.Exists(Path.Combine(root, "scorecode", OUT)));
             Assert.Equal("実行が終了しました", T.Get<Label>(f, "status").Text);
-            Close(f);
+            T.Close(f);
         }
 
         [Fact]
@@ -134,7 +120,7 @@ namespace WindowsFormsApplication1.Tests
             // the model's varlist is made from the data's by a second run
             Assert.Contains("file '" + root + "\\statmodel\\" + PE + "\\varlist.txt';put item type label;run;", T.Pgm(root));
             Assert.True(T.Get<Button>(f, "html").Visible);
-            Close(f);
+            T.Close(f);
         }
 
         [Fact]
@@ -155,7 +141,7 @@ namespace WindowsFormsApplication1.Tests
             string kept = Directory.GetDirectories(Path.Combine(root, "html", "temp"), "stat_output_*").Single();
             Assert.Equal("<html>stat</html>", File.ReadAllText(Path.Combine(kept, "STAT_OUTPUT.html")));
             foreach (Browse b in Application.OpenForms.OfType<Browse>().ToList()) b.Close();
-            Close(f);
+            T.Close(f);
         }
 
         [Fact]
@@ -192,7 +178,7 @@ namespace WindowsFormsApplication1.Tests
                 foreach (Process p in run()) p.Kill();
             }
             T.Until(() => clock.Elapsed.TotalSeconds > 4.5);
-            Close(f);
+            T.Close(f);
         }
 
         [Fact]
@@ -209,7 +195,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.Equal("100", T.Get<TextBox>(f, "maxiter").Text);
             Assert.True(T.Get<RadioButton>(f, "radio_selection_nothing").Checked);
             Assert.False(T.Get<Button>(f, "submit").Visible);
-            Close(f);
+            T.Close(f);
         }
     }
 }

@@ -48,7 +48,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.Contains(call, pgm);
             Assert.Contains(",outpath=" + root + "\\html\r\n)\r\nlibname out \"" + root + "\\uplift_data\";\r\ndata out._uplift;\r\nset _uplift;run;", pgm);
             Assert.Equal("実行が終了しました", T.Get<Label>(f, "status").Text);
-            S.Close(f);
+            T.Close(f);
         }
 
         [Fact]
@@ -72,7 +72,7 @@ namespace WindowsFormsApplication1.Tests
             T.Click(f, "html");
             Assert.Equal(2, Application.OpenForms.OfType<Browse>().Count());
             foreach (Browse b in Application.OpenForms.OfType<Browse>().ToList()) b.Close();
-            S.Close(f);
+            T.Close(f);
         }
 
         [Fact]
@@ -90,7 +90,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.Equal("_uplift", T.Get<TextBox>(f, "_uplift").Text);
             Assert.Equal("10", T.Get<TextBox>(f, "groupnum").Text);
             Assert.False(T.Get<Button>(f, "submit").Visible);
-            S.Close(f);
+            T.Close(f);
         }
     }
 }
