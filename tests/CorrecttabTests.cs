@@ -12,17 +12,7 @@ namespace WindowsFormsApplication1.Tests
         /// <summary>A model folder treemodel\name as the tree tools leave it (control.txt only for uplift models).</summary>
         internal static void Model(string root, string name, string ytype, bool uplift = false, string memo = "[TREE] %dmt_tree(data=data.d1)")
         {
-            string dir = Path.Combine(root, "treemodel", name);
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, name + ".sas7bdat"), "");
-            File.WriteAllText(Path.Combine(dir, "varlist.txt"), "Y N 目的\r\n");
-            File.WriteAllText(Path.Combine(dir, "datetime.txt"), "2026/12/01 10:00\r\n");
-            File.WriteAllText(Path.Combine(dir, "memo.txt"), memo + "\r\n");
-            File.WriteAllText(Path.Combine(dir, "y.txt"), "y\r\n");
-            File.WriteAllText(Path.Combine(dir, "ytype.txt"), ytype + "\r\n");
-            File.WriteAllText(Path.Combine(dir, "target.txt"), "\"1\"\r\n");
-            File.WriteAllText(Path.Combine(dir, "depth.txt"), "3\r\n");
-            if (uplift) File.WriteAllText(Path.Combine(dir, "control.txt"), "c1\r\n");
+            T.Model(root, name, memo, ytype, varlist: "Y N 目的", control: uplift);
         }
 
         static string Open(out obrazo_correcttab f)

@@ -8,20 +8,6 @@ namespace WindowsFormsApplication1.Tests
 {
     public class GainchartTests
     {
-        /// <summary>A model folder treemodel\name as the tree tools leave it (loadmodel 'O' lists it: ytype C, no control.txt).</summary>
-        internal static void Model(string root, string name, string memo)
-        {
-            string dir = Path.Combine(root, "treemodel", name);
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, name + ".sas7bdat"), "");
-            File.WriteAllText(Path.Combine(dir, "varlist.txt"), "1 y C 1 目的\r\n");
-            File.WriteAllText(Path.Combine(dir, "datetime.txt"), "2026/12/01 10:00:00\r\n");
-            File.WriteAllText(Path.Combine(dir, "memo.txt"), memo + "\r\n");
-            File.WriteAllText(Path.Combine(dir, "y.txt"), "y\r\n");
-            File.WriteAllText(Path.Combine(dir, "ytype.txt"), "C\r\n");
-            File.WriteAllText(Path.Combine(dir, "target.txt"), "\"1\"\r\n");
-            File.WriteAllText(Path.Combine(dir, "depth.txt"), "3\r\n");
-        }
 
         /// <summary>Runs 実行 with the SAS stand-in kept running 2 seconds; writePage, if given, runs while it runs.</summary>
         internal static void Run(Form f, Action writePage, params object[] answers)
@@ -43,8 +29,8 @@ namespace WindowsFormsApplication1.Tests
         public void Gain_chart_of_a_model_runs_moves_the_page_and_shows_it_again()
         {
             string root = T.Root();
-            Model(root, "m1", "tree of d1");
-            Model(root, "t1", "%dmt_treescore(model=model.m1,data=testdata.d2,outmodel=testmdl.t1)");
+            T.Model(root, "m1", "tree of d1");
+            T.Model(root, "t1", "%dmt_treescore(model=model.m1,data=testdata.d2,outmodel=testmdl.t1)");
             var f = new obrazo_gainchart();
             f.Show();
             T.Answering(() => T.Click(f, "model_btn"),
@@ -154,8 +140,8 @@ namespace WindowsFormsApplication1.Tests
         public void Compareplot_of_model_and_test_runs_moves_the_page_and_shows_it_again()
         {
             string root = T.Root();
-            GainchartTests.Model(root, "m1", "tree of d1");
-            GainchartTests.Model(root, "t1", "%dmt_treescore(model=model.m1,data=testdata.d2,outmodel=testmdl.t1)");
+            T.Model(root, "m1", "tree of d1");
+            T.Model(root, "t1", "%dmt_treescore(model=model.m1,data=testdata.d2,outmodel=testmdl.t1)");
             var f = new obrazo_compareplot();
             f.Show();
             T.Get<TextBox>(f, "model").Text = "m1";

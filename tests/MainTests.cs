@@ -76,14 +76,8 @@ namespace WindowsFormsApplication1.Tests
         public void Loadmodel_manage_lists_only_whole_model_folders_and_renames_one()
         {
             string root = T.Root();
-            foreach (string m in new[] { "m1", "broken" })
-            {
-                string dir = Path.Combine(root, "treemodel", m);
-                Directory.CreateDirectory(dir);
-                foreach (string t in new[] { m + ".sas7bdat", "varlist.txt", "datetime.txt", "memo.txt", "y.txt", "ytype.txt", "target.txt" })
-                    File.WriteAllText(Path.Combine(dir, t), "C\r\n");
-            }
-            File.WriteAllText(Path.Combine(root, "treemodel", "m1", "depth.txt"), "3\r\n");
+            T.Model(root, "m1", "memo");
+            File.Delete(Path.Combine(T.Model(root, "broken", "memo"), "depth.txt"));
             var f = new loadmodel('D');
             f.Show();
             var names = T.Get<ListBox>(f, "listBox_name");

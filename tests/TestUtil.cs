@@ -61,6 +61,21 @@ namespace WindowsFormsApplication1.Tests
             return dir;
         }
 
+        /// <summary>A model folder treemodel\name as the tree tools leave it: the data set and its txt files written by WriteLine
+        /// (data.txt when data is given, control.txt for uplift models).</summary>
+        public static string Model(string root, string name, string memo, string ytype = "C", string target = "\"1\"", string y = "y",
+            string varlist = "1 y C 1 目的", string data = null, bool control = false, string depth = "3")
+        {
+            string dir = Path.Combine(root, "treemodel", name);
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, name + ".sas7bdat"), "");
+            var files = new[] { "varlist.txt", varlist, "datetime.txt", "2026/12/01 10:00:00", "memo.txt", memo, "y.txt", y, "ytype.txt", ytype,
+                "target.txt", target, "depth.txt", depth, "data.txt", data, "control.txt", control ? "c1" : null };
+            for (int i = 0; i < files.Length; i += 2)
+                if (files[i + 1] != null) using (var sw = new StreamWriter(Path.Combine(dir, files[i]))) sw.WriteLine(files[i + 1]);
+            return dir;
+        }
+
         public static C Get<C>(Form f, string name) where C : Control
         {
             return (C)f.Controls.Find(name, true).First();

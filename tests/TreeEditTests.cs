@@ -10,21 +10,10 @@ namespace WindowsFormsApplication1.Tests
     /// <summary>Tree model folders as obrazo_tree leaves them, and the steps every tree-edit test shares.</summary>
     static class TreeModel
     {
-        /// <summary>treemodel\name: the model data set and its txt files; data.txt (written as obrazo_tree writes it) when data is given.</summary>
+        /// <summary>treemodel\name: the model data set and its txt files; data.txt when data is given.</summary>
         public static string Make(string root, string name, string depth = "3", string data = null, string memo = null)
         {
-            string dir = Path.Combine(root, "treemodel", name);
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, name + ".sas7bdat"), "");
-            File.WriteAllText(Path.Combine(dir, "varlist.txt"), "X1 N x1\r\nY N y\r\n");
-            File.WriteAllText(Path.Combine(dir, "datetime.txt"), "2026/12/01 10:00\r\n");
-            File.WriteAllText(Path.Combine(dir, "memo.txt"), (memo ?? "[TREE] model " + name) + "\r\n");
-            File.WriteAllText(Path.Combine(dir, "y.txt"), "Y\r\n");
-            File.WriteAllText(Path.Combine(dir, "ytype.txt"), "C\r\n");
-            File.WriteAllText(Path.Combine(dir, "target.txt"), "1\r\n");
-            File.WriteAllText(Path.Combine(dir, "depth.txt"), depth + "\r\n");
-            if (data != null) using (var sw = new StreamWriter(Path.Combine(dir, "data.txt"))) sw.WriteLine(data);
-            return dir;
+            return T.Model(root, name, memo ?? "[TREE] model " + name, target: "1", y: "Y", varlist: "X1 N x1" + Environment.NewLine + "Y N y", data: data, depth: depth);
         }
 
         /// <summary>Picks name in the loadmodel / loaddata picker that button opens.</summary>

@@ -9,18 +9,10 @@ namespace WindowsFormsApplication1.Tests
 {
     public class TreescoreTests
     {
-        /// <summary>A model folder treemodel\name as obrazo_tree leaves it (its txt files written by WriteLine).</summary>
+        /// <summary>A model folder treemodel\name as obrazo_tree leaves it.</summary>
         static string Model(string root, string name, string ytype, string target, bool control = false)
         {
-            string dir = Path.Combine(root, "treemodel", name);
-            Directory.CreateDirectory(dir);
-            File.WriteAllText(Path.Combine(dir, name + ".sas7bdat"), "");
-            File.WriteAllText(Path.Combine(dir, "data.txt"), "d1" + Environment.NewLine);
-            foreach (var kv in new[] { new[] { "varlist.txt", "x1 N\r\ny " + ytype }, new[] { "datetime.txt", "2026/12/01 10:00" },
-                new[] { "memo.txt", "memo of " + name }, new[] { "y.txt", "y" }, new[] { "ytype.txt", ytype }, new[] { "target.txt", target }, new[] { "depth.txt", "3" } })
-                File.WriteAllText(Path.Combine(dir, kv[0]), kv[1] + Environment.NewLine);
-            if (control) File.WriteAllText(Path.Combine(dir, "control.txt"), "c1" + Environment.NewLine);
-            return dir;
+            return T.Model(root, name, "memo of " + name, ytype, target, varlist: "x1 N" + Environment.NewLine + "y " + ytype, data: "d1", control: control);
         }
 
         /// <summary>A work root, then the given pairs as a previous run left them ("model" is obrazo_treescore_model, "2_model" obrazo_treescore2_model).</summary>
