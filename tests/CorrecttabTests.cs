@@ -46,7 +46,7 @@ namespace WindowsFormsApplication1.Tests
                 T.Get<TextBox>(f, "cutoff_value").Text = value;
             }
             T.Get<RadioButton>(f, cutoff).Checked = true;
-            S.Run(f, () => { }, "OK");
+            T.Run(f, () => { }, "OK");
             string pgm = T.Pgm(root);
             Assert.Contains(call + ",outpath=" + root + "\\html\r\n)", pgm);
             Assert.Contains("libname out \"" + root + "\\correct_data\";\r\ndata out._correct;set _correct;run;", pgm);
@@ -61,7 +61,7 @@ namespace WindowsFormsApplication1.Tests
             string root = Open(out f);
             S.Load(f, "model_btn", "m1");
             // the page and its chart, as %dmt_correcttab leaves them in html
-            S.Run(f, () =>
+            T.Run(f, () =>
             {
                 File.WriteAllText(Path.Combine(root, "html", "obrazo_correcttab.html"), "<html>tab</html>");
                 File.WriteAllText(Path.Combine(root, "html", "chart1.gif"), "gif");

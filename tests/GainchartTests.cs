@@ -8,23 +8,6 @@ namespace WindowsFormsApplication1.Tests
 {
     public class GainchartTests
     {
-
-        /// <summary>Runs 実行 with the SAS stand-in kept running 2 seconds; writePage, if given, runs while it runs.</summary>
-        internal static void Run(Form f, Action writePage, params object[] answers)
-        {
-            Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", "2");
-            try
-            {
-                T.Answering(() =>
-                {
-                    T.Click(f, "submit");
-                    if (writePage != null) writePage();
-                    Assert.True(T.Until(() => T.Get<Label>(f, "status").Text == "実行が終了しました" && T.Get<Button>(f, "submit").Text == "実行"));
-                }, answers);
-            }
-            finally { Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", null); }
-        }
-
         [Fact]
         public void Gain_chart_of_a_model_runs_moves_the_page_and_shows_it_again()
         {
@@ -40,7 +23,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.True(T.Get<Button>(f, "submit").Visible);
             int browsers = Application.OpenForms.OfType<Browse>().Count();
 
-            Run(f, () => File.WriteAllText(Path.Combine(root, "html", "obrazo_gainchart.html"), "<html>gain</html>"), "OK", "Yes");
+            T.Run(f, () => File.WriteAllText(Path.Combine(root, "html", "obrazo_gainchart.html"), "<html>gain</html>"), "OK", "Yes");
 
             string pgm = T.Pgm(root);
             Assert.Contains("%dmt_gainchart(model=model.m1,test=test.t1\r\n,type=GAIN\r\n,dev=GIF", pgm);
@@ -88,7 +71,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.Equal(type == "PROFIT", T.Get<Panel>(f, "panel4").Visible);   // TP/FP only for PROFIT
             Assert.True(T.Get<Button>(f, "submit").Visible);
 
-            Run(f, null, "OK");
+            T.Run(f, null, "OK");
 
             string pgm = T.Pgm(root);
             Assert.Contains("libname data \"" + root + "\\data\\d1\";", pgm);
@@ -149,7 +132,7 @@ namespace WindowsFormsApplication1.Tests
             Assert.True(T.Get<Button>(f, "submit").Visible);
             int browsers = Application.OpenForms.OfType<Browse>().Count();
 
-            GainchartTests.Run(f, () => File.WriteAllText(Path.Combine(root, "html", "obrazo_compareplot.html"), "<html>compare</html>"), "OK", "Yes");
+            T.Run(f, () => File.WriteAllText(Path.Combine(root, "html", "obrazo_compareplot.html"), "<html>compare</html>"), "OK", "Yes");
 
             string pgm = T.Pgm(root);
             Assert.Contains("libname model \"" + root + "\\treemodel\\m1\";\r\nlibname test \"" + root + "\\treemodel\\t1\";", pgm);
@@ -190,7 +173,7 @@ namespace WindowsFormsApplication1.Tests
             T.Get<TextBox>(f, "pred").Text = "p";
             Assert.True(T.Get<Button>(f, "submit").Visible);   // numeric y: no target needed
 
-            GainchartTests.Run(f, null, "OK");
+            T.Run(f, null, "OK");
 
             Assert.Contains("libname library (data);\r\n%dmt_compareplot(data=data.d1,y=y,target=\r\n,pred=p\r\n,dev=GIF", T.Pgm(root));
             Assert.True(File.Exists(page));

@@ -50,24 +50,6 @@ namespace WindowsFormsApplication1.Tests
 
         internal static string Submit(Form f) { return T.Get<Button>(f, "submit").Text; }
 
-        /// <summary>実行, kept running until 中断 shows (whileRunning then acts), and waits until the form is back to 実行.</summary>
-        internal static void Run(Form f, Action whileRunning, params object[] answers)
-        {
-            Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", "2");
-            try
-            {
-                T.Answering(() =>
-                {
-                    T.Click(f, "submit");
-                    Assert.True(T.Until(() => Submit(f) == "中断"));
-                    whileRunning();
-                    Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", null);
-                    Assert.True(T.Until(() => Submit(f) == "実行" && T.Get<Button>(f, "submit").Visible));
-                }, answers);
-            }
-            finally { Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", null); }
-        }
-
         [Theory]
         [InlineData("", "", "proc reg data=data.d1;\r\nmodel y=x1\r\nx2\r\n/ %end;")]
         [InlineData("c1", "", "proc glmselect data=data.d1;\r\nclass c1;\r\nmodel y=x1\r\nx2\r\nc1/ %end;")]
@@ -86,7 +68,7 @@ namespace WindowsFormsApplication1.Tests
                 Pick(f, "target_btn", target);
             }
             bool recreated = false;
-            Run(f, () => recreated = Directory.Exists(Path.Combine(root, "scorecode", OUT)) && !File.Exists(stale), "OK");
+            T.Run(f, () => recreated = Directory.Exists(Path.Combine(root, "scorecode", OUT)) && !File.Exists(stale), "OK");
             string pgm = T.Pgm(root);
             Assert.Contains(proc, pgm);
             Assert.Contains("libname outparm \"" + root + "\\statmodel\\" + PE + "\"", pgm);
@@ -106,7 +88,7 @@ namespace WindowsFormsApplication1.Tests
             var f = Open("y", "x1");
             string model = Path.Combine(root, "statmodel", PE), code = Path.Combine(root, "scorecode", OUT);
             // what SAS leaves: the parameter data set, the score code, the model's varlist
-            Run(f, () =>
+            T.Run(f, () =>
             {
                 File.WriteAllText(Path.Combine(model, PE + ".sas7bdat"), "");
                 File.WriteAllText(Path.Combine(code, OUT), "&stat_pred = 1;");

@@ -134,6 +134,21 @@ namespace WindowsFormsApplication1.Tests
             foreach (Control x in c.Controls) { yield return x; foreach (Control y in All(x)) yield return y; }
         }
 
+        /// <summary>実行 with the stand-in kept running 2 s (past the form's 1 s timer); whileRunning then acts as SAS would during the run;
+        /// waits until the form is back at 実行. The answers go to the dialogs the run opens.</summary>
+        public static void Run(Form f, Action whileRunning, params object[] answers)
+        {
+            var submit = Get<Button>(f, "submit");
+            Answering(() =>
+            {
+                Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", "2");
+                try { submit.PerformClick(); } finally { Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", null); }
+                Xunit.Assert.True(Until(() => submit.Text == "中断"));
+                if (whileRunning != null) whileRunning();
+                Xunit.Assert.True(Until(() => submit.Text == "実行" && submit.Visible));
+            }, answers);
+        }
+
         /// <summary>Pumps events until cond holds (or the seconds run out).</summary>
         public static bool Until(Func<bool> cond, int seconds = 20)
         {

@@ -38,21 +38,6 @@ namespace WindowsFormsApplication1.Tests
             T.Click(f, button);
         }
 
-        /// <summary>Clicks 実行 with the stand-in kept running; while it runs, puts output where SAS would; then answers the dialogs until 実行 returns.</summary>
-        public static void Run(Form f, Action whileRunning, params object[] answers)
-        {
-            var submit = T.Get<Button>(f, "submit");
-            T.Answering(() =>
-            {
-                Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", "2");
-                try { T.Click(f, "submit"); }
-                finally { Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", null); }
-                whileRunning();
-                Assert.True(T.Until(() => submit.Text == "中断"));
-                Assert.True(T.Until(() => submit.Text == "実行" && submit.Visible));
-            }, answers);
-        }
-
         public static Action<Form> Yes(Action before)
         {
             return mb => { before(); mb.DialogResult = DialogResult.Yes; mb.Close(); };
@@ -144,7 +129,7 @@ namespace WindowsFormsApplication1.Tests
             var f = Open();
             T.Get<TextBox>(f, "title").Text = "T1";
             T.Get<RadioButton>(f, "radio_print_N").Checked = true;
-            TreeModel.Run(f, () =>
+            T.Run(f, () =>
             {
                 string pgm = T.Pgm(root);
                 Assert.Contains("libname model \"" + root + "\\treemodel\\m1\";", pgm);
@@ -282,7 +267,7 @@ namespace WindowsFormsApplication1.Tests
             T.Get<TextBox>(f, "cutnode").Text = "11";
             T.Get<TextBox>(f, "outtwig").Text = "_TWIG11";
             string m2 = Path.Combine(root, "treemodel", "m2"), twig = Path.Combine(root, "treemodel", "_TWIG11");
-            TreeModel.Run(f, () =>
+            T.Run(f, () =>
             {
                 string pgm = T.Pgm(root);
                 Assert.Contains("libname outmodel \"" + root + "\\treemodel\\m2\";", pgm);
@@ -402,7 +387,7 @@ namespace WindowsFormsApplication1.Tests
             Settings.Default.obrazo_treeadd_addtwig = "t1";
             var f = Open();
             string m3 = Path.Combine(root, "treemodel", "m3");
-            TreeModel.Run(f, () =>
+            T.Run(f, () =>
             {
                 string pgm = T.Pgm(root);
                 Assert.Contains("libname outmodel \"" + root + "\\treemodel\\m3\";", pgm);

@@ -42,7 +42,7 @@ namespace WindowsFormsApplication1.Tests
             string root = Open(out f);
             if (model) S.Load(f, "model_btn", "u1");
             else PickDataAndControl(f, root);
-            S.Run(f, () => { }, "OK");
+            T.Run(f, () => { }, "OK");
             string pgm = T.Pgm(root);
             Assert.Contains(string.Format(libname, root), pgm);
             Assert.Contains(call, pgm);
@@ -58,7 +58,7 @@ namespace WindowsFormsApplication1.Tests
             string root = Open(out f);
             S.Load(f, "model_btn", "u1");
             // the page and its chart, as %dmt_upliftchart leaves them in html (dev=GIF)
-            S.Run(f, () =>
+            T.Run(f, () =>
             {
                 File.WriteAllText(Path.Combine(root, "html", "obrazo_upliftchart.html"), "<img src=\"" + root + "\\html\\chart1.GIF\">");
                 File.WriteAllText(Path.Combine(root, "html", "chart1.GIF"), "gif");
