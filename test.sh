@@ -2,9 +2,9 @@
 # Installs what a new machine lacks (Mono, Xvfb), builds OBRAZO and its tests, runs the tests under Mono and Xvfb.
 set -o pipefail
 cd "$(dirname "$0")"
-if ! command -v xvfb-run >/dev/null || [ ! -f /usr/lib/mono/4.5/I18N.CJK.dll ] || [ ! -f /usr/lib/mono/4.5/System.Windows.Forms.dll ]; then
+if ! command -v xvfb-run >/dev/null || ! command -v xauth >/dev/null || [ ! -f /usr/lib/mono/4.5/I18N.CJK.dll ] || [ ! -f /usr/lib/mono/4.5/System.Windows.Forms.dll ]; then
   apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq \
-    mono-devel libmono-system-windows-forms4.0-cil xvfb fonts-ipafont-gothic >/dev/null || exit 1
+    mono-devel libmono-system-windows-forms4.0-cil xvfb xauth fonts-ipafont-gothic >/dev/null || exit 1
 fi
 dotnet build tests/OBRAZO.Tests.csproj -nologo -v q || exit 1
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
