@@ -66,15 +66,18 @@ namespace WindowsFormsApplication1.Tests
             T.Close(f);
         }
 
-        [Fact]
-        public void From_cross_to_tree_opens_the_tree_form_with_the_cross_inputs_and_its_dropped_variables()
+        [Theory]
+        [InlineData("x2")]
+        [InlineData(null)]
+        public void From_cross_to_tree_opens_the_tree_form_with_the_cross_inputs_and_its_dropped_variables(string xdel)
         {
             string root = T.Root();
             T.Data(root, "d1", "1 y N 8 目的", "2 x1 N 8 説明1", "3 x2 C 8 説明2");
             string cross = Path.Combine(root, "cross", "_cross");
             Directory.CreateDirectory(cross);
             File.WriteAllText(Path.Combine(cross, "_aic.sas7bdat"), "");
-            File.WriteAllText(Path.Combine(cross, "XDEL.txt"), "x2\r\n");
+            // SAS writes XDEL.txt only when the cross run dropped a variable
+            if (xdel != null) File.WriteAllText(Path.Combine(cross, "XDEL.txt"), xdel + "\r\n");
             var set = Properties.Settings.Default;
             set.obrazo_cross_data = "d1";
             set.obrazo_cross_y = "y";
@@ -88,7 +91,7 @@ namespace WindowsFormsApplication1.Tests
                 Assert.IsType<obrazo_tree>(tree);
                 Assert.Equal("d1", T.Get<TextBox>(tree, "data").Text);
                 Assert.Equal("x1 x2", T.Get<TextBox>(tree, "x").Text);
-                Assert.Equal("x2", T.Get<TextBox>(tree, "dropx").Text);
+                Assert.Equal(xdel ?? "", T.Get<TextBox>(tree, "dropx").Text);
                 tree.Close();
             }));
             Assert.Equal("N", set.from_cross_to_tree);

@@ -25,13 +25,15 @@ namespace WindowsFormsApplication1.Tests
             return f;
         }
 
+        /// <summary>Picks the first data set in the loaddata picker.</summary>
+        static readonly Action<Form> PickFirst = d => { T.Get<ListBox>(d, "listBox_name").SelectedIndex = 0; T.Click(d, "OK_btn"); };
+
         /// <summary>A work root, the form, and data, y and x picked with their buttons.</summary>
         static obrazo_tree Open(out string root)
         {
             root = Root();
             var f = Show();
-            T.Answering(() => T.Click(f, "data_btn"),
-                (Action<Form>)(d => { T.Get<ListBox>(d, "listBox_name").SelectedIndex = 0; T.Click(d, "OK_btn"); }), "Yes");
+            T.Answering(() => T.Click(f, "data_btn"), PickFirst, "Yes");
             Pick(f, "y_btn", "y");
             Pick(f, "x_btn", "x1", "x2");
             return f;
@@ -78,6 +80,7 @@ namespace WindowsFormsApplication1.Tests
             if (cv == "Y")
             {
                 T.Get<RadioButton>(f, "radio_CV_Y").Checked = true;
+                Assert.All(new[] { "label21", "cv_fold", "label23", "cv_seed", "label24", "save_CV_models_Y", "save_CV_models_N" }, n => Assert.True(T.Get<Control>(f, n).Visible, n));
                 T.Get<ComboBox>(f, "cv_fold").Text = "3";
                 T.Get<TextBox>(f, "cv_seed").Text = "7";
                 T.Get<RadioButton>(f, "save_CV_models_Y").Checked = true;
@@ -90,6 +93,16 @@ namespace WindowsFormsApplication1.Tests
             Assert.False(Directory.Exists(Path.Combine(root, "treemodel", "_tree")));
             Assert.Equal(cv == "Y", Directory.Exists(Path.Combine(root, "treemodel", "_tree_CV3")));
             Assert.False(T.Get<Button>(f, "html").Visible);
+            T.Close(f);
+        }
+
+        [Fact]
+        public void Labeldat_button_picks_a_data_set()
+        {
+            string root;
+            var f = Open(out root);
+            T.Answering(() => T.Click(f, "labeldat_btn"), PickFirst, "Yes");
+            Assert.Equal("d1", T.Get<TextBox>(f, "labeldat").Text);
             T.Close(f);
         }
 

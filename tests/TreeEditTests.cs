@@ -216,15 +216,20 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
-        public void Picking_a_model_brings_its_scored_test_model_then_depth_nodes_and_data_are_chosen()
+        public void Picking_a_model_brings_its_label_data_and_scored_test_model_then_depth_nodes_and_data_are_chosen()
         {
             string root = T.Root();
-            TreeModel.Make(root, "m1");
+            TreeModel.Make(root, "m1", data: "d1");
             TreeModel.Make(root, "t1", memo: "[TREESCORE] %dmt_treescore(model=model.m1,data=data.d1)");
             T.Data(root, "d2", "X1", "Y");
             var f = Open();
             TreeModel.Pick(f, "model_btn", "m1");
+            Assert.Equal("d1", T.Get<TextBox>(f, "labeldat").Text);
             Assert.Equal("t1", T.Get<TextBox>(f, "test").Text);
+            // 表示 beside test= shows the scored test model
+            T.Click(f, "sasdisp_btn4");
+            Assert.Contains("libname sasds \"" + root + "\\treemodel\\t1\";", T.Pgm(root));
+            TreeModel.ShownOnce();
             TreeModel.ChooseFromList(f, root, "maxlvl_btn", new[] { "1", "2", "3" }, "2");
             Assert.Equal("2", T.Get<TextBox>(f, "maxlvl").Text);
             Assert.Equal("", T.Get<TextBox>(f, "test").Text);
@@ -353,15 +358,16 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
-        public void Model_terminal_nodes_and_twig_models_are_chosen()
+        public void Model_with_its_label_data_terminal_nodes_and_twig_models_are_chosen()
         {
             string root = T.Root();
-            TreeModel.Make(root, "m1");
+            TreeModel.Make(root, "m1", data: "d1");
             TreeModel.Make(root, "t1");
             TreeModel.Make(root, "t2");
             var f = Open();
             TreeModel.Pick(f, "model_btn", "m1");
             Assert.Equal("m1", T.Get<TextBox>(f, "model").Text);
+            Assert.Equal("d1", T.Get<TextBox>(f, "labeldat").Text);
             TreeModel.ChooseFromList(f, root, "addnode_btn", new[] { "11", "12", "21" }, "11", "12");
             Assert.Equal("11 12", T.Get<TextBox>(f, "addnode").Text);
             TreeModel.Pick(f, "addtwig_btn", "t1");

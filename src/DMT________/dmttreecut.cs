@@ -185,7 +185,7 @@ namespace WindowsFormsApplication1
             if (File.Exists(rootfolder + @"\treemodel\" + model.Text + @"\data.txt"))
             {
                 StreamReader sr1 = new StreamReader(rootfolder + @"\treemodel\" + model.Text + @"\data.txt", Encoding.GetEncoding("utf-8"));
-                labeldat.Text = sr1.ReadToEnd();
+                labeldat.Text = sr1.ReadToEnd().Replace(System.Environment.NewLine, "");
                 sr1.Close();
             }
 
@@ -2353,6 +2353,12 @@ namespace WindowsFormsApplication1
             cs2.Sasdisp(@"treemodel\" + outmodel.Text , outmodel.Text, "N");
         }
 
+        private void sasdisp_btn4_Click(object sender, EventArgs e)
+        {
+            Class1 cs4 = new Class1();
+            cs4.Sasdisp(@"treemodel\" + test.Text , test.Text, "N");
+        }
+
         private void sasdisp_btn3_Click(object sender, EventArgs e)
         {
 
@@ -3327,6 +3333,7 @@ namespace WindowsFormsApplication1
             this.sasdisp_btn4.TabIndex = 9;
             this.sasdisp_btn4.Text = "表示";
             this.sasdisp_btn4.UseVisualStyleBackColor = true;
+            this.sasdisp_btn4.Click += new System.EventHandler(this.sasdisp_btn4_Click);
             // 
             // test_btn
             // 

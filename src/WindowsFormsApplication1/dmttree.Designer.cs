@@ -585,6 +585,11 @@ namespace WindowsFormsApplication1 {
                 radio_CV_Y.Checked = true;
                 label21.Visible = true;
                 cv_fold.Visible = true;
+                label23.Visible = true;
+                cv_seed.Visible = true;
+                label24.Visible = true;
+                save_CV_models_Y.Visible = true;
+                save_CV_models_N.Visible = true;
                 testdata.Visible = false;
                 testdata_btn.Visible = false;
                 sasdisp_btn2.Visible = false;

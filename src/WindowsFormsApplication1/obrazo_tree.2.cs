@@ -541,7 +541,15 @@ namespace WindowsFormsApplication1 {
 
 		}
 
-        private void labeldat_btn_Click(object sender, EventArgs e) {}
+		private void labeldat_btn_Click(object sender, EventArgs e) {
+			Properties.Settings.Default.selected_item1 = labeldat.Text;
+			loaddata Nextform1 = new loaddata(' ');
+			Nextform1.ShowDialog();
+			Nextform1.Dispose();
+			labeldat.Text = Properties.Settings.Default.selected_item1;
+			cancel.Visible = true;
+			hissu_chk();
+		}
 
 	}
 }

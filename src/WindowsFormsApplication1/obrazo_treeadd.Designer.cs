@@ -836,7 +836,7 @@ namespace WindowsFormsApplication1
             if (File.Exists(pathName + "\\data.txt"))
             {
                 StreamReader sr = new StreamReader(pathName+"\\data.txt", Encoding.GetEncoding("utf-8"));
-                labeldat.Text = sr.ReadToEnd();
+                labeldat.Text = sr.ReadToEnd().Replace(System.Environment.NewLine, "");
                 sr.Close();
             }
             //

@@ -77,9 +77,12 @@ namespace WindowsFormsApplication1
 
                 /**削除変数の補正**/
                 string path2 = Properties.Settings.Default.rootfolder + @"\cross\" + Properties.Settings.Default.obrazo_cross_outcross;
-                StreamReader sr = new System.IO.StreamReader(path2 + "\\"+ "XDEL.txt", System.Text.Encoding.GetEncoding("utf-8") );
-                string line = sr.ReadToEnd();
-                sr.Close();
+                string line = "";
+                if (File.Exists(path2 + "\\"+ "XDEL.txt")) {
+                    StreamReader sr = new System.IO.StreamReader(path2 + "\\"+ "XDEL.txt", System.Text.Encoding.GetEncoding("utf-8") );
+                    line = sr.ReadToEnd();
+                    sr.Close();
+                }
 
                 if(dropx.Text == ""){
                     dropx.Text = (line.Replace("\r\n", ""));
