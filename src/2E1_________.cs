@@ -217,6 +217,7 @@ namespace WindowsFormsApplication1
                     DirectoryInfo di2 = new System.IO.DirectoryInfo(rootfolder + @"\scorecode\" + outcode.Text);
                     di2.Delete(true);
                 }
+                chk.Text = "1";
                 submit.Text = "実行";
                 submit.Visible = true;
                 cancel.Visible = true;

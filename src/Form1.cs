@@ -289,7 +289,7 @@ namespace WindowsFormsApplication1
             no.Text = Properties.Settings.Default.obrazo_crossplot_no;
             crosslvl.Text = Properties.Settings.Default.obrazo_crossplot_crosslvl;
             type.Text = Properties.Settings.Default.obrazo_crossplot_type;
-            order.Text = Properties.Settings.Default.obrazo_crosstab_order;
+            order.Text = Properties.Settings.Default.obrazo_crossplot_order;
             title.Text = Properties.Settings.Default.obrazo_crossplot_title;
             disp_obs.Text = Properties.Settings.Default.disp_obs;
             if (Properties.Settings.Default.obrazo_crossplot_nolabel == "Y"){
@@ -994,7 +994,7 @@ namespace WindowsFormsApplication1
                 Properties.Settings.Default.obrazo_crossplot_dropx = dropx.Text;
                 Properties.Settings.Default.obrazo_crossplot_no = no.Text;
                 Properties.Settings.Default.obrazo_crossplot_crosslvl = crosslvl.Text;
-                Properties.Settings.Default.obrazo_crosstab_order = order.Text;
+                Properties.Settings.Default.obrazo_crossplot_order = order.Text;
                 Properties.Settings.Default.obrazo_crossplot_type = type.Text;
                 Properties.Settings.Default.obrazo_crossplot_title = title.Text;
                 Properties.Settings.Default.Save();
@@ -1393,6 +1393,7 @@ namespace WindowsFormsApplication1
                         html.Visible = false;
                     }
                 }
+                chk.Text = "1";
                 submit.Text = "実行";
                 submit.Visible = true;
                 cancel.Visible = true;

@@ -2507,6 +2507,7 @@ namespace WindowsFormsApplication1
 					  System.Windows.Forms.MessageBox.Show("実行が終了しました", "お知らせ", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
 					  status.Text = "実行が終了しました";
 
+							chk.Text = "1";
 							submit.Text = "実行";
 
 				string  kari_path=rootfolder + @"\html\obrazo_correcttab.html";

@@ -25,9 +25,12 @@ namespace WindowsFormsApplication1.Tests
         /// <summary>Picks the first name in a loaddata/loadcross picker and loads it.</summary>
         static readonly Action<Form> PickFirst = d => { T.Get<ListBox>(d, "listBox_name").SelectedIndex = 0; T.Click(d, "OK_btn"); };
 
+        /// <summary>実行 at the stand-in's own speed, answering the end-of-run dialogs; the button is back at 実行 once the 1 s timer has ticked.</summary>
         static void Run(Form f)
         {
+            var clicked = System.Diagnostics.Stopwatch.StartNew();
             T.Answering(() => { T.Click(f, "submit"); Assert.True(T.Until(() => T.Get<Label>(f, "status").Text == "実行が終了しました")); }, "OK", "Yes");
+            T.StillJikkou(f, clicked);
         }
 
         static Form Browse()
@@ -97,11 +100,14 @@ namespace WindowsFormsApplication1.Tests
             Assert.Equal("N", set.from_cross_to_tree);
         }
 
-        [Fact]
-        public void Cross_run_that_makes_its_data_set_saves_memo_datetime_and_ytype_beside_it()
+        [Theory]
+        [InlineData("1")]
+        [InlineData("2")]
+        public void Cross_run_that_makes_its_data_set_saves_memo_datetime_and_ytype_beside_it(string crosslvl)
         {
             string root = T.Root();
             T.Data(root, "d1", "1 y N 8 目的", "2 x1 N 8 説明1");
+            Properties.Settings.Default.obrazo_cross_crosslvl = crosslvl;
             Properties.Settings.Default.obrazo_cross_data = "d1";
             Properties.Settings.Default.obrazo_cross_y = "y";
             Properties.Settings.Default.obrazo_cross_ytype = "N";
@@ -113,7 +119,19 @@ namespace WindowsFormsApplication1.Tests
             Directory.CreateDirectory(dir);
             File.WriteAllText(Path.Combine(dir, "_cross.sas7bdat"), "");
             File.SetLastWriteTime(Path.Combine(dir, "_cross.sas7bdat"), DateTime.Now.AddMinutes(1));
-            T.Answering(() => { T.Click(f, "submit"); Assert.True(T.Until(() => T.Pgm(root).Contains("%put %str(Skipped)"))); }, "OK", "OK", "No");
+            // the level-2 page that %dmt_crosstab(crosslvl=2 writes
+            string page2 = Path.Combine(root, "html", "obrazo_crosstab.html");
+            if (crosslvl == "2") { File.WriteAllText(page2, "<html>level 2</html>"); File.SetLastWriteTime(page2, DateTime.Now.AddMinutes(1)); }
+            var clicked = System.Diagnostics.Stopwatch.StartNew();
+            T.Answering(() =>
+            {
+                T.Click(f, "submit");
+                Assert.True(T.Until(() => crosslvl == "1" ? T.Pgm(root).Contains("%put %str(Skipped)") : !File.Exists(page2)));
+            }, "OK", "OK", "No", "Yes");
+            T.StillJikkou(f, clicked);
+            // kept where 前回表示 looks for it
+            Assert.Equal(crosslvl == "2", File.Exists(Path.Combine(root, "html", "cross", "obrazo_cross2.html")));
+            if (Browse() != null) Browse().Close();
             Assert.StartsWith("[CROSS] dmt_cross(data=data.d1,labeldat=data.d1,y=y,target=,x=x1,outcross=cross._cross", File.ReadAllText(Path.Combine(dir, "memo.txt")));
             Assert.Equal("N", File.ReadAllText(Path.Combine(dir, "ytype.txt")).Trim());
             Assert.True(File.Exists(Path.Combine(dir, "datetime.txt")));
@@ -174,7 +192,7 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
-        public void Crossplot_picks_a_cross_result_and_runs_dmt_crossplot()
+        public void Crossplot_picks_a_cross_result_and_runs_dmt_crossplot_keeping_its_order()
         {
             string root = T.Root();
             Cross(root, "c1", "N");
@@ -182,10 +200,15 @@ namespace WindowsFormsApplication1.Tests
             f.Show();
             T.Answering(() => T.Click(f, "cross_btn"), PickFirst, "Yes");
             Assert.Equal("c1", T.Get<TextBox>(f, "cross").Text);
+            T.Get<RadioButton>(f, "radio_order_descending").Checked = true;
             Run(f);
             string pgm = T.Pgm(root);
             Assert.Contains("libname cross \"" + root + "\\cross\\c1\"", pgm);
             Assert.Contains("%dmt_crossplot(cross=cross.c1,fmt=cross._fmt", pgm);
+            Assert.Contains(",order=Descending", pgm);
+            // kept as CROSSPLOT's own order, not CROSSTAB's
+            Assert.Equal("Descending", Properties.Settings.Default.obrazo_crossplot_order);
+            Assert.Equal("", Properties.Settings.Default.obrazo_crosstab_order);
             T.Close(f);
         }
 

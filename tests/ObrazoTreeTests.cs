@@ -65,8 +65,7 @@ namespace WindowsFormsApplication1.Tests
                 if (duringRun != null) duringRun();
                 Assert.True(T.Until(() => T.Get<Label>(f, "status").Text == "実行が終了しました" && submit.Text == "実行" && submit.Visible));
             });
-            T.Until(() => clicked.ElapsedMilliseconds > 1300);
-            Assert.Equal("実行", submit.Text);
+            T.StillJikkou(f, clicked);
         }
 
         [Theory]

@@ -149,6 +149,13 @@ namespace WindowsFormsApplication1.Tests
             }, answers);
         }
 
+        /// <summary>Waits until the form's 1 s timer has ticked since the click; a run that ended before it must still show 実行.</summary>
+        public static void StillJikkou(Form f, Stopwatch clicked)
+        {
+            Until(() => clicked.ElapsedMilliseconds > 1300);
+            Xunit.Assert.Equal("実行", Get<Button>(f, "submit").Text);
+        }
+
         /// <summary>Pumps events until cond holds (or the seconds run out).</summary>
         public static bool Until(Func<bool> cond, int seconds = 20)
         {

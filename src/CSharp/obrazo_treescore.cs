@@ -1079,6 +1079,7 @@ namespace WindowsFormsApplication1 {
 
 				////////////すべてを終了....
 
+		chk.Text                 = "1";
 		submit.Text              = "実行";
 		submit.Visible           = true;
 	      	}

@@ -2215,6 +2215,7 @@ namespace WindowsFormsApplication1
 
 
 
+                    chk.Text = "1";
                     submit.Text = "実行";
                     submit.Visible = true;
 

@@ -947,6 +947,7 @@ namespace WindowsFormsApplication1
 					}
 				}
 
+				this.chk.Text = "1";
 				this.submit.Text = "実行";
 				this.submit.Visible = true;
 				this.cancel.Visible = true;

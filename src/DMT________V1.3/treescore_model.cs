@@ -1140,6 +1140,7 @@ namespace WindowsFormsApplication1
                         }
                     }
                 }
+                chk.Text = "1";
                 submit.Text = "実行";
                 this.submit.Visible = true;
             }

@@ -2106,6 +2106,7 @@ namespace WindowsFormsApplication1
                     html.Visible = false;
                 }
             }
+                chk.Text = "1";
                 submit.Text = "実行";
                 submit.Visible = true;
 

@@ -1264,6 +1264,7 @@ namespace WindowsFormsApplication1
                         this.Refresh();
                     }
                 }
+                chk.Text = "1";
                 submit.Text = "実行";
                 submit.Visible = true;
                 cancel.Visible = true;

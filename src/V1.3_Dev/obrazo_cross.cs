@@ -242,12 +242,12 @@ namespace WindowsFormsApplication1
         return;
       }
       String realtime = Submit_time.Text.Replace("/", "").Replace(":", "").Replace(" ", "_");
-      FileInfo myFile3 = new FileInfo(string.Format(@"{0}\dmt_cross2.html", strRootDir + @"\html\cross"));
+      FileInfo myFile3 = new FileInfo(string.Format(@"{0}\obrazo_cross2.html", strRootDir + @"\html\cross"));
       if (myFile3.Exists)
       {
         myFile3.Delete();
       }
-      File.Copy(strRootDir + @"\html\obrazo_crosstab.html", string.Format(@"{0}\dmt_cross2.html", strRootDir + @"\html\cross"));
+      File.Copy(strRootDir + @"\html\obrazo_crosstab.html", string.Format(@"{0}\obrazo_cross2.html", strRootDir + @"\html\cross"));
       Directory.CreateDirectory(string.Format(strRootDir + @"\html\temp\obrazo_cross2_{0}", realtime));
       File.Copy(strRootDir + @"\html\obrazo_crosstab.html", string.Format(strRootDir + @"\html\temp\obrazo_cross2_{0}\CROSS_CROSSTAB.html", realtime));
       File.Delete(strRootDir + @"\html\obrazo_crosstab.html");

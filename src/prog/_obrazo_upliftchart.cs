@@ -3410,6 +3410,7 @@ namespace WindowsFormsApplication1
                         this.html.Visible = false;
                     }
                 }
+                this.chk.Text = "1";
                 this.submit.Text = "実行";
                 this.submit.Visible = true;
                 this.cancel.Visible = true;

@@ -538,6 +538,7 @@ options nofmterr;
                     }
                 }
 
+                chk.Text = "1";
                 submit.Text = "実行";
                 submit.Visible = true;
                 from_cross_to_tree.Visible = true;
