@@ -62,7 +62,7 @@ namespace WindowsFormsApplication1.Tests
         {
             string root = Root("model", "m1", "data", "d1", "outmodel", "m2", "y", "y", "target", "\"1\"", "pred", "_CONF", "predtype", "_CONF");
             Model(root, "m1", "C", "\"1\"");
-            T.Data(root, "d1", "x1 N", "y C");
+            T.Data(root, "d1", "1 x1 N", "2 y C");
             var f = new obrazo_treescore();
             f.Show();
             Assert.True(Shown(f, "submit"));
@@ -79,6 +79,9 @@ namespace WindowsFormsApplication1.Tests
             });
             Assert.Contains("%dmt_treescore(data=data.d1,model=model.m1,outscore=outscore._treescore\r\n,pred=_CONF\r\n,outmodel=outmodel.m2\r\n,y=y,target=\"1\"\r\n,language=", pgm);
             Assert.StartsWith("[TREESCORE] %dmt_treescore(data=data.d1", File.ReadAllText(Path.Combine(root, "treemodel", "m2", "memo.txt")));
+            // as loadmodel lists it
+            foreach (string t in new[] { "data.txt", "depth.txt" })
+                Assert.True(File.Exists(Path.Combine(root, "treemodel", "m2", t)), t);
             Assert.StartsWith("[TREESCORE] %dmt_treescore(data=data.d1", File.ReadAllText(Path.Combine(root, "data", "_treescore", "memo.txt")));
             Assert.True(File.Exists(Path.Combine(root, "data", "_treescore", "datetime.txt")));
             string cdir = Path.Combine(root, "scorecode", "_score_sas_code");
@@ -95,7 +98,7 @@ namespace WindowsFormsApplication1.Tests
         {
             string root = Root("outmodel", "m2");
             Model(root, "m1", ytype, ytype == "C" ? "\"1\"" : "");
-            T.Data(root, "d1", "x1 N", "y " + ytype);
+            T.Data(root, "d1", "1 x1 N", "2 y " + ytype);
             var f = new obrazo_treescore();
             f.Show();
             Assert.False(Shown(f, "submit"));
@@ -115,11 +118,16 @@ namespace WindowsFormsApplication1.Tests
         {
             string root = Root("model", "m1", "data", "d1", "outmodel", "m2", "pred", "_CONF", "predtype", "_CONF");
             Model(root, "m1", "C", "\"1\"");
-            T.Data(root, "d1", "x1 N", "y C");
+            T.Data(root, "d1", "1 x1 N", "2 y C");
             var f = new obrazo_treescore();
             f.Show();
-            Choose(f, "y_btn", "x1 N");
+            Choose(f, "y_btn", "1 x1 N");
             Assert.Equal("x1", Box(f, "y").Text);
+            Assert.Equal("N", T.Get<Label>(f, "ytype").Text);
+            // the list leaves out the variable that is y now
+            T.Click(f, "y_btn");
+            Assert.Equal(new[] { "2 y C" }, T.Get<ListBox>(f, "varlistBox").Items.Cast<string>());
+            T.Click(f, "y_btn");
             File.WriteAllText(Path.Combine(root, "target.txt"), "0\r\n1\r\n");   // what the proc freq run leaves
             Choose(f, "target_btn", "1");
             Assert.Equal("1", Box(f, "target").Text);
@@ -134,8 +142,8 @@ namespace WindowsFormsApplication1.Tests
         {
             string root = Root("model", "m1", "data", "d1", "outscore", "s1", "pred", "_CONF", "predtype", "_CONF");
             Model(root, "m1", "C", "\"1\"");
-            T.Data(root, "d1", "x1 N", "y C");
-            T.Data(root, "s1", "x1 N", "y C", "_CONF N");
+            T.Data(root, "d1", "1 x1 N", "2 y C");
+            T.Data(root, "s1", "1 x1 N", "2 y C", "3 _CONF N");
             string page = Path.Combine(root, "html", "treescore", "obrazo_outscore.html");
             File.WriteAllText(page, "<html></html>");   // the page of the previous 表示
             var f = new obrazo_treescore();
@@ -153,7 +161,7 @@ namespace WindowsFormsApplication1.Tests
         {
             string root = Root("model", "m1", "data", "d1", "outscore", "s1", "outcode", "c1", "unmatch", "HIGH");
             Model(root, "m1", "C", "\"1\"");
-            T.Data(root, "d1", "x1 N", "y C");
+            T.Data(root, "d1", "1 x1 N", "2 y C");
             var f = new obrazo_treescore();
             f.Show();
             Assert.True(T.Get<RadioButton>(f, "radio_unmatch_high").Checked);
@@ -222,7 +230,18 @@ namespace WindowsFormsApplication1.Tests
             Assert.Equal(control, Shown(f, "control_pred"));
             Assert.Contains(",pred=" + pred + "\r\n", T.Get<Label>(f, "code").Text);
             Assert.True(Shown(f, "submit"));
+            if (control) TypedPredictionNamesAreChecked(f);
             f.Close();
+        }
+
+        /// <summary>A name typed as data_pred or control_pred is checked in its own box: a character a SAS name can't end in goes.</summary>
+        static void TypedPredictionNamesAreChecked(Form f)
+        {
+            foreach (string box in new[] { "data_pred", "control_pred" })
+            {
+                Box(f, box).Text = "P-";
+                Assert.Equal("P", Box(f, box).Text);
+            }
         }
 
         [Fact]
@@ -379,6 +398,19 @@ namespace WindowsFormsApplication1.Tests
             f.Show();
             Assert.Equal(submit, Shown(f, "submit"));
             Assert.Equal(!submit, Box(f, "textBox1").Text.Contains("エラー: 指定した予測変数名 pred=" + pred));
+            f.Close();
+        }
+
+        [Fact]
+        public void Treescore_data_checks_the_typed_prediction_names_of_an_uplift_model()
+        {
+            string root = Root("model", "m1", "data", "d1");
+            Model(root, "m1", "C", "\"1\"", control: true);
+            T.Data(root, "d1", "1 x1 N", "2 y C");
+            var f = new treescore_data();
+            f.Show();
+            Assert.True(Shown(f, "control_pred"));
+            TypedPredictionNamesAreChecked(f);
             f.Close();
         }
 

@@ -556,6 +556,8 @@ namespace WindowsFormsApplication1 {
 							sw3.Close();
 
 							System.IO.File.Copy(infolder + "\\y.txt", outfolder + "\\y.txt", true);
+							System.IO.File.Copy(infolder + "\\data.txt", outfolder + "\\data.txt", true);
+							System.IO.File.Copy(infolder + "\\depth.txt", outfolder + "\\depth.txt", true);
 			    		System.IO.File.Copy(infolder + "\\ytype.txt",  outfolder + "\\ytype.txt", true);
 							if(File.Exists(infolder + "\\target.txt")) {
 								System.IO.File.Copy(infolder + "\\target.txt", outfolder + "\\target.txt", true);
@@ -894,6 +896,8 @@ namespace WindowsFormsApplication1 {
 							sw3.Close();
 
 							System.IO.File.Copy(infolder + "\\y.txt", outfolder + "\\y.txt", true);
+							System.IO.File.Copy(infolder + "\\data.txt", outfolder + "\\data.txt", true);
+							System.IO.File.Copy(infolder + "\\depth.txt", outfolder + "\\depth.txt", true);
 			    		System.IO.File.Copy(infolder + "\\ytype.txt",  outfolder + "\\ytype.txt", true);
 							if(File.Exists(infolder + "\\target.txt")) {
 								System.IO.File.Copy(infolder + "\\target.txt", outfolder + "\\target.txt", true);
@@ -1395,7 +1399,7 @@ namespace WindowsFormsApplication1 {
 
 			for (int i = 0; i < list1.Count; i++) {
 				string[] b5 = (list1[i]).ToString().Split(' ');
-				if(b5[0] != y.Text) {
+				if(b5[1] != y.Text) {
 					this.varlistBox.Items.Add(list1[i]);
 					this.varlistBox1.Items.Add(list1[i]);
 				}
@@ -1431,6 +1435,7 @@ namespace WindowsFormsApplication1 {
 	  int j;
 	  for (j = 0; j < this.varlistBox.SelectedItems.Count; j++) {
 					serect_var              = this.varlistBox.SelectedItems[j].ToString();
+					serect_var              = serect_var.Substring(serect_var.IndexOf(' ') + 1);
 					ans2                    = serect_var.IndexOf(' ');
 
 					y.Text             = serect_var.Substring(0,ans2);

@@ -1538,7 +1538,7 @@ namespace WindowsFormsApplication1
 			this.data_pred.Text = this.data_pred.Text.Trim();
 
 			Class1 sasnamechk = new Class1();
-			sasnamechk.Sasname_chk(pred);
+			sasnamechk.Sasname_chk(data_pred);
 
 			this.generate_code();
 			this.hissu_chk();
@@ -1551,7 +1551,7 @@ namespace WindowsFormsApplication1
 			this.control_pred.Text = this.control_pred.Text.Trim();
 
 			Class1 sasnamechk = new Class1();
-			sasnamechk.Sasname_chk(pred);
+			sasnamechk.Sasname_chk(control_pred);
 
 			this.generate_code();
 			this.hissu_chk();

@@ -2147,7 +2147,7 @@ namespace WindowsFormsApplication1
             data_pred.Text = data_pred.Text.Trim();
 
             Class1 clz = new Class1();
-            clz.Sasname_chk(pred);
+            clz.Sasname_chk(data_pred);
 
             generate_code();
             hissu_chk();
@@ -2162,7 +2162,7 @@ namespace WindowsFormsApplication1
             control_pred.Text = control_pred.Text.Trim();
 
             Class1 clz = new Class1();
-            clz.Sasname_chk(pred);
+            clz.Sasname_chk(control_pred);
 
             generate_code();
             hissu_chk();
