@@ -360,7 +360,7 @@ namespace WindowsFormsApplication1
                 loaddata_fm.Dispose();
                 testdata.Text = WindowsFormsApplication1.Properties.Settings.Default.selected_item1;
 
-                if (System.IO.File.Exists(rootfolder + "\\statmodel\\" + ParameterEstimates.Text + WindowsFormsApplication1.Properties.Settings.Default.datatype))
+                if (System.IO.File.Exists(rootfolder + "\\statmodel\\" + ParameterEstimates.Text + "\\" + ParameterEstimates.Text + WindowsFormsApplication1.Properties.Settings.Default.datatype))
                 {
                     html.Visible = true;
                 }

@@ -20,6 +20,11 @@ namespace WindowsFormsApplication1.Tests
                 (Action<Form>)(d => { T.Get<ListBox>(d, "listBox_name").SelectedItem = "m1"; T.Click(d, "OK_btn"); }), "Yes");
             Assert.Equal("m1", T.Get<TextBox>(f, "model").Text);
             Assert.Equal("t1", T.Get<TextBox>(f, "test").Text);   // the model's scored test, found from its memo
+            // 収益チャート with 収入単価 and 損失単価 = 変数 and none chosen, then back to ゲインチャート: TP and FP are left empty
+            T.Get<RadioButton>(f, "radio_type_PROFIT").Checked = true;
+            T.Get<RadioButton>(f, "radio_TP_var").Checked = true;
+            T.Get<RadioButton>(f, "radio_FP_var").Checked = true;
+            T.Get<RadioButton>(f, "radio_type_GAIN").Checked = true;
             Assert.True(T.Get<Button>(f, "submit").Visible);
             int browsers = Application.OpenForms.OfType<Browse>().Count();
 
@@ -40,6 +45,12 @@ namespace WindowsFormsApplication1.Tests
             Assert.Equal(browsers + 2, Application.OpenForms.OfType<Browse>().Count());
             foreach (Browse b in Application.OpenForms.OfType<Browse>().ToList()) b.Close();
             T.Close(f);
+            // the form opens again with the empty TP and FP it saved, as values
+            Assert.Equal("", Properties.Settings.Default.obrazo_gainchart_TP + Properties.Settings.Default.obrazo_gainchart_FP);
+            var again = new obrazo_gainchart();
+            again.Show();
+            Assert.True(T.Get<RadioButton>(again, "radio_TP_value").Checked && T.Get<RadioButton>(again, "radio_FP_value").Checked);
+            T.Close(again);
         }
 
         [Theory]

@@ -102,6 +102,9 @@ namespace WindowsFormsApplication1.Tests
             // the model's varlist is made from the data's by a second run
             Assert.Contains("file '" + root + "\\statmodel\\" + PE + "\\varlist.txt';put item type label;run;", T.Pgm(root));
             Assert.True(T.Get<Button>(f, "html").Visible);
+            // choosing test data keeps 結果表示 for the model that exists
+            Load(f, "testdata_btn", "d1");
+            Assert.True(T.Get<Button>(f, "html").Visible);
             T.Close(f);
         }
 

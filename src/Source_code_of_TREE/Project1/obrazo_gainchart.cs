@@ -77,7 +77,7 @@ namespace WindowsFormsApplication1
                 disp_modal.Checked = false;
             }
 
-            string TP_chk_1st = TP.Text.Substring(0, 1).ToUpper();
+            string TP_chk_1st = TP.Text == "" ? "" : TP.Text.Substring(0, 1).ToUpper();
             if (TP_chk_1st == "_" || TP_chk_1st == "A" || TP_chk_1st == "B" || TP_chk_1st == "C"
             || TP_chk_1st == "D" || TP_chk_1st == "E" || TP_chk_1st == "F" || TP_chk_1st == "G"
             || TP_chk_1st == "H" || TP_chk_1st == "I" || TP_chk_1st == "J" || TP_chk_1st == "K"
@@ -94,7 +94,7 @@ namespace WindowsFormsApplication1
                 TP_value.Text = TP.Text;
                 TP_var.Text = "";
             }
-            string FP_chk_1st = FP.Text.Substring(0, 1).ToUpper();
+            string FP_chk_1st = FP.Text == "" ? "" : FP.Text.Substring(0, 1).ToUpper();
             if (FP_chk_1st == "_" || FP_chk_1st == "A" || FP_chk_1st == "B" || FP_chk_1st == "C"
             || FP_chk_1st == "D" || FP_chk_1st == "E" || FP_chk_1st == "F" || FP_chk_1st == "G"
             || FP_chk_1st == "H" || FP_chk_1st == "I" || FP_chk_1st == "J" || FP_chk_1st == "K"
