@@ -22,9 +22,6 @@ namespace WindowsFormsApplication1.Tests
             return dir;
         }
 
-        /// <summary>Picks the first name in a loaddata/loadcross picker and loads it.</summary>
-        static readonly Action<Form> PickFirst = d => { T.Get<ListBox>(d, "listBox_name").SelectedIndex = 0; T.Click(d, "OK_btn"); };
-
         /// <summary>実行 at the stand-in's own speed, answering the end-of-run dialogs; the button is back at 実行 once the 1 s timer has ticked.</summary>
         static void Run(Form f)
         {
@@ -45,7 +42,7 @@ namespace WindowsFormsApplication1.Tests
             T.Data(root, "d1", "1 y N 8 目的", "2 x1 N 8 説明1", "3 x2 C 8 説明2");
             var f = new obrazo_cross();
             f.Show();
-            T.Answering(() => T.Click(f, "data_btn"), PickFirst, "Yes");
+            T.Answering(() => T.Click(f, "data_btn"), T.PickFirst, "Yes");
             Assert.Equal("d1", T.Get<TextBox>(f, "data").Text);
             var list = T.Get<ListBox>(f, "varlistBox");
             T.Click(f, "y_btn");
@@ -173,7 +170,7 @@ namespace WindowsFormsApplication1.Tests
             Cross(root, "c1", "N");
             var f = new obrazo_crosstab();
             f.Show();
-            T.Answering(() => T.Click(f, "cross_btn"), PickFirst, "Yes");
+            T.Answering(() => T.Click(f, "cross_btn"), T.PickFirst, "Yes");
             Assert.Equal("c1", T.Get<TextBox>(f, "cross").Text);
             // the page that %dmt_crosstab writes
             string page = Path.Combine(root, "html", "obrazo_crosstab.html");
@@ -198,7 +195,7 @@ namespace WindowsFormsApplication1.Tests
             Cross(root, "c1", "N");
             var f = new obrazo_crossplot();
             f.Show();
-            T.Answering(() => T.Click(f, "cross_btn"), PickFirst, "Yes");
+            T.Answering(() => T.Click(f, "cross_btn"), T.PickFirst, "Yes");
             Assert.Equal("c1", T.Get<TextBox>(f, "cross").Text);
             T.Get<RadioButton>(f, "radio_order_descending").Checked = true;
             Run(f);
@@ -236,7 +233,7 @@ namespace WindowsFormsApplication1.Tests
             Cross(root, "c1", ytype);
             var f = new obrazo_crossplot();
             f.Show();
-            T.Answering(() => T.Click(f, "cross_btn"), PickFirst, "Yes");
+            T.Answering(() => T.Click(f, "cross_btn"), T.PickFirst, "Yes");
             Assert.Equal(sum, T.Get<RadioButton>(f, "radio_type_SUM").Enabled);
             T.Close(f);
         }
@@ -254,7 +251,7 @@ namespace WindowsFormsApplication1.Tests
             if (form != "obrazo_cross")
             {
                 Cross(root, "c1", "N");
-                T.Answering(() => T.Click(f, "cross_btn"), PickFirst, "Yes");
+                T.Answering(() => T.Click(f, "cross_btn"), T.PickFirst, "Yes");
             }
             Assert.True(T.Get<Button>(f, "html").Visible);
             T.Answering(() => T.Click(f, "html"), "Yes");

@@ -25,15 +25,12 @@ namespace WindowsFormsApplication1.Tests
             return f;
         }
 
-        /// <summary>Picks the first data set in the loaddata picker.</summary>
-        static readonly Action<Form> PickFirst = d => { T.Get<ListBox>(d, "listBox_name").SelectedIndex = 0; T.Click(d, "OK_btn"); };
-
         /// <summary>A work root, the form, and data, y and x picked with their buttons.</summary>
         static obrazo_tree Open(out string root)
         {
             root = Root();
             var f = Show();
-            T.Answering(() => T.Click(f, "data_btn"), PickFirst, "Yes");
+            T.Answering(() => T.Click(f, "data_btn"), T.PickFirst, "Yes");
             Pick(f, "y_btn", "y");
             Pick(f, "x_btn", "x1", "x2");
             return f;
@@ -100,7 +97,7 @@ namespace WindowsFormsApplication1.Tests
         {
             string root;
             var f = Open(out root);
-            T.Answering(() => T.Click(f, "labeldat_btn"), PickFirst, "Yes");
+            T.Answering(() => T.Click(f, "labeldat_btn"), T.PickFirst, "Yes");
             Assert.Equal("d1", T.Get<TextBox>(f, "labeldat").Text);
             T.Close(f);
         }

@@ -81,6 +81,9 @@ namespace WindowsFormsApplication1.Tests
             return (C)f.Controls.Find(name, true).First();
         }
 
+        /// <summary>Answer for a picker (loaddata / loadcross): the first name in its list, then OK.</summary>
+        public static readonly Action<Form> PickFirst = d => { Get<ListBox>(d, "listBox_name").SelectedIndex = 0; Click(d, "OK_btn"); };
+
         public static void Click(Form f, string name)
         {
             Get<Button>(f, name).PerformClick();
