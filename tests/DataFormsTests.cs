@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using WindowsFormsApplication1.Properties;
@@ -239,6 +240,28 @@ namespace WindowsFormsApplication1.Tests
             Assert.Contains("proc catalog cat=indata.formats;copy out=outdata.formats;run;quit;", pgm);
             Assert.Contains(expected, pgm);
             Assert.False(Directory.Exists(Path.Combine(root, "data", "d2")));
+            T.Close(f);
+        }
+
+        [Theory]
+        [InlineData("num_to_char")]
+        [InlineData("char_to_num")]
+        public void DataConv_candidates_in_ABC_order_by_name(string btn)
+        {
+            string root = T.Root();
+            var f = DataConv(root, "", "");
+            // what the proc contents run leaves, written while the stand-in runs: varnum name type2 label
+            var put = new System.Threading.Thread(() =>
+            {
+                while (!File.Exists(Path.Combine(root, "pgm.sas"))) System.Threading.Thread.Sleep(50);
+                File.WriteAllText(Path.Combine(root, btn + ".txt"), "1 id N\r\n3 age N 年齢\r\n4 income N 年収\r\n", Encoding.GetEncoding(Settings.Default.settei_encoding));
+            });
+            put.Start();
+            Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", "1");
+            try { T.Click(f, btn + "_btn"); } finally { Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", null); }
+            put.Join();
+            T.Click(f, "sort_btn");
+            Assert.Equal(new[] { "3 age N 年齢", "1 id N", "4 income N 年収", "[クリア]" }, T.Get<ListBox>(f, "varlistBox").Items.Cast<string>());
             T.Close(f);
         }
 

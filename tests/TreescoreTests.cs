@@ -116,17 +116,24 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void Treescore_sets_the_target_variable_and_value_from_the_lists()
         {
-            string root = Root("model", "m1", "data", "d1", "outmodel", "m2", "pred", "_CONF", "predtype", "_CONF");
+            string root = Root("model", "m1", "data", "d1", "outmodel", "m2", "pred", "x1", "predtype", "_CONF");
             Model(root, "m1", "C", "\"1\"");
-            T.Data(root, "d1", "1 x1 N", "2 y C");
+            T.Data(root, "d1", "1 x1 N", "2 y C", "4 amt N");
             var f = new obrazo_treescore();
             f.Show();
+            // pred names a variable of the data: noted
+            Assert.Equal(System.Drawing.Color.LightBlue, Box(f, "pred").BackColor);
+            Assert.Contains(" 注意: pred=x1 指定した変数は入力データセットに存在します。", Box(f, "textBox1").Text);
+            T.Click(f, "y_btn");
+            T.Click(f, "sort_btn");
+            Assert.Equal("4 amt N", T.Get<ListBox>(f, "varlistBox").Items[0]);   // ABC順: by name
+            T.Click(f, "y_btn");
             Choose(f, "y_btn", "1 x1 N");
             Assert.Equal("x1", Box(f, "y").Text);
             Assert.Equal("N", T.Get<Label>(f, "ytype").Text);
             // the list leaves out the variable that is y now
             T.Click(f, "y_btn");
-            Assert.Equal(new[] { "2 y C" }, T.Get<ListBox>(f, "varlistBox").Items.Cast<string>());
+            Assert.Equal(new[] { "2 y C", "4 amt N" }, T.Get<ListBox>(f, "varlistBox").Items.Cast<string>());
             T.Click(f, "y_btn");
             File.WriteAllText(Path.Combine(root, "target.txt"), "0\r\n1\r\n");   // what the proc freq run leaves
             Choose(f, "target_btn", "1");

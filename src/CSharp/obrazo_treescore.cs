@@ -309,7 +309,7 @@ namespace WindowsFormsApplication1 {
 		if(data.Text != "" && pred.Text != "") {
 
 		 for (int i = 0; i < varlistBox2.Items.Count; i++) {
-					buf = varlistBox2.Items[i].ToString();
+					buf = varlistBox2.Items[i].ToString().Split(' ')[1];
 
 					if(pred.Text == buf) {
 							ans1 = 1;
@@ -1311,7 +1311,7 @@ namespace WindowsFormsApplication1 {
 		if(data.Text != "" && pred.Text != "") {
 
 		 for (int i = 0; i < varlistBox2.Items.Count; i++) {
-					buf = varlistBox2.Items[i].ToString();
+					buf = varlistBox2.Items[i].ToString().Split(' ')[1];
 
 					if(pred.Text == buf) {
 							ans1 = 1;
@@ -1411,7 +1411,7 @@ namespace WindowsFormsApplication1 {
 					arry1[i] = this.varlistBox1.Items[i].ToString();
 				}
 
-				Array.Sort(arry1);
+				Array.Sort(arry1, (a, b) => string.Compare(a.Split(' ')[1], b.Split(' ')[1]));
 
 				for (int i = 0; i < this.varlistBox.Items.Count; i++) {
 					this.varlistBox2.Items.Add(arry1[i]);

@@ -603,7 +603,7 @@ namespace WindowsFormsApplication1
                         }
                         varlistBox.Items.Add("[クリア]");
                         varlistBox1.Items.Add("[クリア]");
-                        Array.Sort(sorted);
+                        Array.Sort(sorted, (a, b) => string.Compare(a.Split(' ')[1], b.Split(' ')[1]));
                         for (int i = 0; i < list.Count; i++)
                         {
                             varlistBox2.Items.Add(sorted[i]);
@@ -757,7 +757,7 @@ namespace WindowsFormsApplication1
                         }
                         varlistBox.Items.Add("[クリア]");
                         varlistBox1.Items.Add("[クリア]");
-                        Array.Sort(sorted);
+                        Array.Sort(sorted, (a, b) => string.Compare(a.Split(' ')[1], b.Split(' ')[1]));
                         for (int i = 0; i < list.Count; i++)
                         {
                             varlistBox2.Items.Add(sorted[i]);
