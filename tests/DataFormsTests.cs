@@ -250,14 +250,14 @@ namespace WindowsFormsApplication1.Tests
         {
             string root = T.Root();
             var f = DataConv(root, "", "");
-            // what the proc contents run leaves, written while the stand-in runs: varnum name type2 label
+            // what the proc contents run leaves, written a second into the run (after the stand-in's own data _null_ step): varnum name type2 label
             var put = new System.Threading.Thread(() =>
             {
-                while (!File.Exists(Path.Combine(root, "pgm.sas"))) System.Threading.Thread.Sleep(50);
+                System.Threading.Thread.Sleep(1200);
                 File.WriteAllText(Path.Combine(root, btn + ".txt"), "1 id N\r\n3 age N 年齢\r\n4 income N 年収\r\n", Encoding.GetEncoding(Settings.Default.settei_encoding));
             });
             put.Start();
-            Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", "1");
+            Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", "2");
             try { T.Click(f, btn + "_btn"); } finally { Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", null); }
             put.Join();
             T.Click(f, "sort_btn");
