@@ -165,15 +165,18 @@ namespace WindowsFormsApplication1
                     targetResultFolderName = rootfolder + @"\scorecode\" + outcode.Text;
 
                     statModelName = ParameterEstimates.Text;
-                    System.IO.File.Copy(binPath + @"\memo.txt", targetResultFolderName + @"\memo.txt", true);
-                    System.IO.File.Copy(binPath + @"\datetime.txt", targetResultFolderName + @"\datetime.txt", true);
-                    System.IO.File.Copy(binPath + @"\y.txt", targetResultFolderName + @"\y.txt", true);
-                    System.IO.File.Copy(binPath + @"\ytype.txt", targetResultFolderName + @"\ytype.txt", true);
-                    if (System.IO.File.Exists(binPath + @"\target.txt"))
+                    if (System.IO.Directory.Exists(binPath))
                     {
-                        System.IO.File.Copy(binPath + @"\target.txt", targetResultFolderName + @"\target.txt", true);
+                        System.IO.File.Copy(binPath + @"\memo.txt", targetResultFolderName + @"\memo.txt", true);
+                        System.IO.File.Copy(binPath + @"\datetime.txt", targetResultFolderName + @"\datetime.txt", true);
+                        System.IO.File.Copy(binPath + @"\y.txt", targetResultFolderName + @"\y.txt", true);
+                        System.IO.File.Copy(binPath + @"\ytype.txt", targetResultFolderName + @"\ytype.txt", true);
+                        if (System.IO.File.Exists(binPath + @"\target.txt"))
+                        {
+                            System.IO.File.Copy(binPath + @"\target.txt", targetResultFolderName + @"\target.txt", true);
+                        }
+                        System.IO.File.Copy(binPath + @"\varlist.txt", targetResultFolderName + @"\varlist.txt", true);
                     }
-                    System.IO.File.Copy(binPath + @"\varlist.txt", targetResultFolderName + @"\varlist.txt", true);
 
 
                     if (System.IO.File.Exists(targetResultFileName))
@@ -213,9 +216,9 @@ namespace WindowsFormsApplication1
                 {
                     html.Visible = false;
                     DirectoryInfo di1 = new System.IO.DirectoryInfo(rootfolder + @"\statmodel\" + ParameterEstimates.Text);
-                    di1.Delete(true);
+                    if (di1.Exists) di1.Delete(true);
                     DirectoryInfo di2 = new System.IO.DirectoryInfo(rootfolder + @"\scorecode\" + outcode.Text);
-                    di2.Delete(true);
+                    if (di2.Exists) di2.Delete(true);
                 }
                 chk.Text = "1";
                 submit.Text = "実行";
@@ -445,21 +448,21 @@ namespace WindowsFormsApplication1
                     outcode.Text = outcode.Text.Substring(0, l - 1);
                     outcode.Select(outcode.Text.Length, 0);
                 }
-                for (int i = 0; i < l - 1; i++)
+                for (int i = 0; i < outcode.Text.Length - 1; i++)
                 {
                     value1 = outcode.Text.Substring(i, 1).ToUpper();
                     if (i == 0)
                     {
                         if (!(value1 == "_" || value1 == "A" || value1 == "B" || value1 == "C" || value1 == "D" || value1 == "E" || value1 == "F" || value1 == "G" || value1 == "H" || value1 == "I" || value1 == "J" || value1 == "K" || value1 == "L" || value1 == "M" || value1 == "N" || value1 == "O" || value1 == "P" || value1 == "Q" || value1 == "R" || value1 == "S" || value1 == "T" || value1 == "U" || value1 == "V" || value1 == "W" || value1 == "X" || value1 == "Y" || value1 == "Z" || value1 == "0" || value1 == "1" || value1 == "2" || value1 == "3" || value1 == "4" || value1 == "5" || value1 == "6" || value1 == "7" || value1 == "8" || value1 == "9"))
                         {
-                            outcode.Text = outcode.Text.Substring(1, l - 1);
+                            outcode.Text = outcode.Text.Substring(1, outcode.Text.Length - 1);
                         }
                     }
                     else
                     {
                         if (!(value1 == "_" || value1 == "A" || value1 == "B" || value1 == "C" || value1 == "D" || value1 == "E" || value1 == "F" || value1 == "G" || value1 == "H" || value1 == "I" || value1 == "J" || value1 == "K" || value1 == "L" || value1 == "M" || value1 == "N" || value1 == "O" || value1 == "P" || value1 == "Q" || value1 == "R" || value1 == "S" || value1 == "T" || value1 == "U" || value1 == "V" || value1 == "W" || value1 == "X" || value1 == "Y" || value1 == "Z" || value1 == "0" || value1 == "1" || value1 == "2" || value1 == "3" || value1 == "4" || value1 == "5" || value1 == "6" || value1 == "7" || value1 == "8" || value1 == "9"))
                         {
-                            outcode.Text = outcode.Text.Substring(0, i) + outcode.Text.Substring(i + 1, l - i - 1);
+                            outcode.Text = outcode.Text.Substring(0, i) + outcode.Text.Substring(i + 1, outcode.Text.Length - i - 1);
                             outcode.Select(i, 0);
                         }
                     }
@@ -683,6 +686,7 @@ namespace WindowsFormsApplication1
                 ArrayList list = new ArrayList();
                 ArrayList list_tmp = new ArrayList();
                 varlistBox.Items.Clear();
+                if (System.IO.File.Exists(tempfile))
                 using (System.IO.FileStream fs = new System.IO.FileStream(tempfile, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
                 using (StreamReader sr = new StreamReader(fs, System.Text.Encoding.GetEncoding("Shift_JIS")))
                 {
