@@ -1294,6 +1294,7 @@ namespace WindowsFormsApplication1 {
 
 			this.varlistBox2.Items.Clear();
 
+			if (System.IO.File.Exists(filename1))
 			using (FileStream fs = new FileStream(filename1, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 			using (StreamReader sr = new StreamReader(fs,
 				Encoding.GetEncoding("Shift_JIS"))) {
@@ -1514,6 +1515,7 @@ namespace WindowsFormsApplication1 {
 
 		this.varlistBox.Items.Clear();
 
+			if (File.Exists(filename3))
 			using (FileStream fs = new FileStream(filename3, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 			using (StreamReader sr = new StreamReader(fs,
 				 Encoding.GetEncoding("Shift_JIS"))) {
