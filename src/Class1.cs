@@ -199,7 +199,7 @@ namespace WindowsFormsApplication1
                         input_text.Select(input_text.Text.Length, keta - 1);
                     }
 
-                    for (int i = 0; i < keta - 1; i++)
+                    for (int i = 0; i < keta - 1 && i < input_text.Text.Length; i++)
                     {   //２文字目以降の末文字を判定
                         hairetu_n = input_text.Text.Substring(i, 1).ToUpper();
                         if (i == 0)
@@ -213,7 +213,7 @@ namespace WindowsFormsApplication1
                                 hairetu_n != "T" && hairetu_n != "U" && hairetu_n != "V" && hairetu_n != "W" &&
                                 hairetu_n != "X" && hairetu_n != "Y" && hairetu_n != "Z")
                             {
-                                input_text.Text = input_text.Text.Substring(1, keta - 1);   //内部文字を１文字抜く
+                                input_text.Text = input_text.Text.Substring(1);   //内部文字を１文字抜く
                             }
                         }
                         else
@@ -230,7 +230,7 @@ namespace WindowsFormsApplication1
                             hairetu_n != "5" && hairetu_n != "6" && hairetu_n != "7" && hairetu_n != "8" &&
                             hairetu_n != "9")
                             {
-                                input_text.Text = input_text.Text.Substring(0, i) + input_text.Text.Substring(i + 1, keta - i - 1);   //内部文字を１文字抜く
+                                input_text.Text = input_text.Text.Substring(0, i) + input_text.Text.Substring(i + 1);   //内部文字を１文字抜く
                                 input_text.Select(i, 0);
                             }
                         }
@@ -290,7 +290,7 @@ namespace WindowsFormsApplication1
                         input_text.Select(input_text.Text.Length, 0);
                     }
 
-                    for (int i = 0; i < keta - 1; i++)
+                    for (int i = 0; i < keta - 1 && i < input_text.Text.Length; i++)
                     {   //２文字目以降の末文字を判定
                         hairetu_n = input_text.Text.Substring(i, 1).ToUpper();
                         if (i == 0)
@@ -304,7 +304,7 @@ namespace WindowsFormsApplication1
                                 hairetu_n != "T" && hairetu_n != "U" && hairetu_n != "V" && hairetu_n != "W" &&
                                 hairetu_n != "X" && hairetu_n != "Y" && hairetu_n != "Z")
                             {
-                                input_text.Text = input_text.Text.Substring(1, keta - 1);   //内部文字を１文字抜く
+                                input_text.Text = input_text.Text.Substring(1);   //内部文字を１文字抜く
                             }
                         }
                         else
@@ -321,7 +321,7 @@ namespace WindowsFormsApplication1
                             hairetu_n != "5" && hairetu_n != "6" && hairetu_n != "7" && hairetu_n != "8" &&
                             hairetu_n != "9")
                             {
-                                input_text.Text = input_text.Text.Substring(0, i) + input_text.Text.Substring(i + 1, keta - i - 1);   //内部文字を１文字抜く
+                                input_text.Text = input_text.Text.Substring(0, i) + input_text.Text.Substring(i + 1);   //内部文字を１文字抜く
                                 input_text.Select(i, 0);
                             }
                         }
@@ -424,6 +424,7 @@ namespace WindowsFormsApplication1
                         hairetu_n != "X" && hairetu_n != "Y" && hairetu_n != "Z")
                         {
                             input_text.Text = input_text.Text.Substring(1, r - 1);   　//内部文字を１文字抜く
+                            r = input_text.Text.Length;
                         }
                     }
                     else
@@ -448,7 +449,7 @@ namespace WindowsFormsApplication1
                                     string b = input_text.Text.Substring(j + keta + 2, r - j - keta - 2);
                                     input_text.Text = a + b;   　//内部文字を２文字抜く
                                     j = j + keta;
-                                    r = r - keta - 2;
+                                    r = input_text.Text.Length;
                                     input_text.Select(j, 0);
                                 }
                                 catch
@@ -472,6 +473,7 @@ namespace WindowsFormsApplication1
                             hairetu_n != "9" && hairetu_n != "0")
                             {
                                 input_text.Text = input_text.Text.Substring(0, j) + input_text.Text.Substring(j + 1, r - j - 1);   //内部文字を１文字抜く
+                                r = input_text.Text.Length;
                                 input_text.Select(j, 0);
                             }
                         }
@@ -533,9 +535,10 @@ namespace WindowsFormsApplication1
             //最後尾１文字以外
             if (keta >= 2)
             {
-                for (int i = 0; i < keta - 1; i++)
+                for (int i = 0; i < input_text.Text.Length - 1; i++)
                 {
                     string suuti = input_text.Text.Substring(i, 1);
+                    keta = input_text.Text.Length;
                     //１文字目はマイナスが入る場合がある
                     if (i == 0)
                     {
@@ -632,9 +635,10 @@ namespace WindowsFormsApplication1
             //最後尾１文字以外
             if (keta >= 2)
             {
-                for (int i = 0; i < keta - 1; i++)
+                for (int i = 0; i < input_text.Text.Length - 1; i++)
                 {
                     string suuti = input_text.Text.Substring(i, 1);
+                    keta = input_text.Text.Length;
                     if (i == 0)
                     {
                         if (input_text.Text.Substring(1, keta - 1).IndexOf(".") >= 1)
@@ -708,7 +712,7 @@ namespace WindowsFormsApplication1
                     }
 
                     //最後尾１文字以外
-                    for (int i = 0; i < keta - 1; i++)
+                    for (int i = 0; i < keta - 1 && i < input_text.Text.Length; i++)
                     {
                         suuti = input_text.Text.Substring(i, 1);
                         if (i == 0)
@@ -716,7 +720,7 @@ namespace WindowsFormsApplication1
                             if (suuti != "1" && suuti != "2" && suuti != "3" && suuti != "4" && suuti != "5" &&
                                     suuti != "6" && suuti != "7" && suuti != "8" && suuti != "9")
                             {
-                                input_text.Text = input_text.Text.Substring(1, keta - 1);
+                                input_text.Text = input_text.Text.Substring(1);
                             }
 
                         }
@@ -725,7 +729,7 @@ namespace WindowsFormsApplication1
                             if (suuti != "1" && suuti != "2" && suuti != "3" && suuti != "4" && suuti != "5" &&
                                             suuti != "6" && suuti != "7" && suuti != "8" && suuti != "9" && suuti != "0")
                             {
-                                input_text.Text = input_text.Text.Substring(0, i) + input_text.Text.Substring(i + 1, keta - i - 1);
+                                input_text.Text = input_text.Text.Substring(0, i) + input_text.Text.Substring(i + 1);
                                 input_text.Select(i, 0);
                             }
                         }
@@ -764,7 +768,7 @@ namespace WindowsFormsApplication1
                     }
 
                     //最後尾１文字以外
-                    for (int i = 0; i < keta - 1; i++)
+                    for (int i = 0; i < keta - 1 && i < input_text.Text.Length; i++)
                     {
                         suuti = input_text.Text.Substring(i, 1);
                         if (i == 0)
@@ -772,13 +776,13 @@ namespace WindowsFormsApplication1
                             if (suuti != "1" && suuti != "2" && suuti != "3" && suuti != "4" && suuti != "5" &&
                                     suuti != "6" && suuti != "7" && suuti != "8" && suuti != "9")
                             {
-                                input_text.Text = input_text.Text.Substring(1, keta - 1);
+                                input_text.Text = input_text.Text.Substring(1);
                             }
 
                         }
                         else
                         {
-                            if (input_text.Text.Substring(i-1,1) == "0")
+                            if (i == 1 && input_text.Text.Substring(i-1,1) == "0")
                             {
                                 input_text.Text = "0";
                             }
@@ -787,7 +791,7 @@ namespace WindowsFormsApplication1
                                 if (suuti != "1" && suuti != "2" && suuti != "3" && suuti != "4" && suuti != "5" &&
                                     suuti != "6" && suuti != "7" && suuti != "8" && suuti != "9" && suuti != "0")
                                 {
-                                    input_text.Text = input_text.Text.Substring(0, i) + input_text.Text.Substring(i + 1, keta - i - 1);
+                                    input_text.Text = input_text.Text.Substring(0, i) + input_text.Text.Substring(i + 1);
                                     input_text.Select(i, 0);
                                 }
                             }
@@ -887,7 +891,7 @@ namespace WindowsFormsApplication1
                         input_text.Select(input_text.Text.Length, 0);
                     }
 
-                    for (int i = 0; i < keta - 1; i++)
+                    for (int i = 0; i < keta - 1 && i < input_text.Text.Length; i++)
                     {   //２文字目以降の末文字を判定
                         hairetu_n = input_text.Text.Substring(i, 1).ToUpper();
                         if (i == 0)
@@ -904,7 +908,7 @@ namespace WindowsFormsApplication1
                                 hairetu_n != "5" && hairetu_n != "6" && hairetu_n != "7" && hairetu_n != "8" &&
                                 hairetu_n != "9")
                             {
-                                input_text.Text = input_text.Text.Substring(1, keta - 1);   //内部文字を１文字抜く
+                                input_text.Text = input_text.Text.Substring(1);   //内部文字を１文字抜く
                             }
                         }
                         else
@@ -921,7 +925,7 @@ namespace WindowsFormsApplication1
                             hairetu_n != "5" && hairetu_n != "6" && hairetu_n != "7" && hairetu_n != "8" &&
                             hairetu_n != "9")
                             {
-                                input_text.Text = input_text.Text.Substring(0, i) + input_text.Text.Substring(i + 1, keta - i - 1);   //内部文字を１文字抜く
+                                input_text.Text = input_text.Text.Substring(0, i) + input_text.Text.Substring(i + 1);   //内部文字を１文字抜く
                                 input_text.Select(i, 0);
                             }
                         }
