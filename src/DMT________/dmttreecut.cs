@@ -68,6 +68,7 @@ namespace WindowsFormsApplication1
         private System.Windows.Forms.Panel panel4;
         private System.Windows.Forms.CheckBox disp_modal;
         private static obrazo_treecut _crossInstance;
+        private bool outmodel_existed;
         public delegate void MyEventHandler(object sender, System.Diagnostics.DataReceivedEventArgs e);
         public event MyEventHandler myEvent;
 
@@ -285,7 +286,7 @@ namespace WindowsFormsApplication1
                         int IndexC = datetimef2.IndexOf("model=");
                         string tmpstr = "";
 
-                        for (Int32 ib = 0; ib<=41; ib++) {
+                        for (Int32 ib = 0; ib<=41 && IndexC + 6 + ib < datetimef2.Length; ib++) {
                             if (datetimef2.Substring(IndexC + 6 + ib, 1) == ",") {
                                 break;
                             }
@@ -605,6 +606,7 @@ namespace WindowsFormsApplication1
         varlistBox.Items.Clear();
 
         //ファイルを開く
+        if (File.Exists(outfile))
         using (FileStream fs = new FileStream(outfile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
         {
             //ストリームリーダーを作る(Shift-JIS)
@@ -729,6 +731,7 @@ namespace WindowsFormsApplication1
         varlistBox.Items.Clear();
 
         //ファイルを開く
+        if (File.Exists(outfile))
         using (FileStream fs = new FileStream(outfile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
         {
             //ストリームリーダーを作る(Shift-JIS)
@@ -1028,6 +1031,8 @@ namespace WindowsFormsApplication1
                 generate_code();
 
                 String dname = Properties.Settings.Default.rootfolder + @"\treemodel\" + outmodel.Text;
+
+                outmodel_existed = Directory.Exists(dname);
 
                 System.IO.Directory.CreateDirectory(string.Format(@"{0}\", dname));
 
@@ -1595,7 +1600,7 @@ namespace WindowsFormsApplication1
                             status.Text = "実行を中断しました";
 
                             try {
-	                                if (Directory.Exists(Properties.Settings.Default.rootfolder + @"\treemodel\" + outmodel.Text)) {
+	                                if (!outmodel_existed && Directory.Exists(Properties.Settings.Default.rootfolder + @"\treemodel\" + outmodel.Text)) {
                                    Directory.Delete(Properties.Settings.Default.rootfolder + @"\treemodel\" + outmodel.Text, true);
 	                                }
                                 } catch {
@@ -1624,7 +1629,7 @@ namespace WindowsFormsApplication1
                         status.Text = "実行を中断しました";
 
                         try {
-	                                if (Directory.Exists(Properties.Settings.Default.rootfolder + @"\treemodel\" + outmodel.Text)) {
+	                                if (!outmodel_existed && Directory.Exists(Properties.Settings.Default.rootfolder + @"\treemodel\" + outmodel.Text)) {
                             Directory.Delete(Properties.Settings.Default.rootfolder + @"\treemodel\" + outmodel.Text, true);
 	                                }
                             } catch {
