@@ -686,7 +686,7 @@ namespace WindowsFormsApplication1
                             status.Visible              = true;
                             status.Text                 = "実行を中断しました";
                             try {
-                                if ( Directory.Exists( Properties.Settings.Default.rootfolder + @"\data\" + outname.Text )) {
+                                if ( Directory.Exists( Properties.Settings.Default.rootfolder + @"\data\" + outname.Text ) && ! File.Exists(datafile) ) {
                                         ///******************** ディレクトリの削除 ******************************///
                                         Directory.Delete(Properties.Settings.Default.rootfolder + @"\data\" + outname.Text,true);
                                  }
@@ -849,7 +849,7 @@ namespace WindowsFormsApplication1
                 MessageBox.Show("データセット " + outname.Text + " を 分析データディレクトリ " +  fil_dir + " に作成できませんでした", 
                       "エラー", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                  try {
-                    if ( Directory.Exists( Properties.Settings.Default.rootfolder + @"\data\" + outname.Text )) {
+                    if ( Directory.Exists( Properties.Settings.Default.rootfolder + @"\data\" + outname.Text ) && ! File.Exists(datafile) ) {
                         ///******************** ディレクトリの削除 ******************************///
                         Directory.Delete(Properties.Settings.Default.rootfolder + @"\data\" + outname.Text,true);
                     }
