@@ -1174,7 +1174,7 @@ namespace WindowsFormsApplication1
 
                     for (int i = 0; i < arr.Count; i++)
                     {
-                        text = text + arr[i];
+                        text = text + arr[i] + " ";
                     }
                 }
 
@@ -2767,7 +2767,7 @@ namespace WindowsFormsApplication1
                 p.WaitForExit();
 
                 System.IO.FileInfo fi = new System.IO.FileInfo(curDir + @"\html\temp\" + System.IO.Path.GetFileName(csvdata.Text) + ".txt");
-                fi.IsReadOnly = true;
+                if (fi.Exists) fi.IsReadOnly = true;
 
                 Browse dialog2 = new Browse("表示", curDir + @"\html\temp\" + System.IO.Path.GetFileName(csvdata.Text) + ".txt");
                 if (WindowsFormsApplication1.Properties.Settings.Default.disp_modal == "Y")
@@ -2778,7 +2778,7 @@ namespace WindowsFormsApplication1
                 {
                     dialog2.ShowDialog(); dialog2.Dispose();
                 }
-                fi.IsReadOnly = false; 
+                if (fi.Exists) fi.IsReadOnly = false; 
             }
         }
 
@@ -2952,7 +2952,7 @@ namespace WindowsFormsApplication1
                 p.WaitForExit();
 
                 System.IO.FileInfo fi = new System.IO.FileInfo(curDir + "\\sample\\" + this.csvnew.Text + ".csv");
-                fi.IsReadOnly = false;
+                if (fi.Exists) fi.IsReadOnly = false;
 
                 Process p1 = new Process();
                 ProcessStartInfo psInfo1 = new ProcessStartInfo();
