@@ -211,15 +211,18 @@ namespace WindowsFormsApplication1
                 ArrayList ARL = new ArrayList();
                 varlistBox.Items.Clear();
 
-                FileStream FS = new FileStream(PARA_FILE, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-
-                using (StreamReader SR = new StreamReader(FS, Encoding.GetEncoding("Shift_JIS")))
+                if (File.Exists(PARA_FILE))
                 {
-                    while ((inputLine = SR.ReadLine()) != null)
-                    {
-                        ARL.Add(inputLine);
-                    }
+                    FileStream FS = new FileStream(PARA_FILE, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
+                    using (StreamReader SR = new StreamReader(FS, Encoding.GetEncoding("Shift_JIS")))
+                    {
+                        while ((inputLine = SR.ReadLine()) != null)
+                        {
+                            ARL.Add(inputLine);
+                        }
+
+                    }
                 }
                 for (int i = 0; i < ARL.Count; i++)
                 {
@@ -512,15 +515,18 @@ namespace WindowsFormsApplication1
                 ArrayList ARL = new ArrayList();
                 varlistBox.Items.Clear();
 
-                FileStream FS = new FileStream(PARA_FILE, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-
-                using (StreamReader SR = new StreamReader(FS, Encoding.GetEncoding("Shift_JIS")))
+                if (File.Exists(PARA_FILE))
                 {
-                    while ((inputLine = SR.ReadLine()) != null)
-                    {
-                        ARL.Add(inputLine);
-                    }
+                    FileStream FS = new FileStream(PARA_FILE, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
+                    using (StreamReader SR = new StreamReader(FS, Encoding.GetEncoding("Shift_JIS")))
+                    {
+                        while ((inputLine = SR.ReadLine()) != null)
+                        {
+                            ARL.Add(inputLine);
+                        }
+
+                    }
                 }
                 for (int i = 0; i < ARL.Count; i++)
                 {
