@@ -215,8 +215,7 @@ namespace WindowsFormsApplication1
 					this.submit.Visible = false;
 				}
 			}
-
-			if ((this.model.Text != "") &&
+			else if ((this.model.Text != "") &&
 				(this.outcode.Text != "") &&
 				(this.pred.Text != ""))
 			{
@@ -550,6 +549,7 @@ namespace WindowsFormsApplication1
 				this.model_btn.Visible = false;
 				this.reset_allparm_btn.Visible = false;
 				this.sasdisp_btn.Visible = false;
+				this.outcode.ReadOnly = true;
 
 				this.sasdisp_btn5.Visible = false;
 
@@ -561,7 +561,7 @@ namespace WindowsFormsApplication1
 					File.Delete(foundfile);
 				}
 
-				FileInfo fi = new FileInfo(string.Format("{0}", this.outcode.Text));
+				FileInfo fi = new FileInfo(string.Format("{0}", Properties.Settings.Default.rootfolder + "\\scorecode\\" + this.outcode.Text + "\\" + this.outcode.Text));
 				if (fi.Exists)
 				{
 					if ((fi.Attributes & FileAttributes.ReadOnly) == FileAttributes.ReadOnly)
@@ -841,6 +841,8 @@ namespace WindowsFormsApplication1
 
 		private void Process_Exited(object sender, System.EventArgs e)
 		{
+			this.outcode.ReadOnly = false;
+
 			if (chuudan.Text == "Y")
 			{
 				treescore2_chudan.Instance.Dispose();
@@ -1156,8 +1158,9 @@ namespace WindowsFormsApplication1
 					this.outcode.Select(this.outcode.Text.Length, 0);
 				}
 
-				for (int i = 0; i < len - 1; i++)
+				for (int i = 0; i < this.outcode.Text.Length - 1; i++)
 				{
+					len = this.outcode.Text.Length;
 					work = this.outcode.Text.Substring(i, 1).ToUpper();
 					if (i == 0)
 					{
