@@ -1030,6 +1030,7 @@ namespace WindowsFormsApplication1
 
                 varlistBox.Items.Clear();
 
+                if (System.IO.File.Exists(tmppath))
                 using (System.IO.FileStream fs = new System.IO.FileStream(tmppath,
                                 System.IO.FileMode.Open,
                                 System.IO.FileAccess.Read,
@@ -1132,6 +1133,7 @@ namespace WindowsFormsApplication1
 
                 varlistBox.Items.Clear();
 
+                if (System.IO.File.Exists(tmppath))
                 using (System.IO.FileStream fs = new System.IO.FileStream(tmppath,
                                 System.IO.FileMode.Open,
                                 System.IO.FileAccess.Read,
@@ -1368,7 +1370,7 @@ namespace WindowsFormsApplication1
                     int xx3 = tmp7.IndexOf("model=");
                     string tmp9 = "";
 
-                    for (int ii = 0; ii <= 41; ++ii)
+                    for (int ii = 0; ii <= 41 && xx3 + 6 + ii < tmp7.Length; ++ii)
                     {
                         if (tmp7.Substring(xx3 + 6 + ii, 1) == ",")
                         {
@@ -1489,19 +1491,19 @@ namespace WindowsFormsApplication1
                     outtab.Select(outtab.Text.Length, 0);
                 }
 
-                for (int i = 0; i < tmp2 - 1; i++)
+                for (int i = 0; i < Math.Min(tmp2 - 1, outtab.Text.Length); i++)
                 {
                     tmp3 = outtab.Text.Substring(i, 1).ToUpper();
                     if (i == 0)
                     {
                         if (tmp3 != "_" && tmp3 != "A" && tmp3 != "B" && tmp3 != "C" && tmp3 != "D" && tmp3 != "E" && tmp3 != "F" && tmp3 != "G" && tmp3 != "H" && tmp3 != "I" && tmp3 != "J" && tmp3 != "K" && tmp3 != "L" && tmp3 != "M" && tmp3 != "N" && tmp3 != "O" && tmp3 != "P" && tmp3 != "Q" && tmp3 != "R" && tmp3 != "S" && tmp3 != "T" && tmp3 != "U" && tmp3 != "V" && tmp3 != "W" && tmp3 != "X" && tmp3 != "Y" && tmp3 != "Z")
                         {
-                            outtab.Text = outtab.Text.Substring(1, tmp2 - 1);
+                            outtab.Text = outtab.Text.Substring(1);
                         }
                     }
                     else if (tmp3 != "_" && tmp3 != "A" && tmp3 != "B" && tmp3 != "C" && tmp3 != "D" && tmp3 != "E" && tmp3 != "F" && tmp3 != "G" && tmp3 != "H" && tmp3 != "I" && tmp3 != "J" && tmp3 != "K" && tmp3 != "L" && tmp3 != "M" && tmp3 != "N" && tmp3 != "O" && tmp3 != "P" && tmp3 != "Q" && tmp3 != "R" && tmp3 != "S" && tmp3 != "T" && tmp3 != "U" && tmp3 != "V" && tmp3 != "W" && tmp3 != "X" && tmp3 != "Y" && tmp3 != "Z" && tmp3 != "0" && tmp3 != "1" && tmp3 != "2" && tmp3 != "3" && tmp3 != "4" && tmp3 != "5" && tmp3 != "6" && tmp3 != "7" && tmp3 != "8" && tmp3 != "9")
                         {
-                            outtab.Text = outtab.Text.Substring(0, i) + outtab.Text.Substring(i + 1, tmp2 - i - 1);
+                            outtab.Text = outtab.Text.Substring(0, i) + outtab.Text.Substring(i + 1);
                             outtab.Select(i, 0);
                         }
                 }
