@@ -48,13 +48,13 @@ namespace WindowsFormsApplication1
                 string[] dirs = System.IO.Directory.GetDirectories(Properties.Settings.Default.rootfolder + "\\treemodel");
                 foreach (string dirPath in dirs)
                 { 
-                    if (System.IO.Path.GetFileNameWithoutExtension(dirPath) == textBox1.Text ) //treemodelに同じ名前のフォルダがあるなら
+                    if (System.IO.Path.GetFileName(dirPath) == textBox1.Text ) //treemodelに同じ名前のフォルダがあるなら
                     {
                         newfoldernameflag1 = '1';
 
                     }
                 }
-                if (textBox1.Text != initname.Text && memo.Text == initmemo.Text && newfoldernameflag1 == '1')//名前変更はあるがメモ内容は変更なしかつ新規名前の保存モデルが既に存在する場合
+                if (textBox1.Text != initname.Text && newfoldernameflag1 == '1')//名前変更があり新規名前の保存モデルが既に存在する場合
                 {
                     message.Text = "既存の名前と重複しています! 名前を変更してください";
                     textBox1.BackColor = Color.Red;
@@ -193,7 +193,7 @@ namespace WindowsFormsApplication1
 
         private void memo_TextChanged(object sender, EventArgs e)
         {
-            if (textBox1.Text!="" && memo.Text != initmemo.Text)
+            if (textBox1.Text!="" && memo.Text != initmemo.Text && (textBox1.BackColor != Color.Red || textBox1.Text == initname.Text))
             {
                 textBox1.BackColor = Color.White;
                 textBox1.BackColor = Color.White;
