@@ -57,13 +57,13 @@ namespace WindowsFormsApplication1
                 string[] New_Direcories = System.IO.Directory.GetDirectories(str_folder);
                 foreach (string foldername in New_Direcories)
                 {
-                    string filename = Path.GetFileNameWithoutExtension(foldername);
+                    string filename = Path.GetFileName(foldername);
                     if (filename == textBox1.Text)
                     {
                         new_file_exist = '1';
                     }
                 }
-                if (textBox1.Text != initname.Text && memo.Text == initmemo.Text && new_file_exist == '1')
+                if (textBox1.Text != initname.Text && new_file_exist == '1')
                 {
                     message.Text = "既存の名前と重複しています! 名前を変更してください";
                     textBox1.BackColor = Color.Red;
@@ -172,6 +172,11 @@ namespace WindowsFormsApplication1
 
         private void memo_TextChanged(object sender, EventArgs e)
         {
+            if (textBox1.BackColor == Color.Red && textBox1.Text != initname.Text)
+            {
+                OK_btn.Visible = false;
+                return;
+            }
             if (textBox1.Text != "" && memo.Text != initmemo.Text)
             {
                 textBox1.BackColor = Color.White;
