@@ -24,7 +24,7 @@ namespace WindowsFormsApplication1
                     Encoding.GetEncoding("utf-8"));
                     string outversion = sr.ReadToEnd();
                     sr.Close();
-                    double version_num = Convert.ToDouble(outversion.Trim());
+                    double version_num = outversion.Trim() != "" ? Convert.ToDouble(outversion.Trim()) : double.NaN;
 
                     if (version_num > 8 && exe_loc.Text.ToUpper().EndsWith("WPS.EXE"))
                     {
@@ -837,20 +837,20 @@ namespace WindowsFormsApplication1
                                     // stat追加
 
                                     Properties.Settings.Default.stat_model_data = filelist[208].ToString().Replace("//stat_model_data=", "");
-                                    Properties.Settings.Default.stat_model_testdata = elist[209].ToString().Replace("//stat_model_testdata=", "");
-                                    Properties.Settings.Default.stat_model_y = elist[210].ToString().Replace("//stat_model_y=", "");
-                                    Properties.Settings.Default.stat_model_target = elist[211].ToString().Replace("//stat_model_target=", "");
-                                    Properties.Settings.Default.stat_model_classx = elist[212].ToString().Replace("//stat_model_classx=", "");
-                                    Properties.Settings.Default.stat_model_numx = elist[213].ToString().Replace("//stat_model_numx=", "");
-                                    Properties.Settings.Default.stat_model_intselect = elist[214].ToString().Replace("//stat_model_intselect=", "");
-                                    Properties.Settings.Default.stat_model_maxiter = elist[215].ToString().Replace("//stat_model_maxiter=", "");
-                                    Properties.Settings.Default.stat_model_selection = elist[216].ToString().Replace("//stat_model_selection=", "");
-                                    Properties.Settings.Default.stat_model_slentry = elist[217].ToString().Replace("//stat_model_slentry=", "");
-                                    Properties.Settings.Default.stat_model_slstay = elist[218].ToString().Replace("//stat_model_slstay=", "");
-                                    Properties.Settings.Default.stat_model_ParameterEstimates = elist[219].ToString().Replace("//stat_model_ParameterEstimates=", "");
-                                    Properties.Settings.Default.stat_model_outcode = elist[220].ToString().Replace("//stat_model_outcode=", "");
-                                    Properties.Settings.Default.version = elist[221].ToString().Replace("//version=", "");
-                                    Properties.Settings.Default.stat_model_ytype = elist[222].ToString().Replace("//stat_model_ytype=", "");
+                                    Properties.Settings.Default.stat_model_testdata = filelist[209].ToString().Replace("//stat_model_testdata=", "");
+                                    Properties.Settings.Default.stat_model_y = filelist[210].ToString().Replace("//stat_model_y=", "");
+                                    Properties.Settings.Default.stat_model_target = filelist[211].ToString().Replace("//stat_model_target=", "");
+                                    Properties.Settings.Default.stat_model_classx = filelist[212].ToString().Replace("//stat_model_classx=", "");
+                                    Properties.Settings.Default.stat_model_numx = filelist[213].ToString().Replace("//stat_model_numx=", "");
+                                    Properties.Settings.Default.stat_model_intselect = filelist[214].ToString().Replace("//stat_model_intselect=", "");
+                                    Properties.Settings.Default.stat_model_maxiter = filelist[215].ToString().Replace("//stat_model_maxiter=", "");
+                                    Properties.Settings.Default.stat_model_selection = filelist[216].ToString().Replace("//stat_model_selection=", "");
+                                    Properties.Settings.Default.stat_model_slentry = filelist[217].ToString().Replace("//stat_model_slentry=", "");
+                                    Properties.Settings.Default.stat_model_slstay = filelist[218].ToString().Replace("//stat_model_slstay=", "");
+                                    Properties.Settings.Default.stat_model_ParameterEstimates = filelist[219].ToString().Replace("//stat_model_ParameterEstimates=", "");
+                                    Properties.Settings.Default.stat_model_outcode = filelist[220].ToString().Replace("//stat_model_outcode=", "");
+                                    Properties.Settings.Default.version = filelist[221].ToString().Replace("//version=", "");
+                                    Properties.Settings.Default.stat_model_ytype = filelist[222].ToString().Replace("//stat_model_ytype=", "");
                                     // stat追加
 
                                     Properties.Settings.Default.settei_language = filelist[223].ToString().Replace("//settei_language=", "");
