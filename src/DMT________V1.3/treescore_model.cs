@@ -671,8 +671,8 @@ namespace WindowsFormsApplication1
 
                 result.Text = "N";
 
-                data_where_hikaku.Text = data_where_hikaku_combo.SelectedItem.ToString();
-                control_where_hikaku.Text = control_where_hikaku_combo.SelectedItem.ToString();
+                if (data_where_hikaku_combo.SelectedItem != null) data_where_hikaku.Text = data_where_hikaku_combo.SelectedItem.ToString();
+                if (control_where_hikaku_combo.SelectedItem != null) control_where_hikaku.Text = control_where_hikaku_combo.SelectedItem.ToString();
 
                 //新しいデータで修正を指定した時の最後に実行した値を保存しておく
                 Properties.Settings.Default.obrazo_treescore_model = model.Text;
@@ -1016,7 +1016,7 @@ namespace WindowsFormsApplication1
             //処理が終了した時に中断画面が表示されてたら、その表示を消去する。
             if (this.chuudan.Text == "Y")
             {
-                treescore_chudan fm3 = treescore_chudan.Instance;
+                treescore_model_chudan fm3 = treescore_model_chudan.Instance;
                 fm3.Dispose();
             }
 
@@ -1613,6 +1613,7 @@ namespace WindowsFormsApplication1
                 ArrayList ary2 = new ArrayList();
 
                 varlistBox.Items.Clear();
+                if (System.IO.File.Exists(fpath))
                 using (System.IO.FileStream fs = new System.IO.FileStream(fpath, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
                 {
                     using (System.IO.StreamReader sr = new System.IO.StreamReader(fs, System.Text.Encoding.GetEncoding("Shift_JIS")))
@@ -2208,7 +2209,7 @@ namespace WindowsFormsApplication1
 
         private void data_where_hikaku_combo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            data_where_hikaku.Text = data_where_hikaku_combo.SelectedItem.ToString();
+            data_where_hikaku.Text = data_where_hikaku_combo.Text;
             generate_code();
         }
 
@@ -2261,6 +2262,7 @@ namespace WindowsFormsApplication1
                         ArrayList ary = new ArrayList();
 
                         varlistBox.Items.Clear();
+                        if (System.IO.File.Exists(fpath))
                         using (System.IO.FileStream fs = new System.IO.FileStream(fpath, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
                         {
                             using (System.IO.StreamReader sr = new System.IO.StreamReader(fs, System.Text.Encoding.GetEncoding("Shift_JIS")))
@@ -2520,7 +2522,7 @@ namespace WindowsFormsApplication1
 
         private void control_where_hikaku_combo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            control_where_hikaku.Text = control_where_hikaku_combo.SelectedItem.ToString();
+            control_where_hikaku.Text = control_where_hikaku_combo.Text;
             generate_code();
         }
 
@@ -2573,6 +2575,7 @@ namespace WindowsFormsApplication1
                 ArrayList ary = new ArrayList();
 
                 varlistBox.Items.Clear();
+                if (System.IO.File.Exists(fpath))
                 using (System.IO.FileStream fs = new System.IO.FileStream(fpath, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
                 {
                     using (System.IO.StreamReader sr = new System.IO.StreamReader(fs, System.Text.Encoding.GetEncoding("Shift_JIS")))
