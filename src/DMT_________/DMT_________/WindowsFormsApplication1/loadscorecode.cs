@@ -863,7 +863,7 @@ namespace WindowsFormsApplication1
                 this.selected.Text = this.listBox_name.SelectedItems[0].ToString() + " " + this.listBox_yymmdd.SelectedItems[0].ToString()
                     + " " + this.listBox_memo.SelectedItems[0].ToString();
 
-                this.selected.Text = this.selected.Text.Substring(0, this.selected.Text.IndexOf(@" "));
+                this.selected.Text = this.listBox_name.SelectedItems[0].ToString();
 
                 listBox_yymmdd.TopIndex = listBox_name.TopIndex;
                 listBox_memo.TopIndex = listBox_name.TopIndex;
@@ -895,7 +895,7 @@ namespace WindowsFormsApplication1
                 this.selected.Text = this.listBox_name.SelectedItems[0].ToString() + " " + this.listBox_yymmdd.SelectedItems[0].ToString()
                     + " " + this.listBox_memo.SelectedItems[0].ToString();
 
-                this.selected.Text = this.selected.Text.Substring(0, this.selected.Text.IndexOf(@" "));
+                this.selected.Text = this.listBox_name.SelectedItems[0].ToString();
 
                 listBox_name.TopIndex = listBox_yymmdd.TopIndex;
                 listBox_memo.TopIndex = listBox_yymmdd.TopIndex;
@@ -926,7 +926,7 @@ namespace WindowsFormsApplication1
                 this.selected.Text = this.listBox_name.SelectedItems[0].ToString() + " " + this.listBox_yymmdd.SelectedItems[0].ToString()
                     + " " + this.listBox_memo.SelectedItems[0].ToString();
 
-                this.selected.Text = this.selected.Text.Substring(0, this.selected.Text.IndexOf(@" "));
+                this.selected.Text = this.listBox_name.SelectedItems[0].ToString();
 
                 listBox_name.TopIndex = listBox_memo.TopIndex;
                 listBox_yymmdd.TopIndex =listBox_memo.TopIndex;
