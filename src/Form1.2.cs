@@ -208,6 +208,7 @@ namespace WindowsFormsApplication1
 				string s2 = "";
 				ArrayList target_arraylist = new ArrayList();
 				varlistBox.Items.Clear();
+				if (File.Exists(txt))
 				using (FileStream fs = new FileStream(txt, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 				using (StreamReader sr = new StreamReader(fs, System.Text.Encoding.GetEncoding("Shift_JIS")))
 				{
