@@ -108,7 +108,7 @@ namespace WindowsFormsApplication1
             else
             {
                 compareplot_pgm2 += string.Format("%dmt_compareplot(data=samp_rank10,outhtml=samp_compareplot2.html,language={0},outpath={1},y={2},target={3},pred=stat_pred2,GROUPVAR=RANK10);\r\n"
-                , "ENGLISHE"
+                , "ENGLISH"
                 , rootfolder + "\\html"
                 , y.Text
                 , target.Text);
