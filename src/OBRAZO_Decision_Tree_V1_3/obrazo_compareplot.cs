@@ -844,7 +844,7 @@ namespace WindowsFormsApplication1
                     {
                         int memo_flg = memo.IndexOf("model=");
                         string model1 = "";
-                        for (int k = 0; k <= 41; k++)
+                        for (int k = 0; k <= 41 && memo_flg + 6 + k < memo.Length; k++)
                         {
                             if (memo.Substring(memo_flg +6 +k,1) == ",")
                             {
@@ -1427,6 +1427,7 @@ namespace WindowsFormsApplication1
                     ArrayList arrayValueList = new ArrayList();
                     ArrayList arrayValueList1 = new ArrayList();
                     varlistBox.Items.Clear();
+                    if (File.Exists(filename))
                     using (FileStream fs = new FileStream(filename,
                           FileMode.Open,
                           FileAccess.Read,
@@ -1658,7 +1659,7 @@ namespace WindowsFormsApplication1
                 System.IO.File.Delete(file);
             }
             result.Text = "N";
-        data_where_hikaku.Text = data_where_hikaku_combo.SelectedItem.ToString();
+        if (data_where_hikaku_combo.SelectedItem != null) data_where_hikaku.Text = data_where_hikaku_combo.SelectedItem.ToString();
         WindowsFormsApplication1.Properties.Settings.Default.obrazo_compareplot_model =model.Text;
         WindowsFormsApplication1.Properties.Settings.Default.obrazo_compareplot_test =test.Text;
         WindowsFormsApplication1.Properties.Settings.Default.obrazo_compareplot_data = data.Text;
@@ -2505,7 +2506,7 @@ namespace WindowsFormsApplication1
 
         private void data_where_hikaku_combo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            data_where_hikaku.Text =data_where_hikaku_combo.SelectedItem.ToString();
+            data_where_hikaku.Text =data_where_hikaku_combo.Text;
 
             generate_code();
         }
@@ -2554,6 +2555,7 @@ namespace WindowsFormsApplication1
                     ArrayList arrayValueList = new ArrayList();
                     ArrayList arrayValueList1 = new ArrayList();
                     varlistBox.Items.Clear();
+                    if (File.Exists(filename))
                     using (FileStream fs = new FileStream(filename,
                           FileMode.Open,
                           FileAccess.Read,
