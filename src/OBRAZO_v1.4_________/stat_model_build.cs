@@ -156,11 +156,11 @@ namespace WindowsFormsApplication1
                 {
                     if (intselect.Text == "N")
                     {
-                        part[3] = part[3] = "proc " + "transpose" + " data=est" + "(keep=" + numx.Text.Replace(" ", "\r\n") + ") out=est2;run;\r\n";
+                        part[3] = part[3] = "%if %eval(&ver1 <= 9.1) %then %do;\r\n" + "proc " + "transpose" + " data=est" + "(keep=" + numx.Text.Replace(" ", "\r\n") + ") out=est2;run;\r\n";
                     }
                     else
                     {
-                        part[3] = part[3] = "proc " + "transpose" + " data=est" +  "(keep=" + numx.Text.Replace(" ", "\r\n") + " " + "intercept" + ") out=est2;run;\r\n";
+                        part[3] = part[3] = "%if %eval(&ver1 <= 9.1) %then %do;\r\n" + "proc " + "transpose" + " data=est" +  "(keep=" + numx.Text.Replace(" ", "\r\n") + " " + "intercept" + ") out=est2;run;\r\n";
                     }
 
                     part[3] = part[3] + "data parmlabel(rename=(_name_=variable _label_=label));\r\n" + "set est2 end=eee;\r\n" +
@@ -168,7 +168,7 @@ namespace WindowsFormsApplication1
                         "\r\n" + "run;\r\n" + "data SelparmEst2;\r\ndo p=nobs-&no." + "+1 to " + "nobs;\r\n" + "set outparm." + ParameterEstimates.Text + " point=p nobs=nobs;\r\n" + "no+1;\r\n" + "output;\r\n" +
                         "end;" +
                         "\r\n" + "stop;\r\n" + "run;\r\n" + "proc sort data=SelParmEst2;by variable;run;\r\n" + "proc sort data=parmlabel;by variable;run;\r\ndata parameters;\r\nmerge SelParmEst2(in=in1) parmlabel(keep=variable label);\r\nby variable;\r\nif in1;\r\nrun;\r\n";
-                    part[3] = part[3] + "proc sort data=parameters out=outparm." + ParameterEstimates.Text + ";by no;run;\r\n";
+                    part[3] = part[3] + "proc sort data=parameters out=outparm." + ParameterEstimates.Text + ";by no;run;\r\n" + "%end;\r\n";
                 }
                 else if (classx.Text != "")
                 {
