@@ -509,7 +509,7 @@ namespace WindowsFormsApplication1
                 {
                     int loc = datetime.IndexOf("model=");
                     string model2 = "";
-                    for (int k = 0; k <= 41; k++)
+                    for (int k = 0; k <= 41 && loc + 6 + k < datetime.Length; k++)
                     {
                         if (datetime.Substring(loc + 6 + k, 1) == ",")
                         {
