@@ -57,6 +57,7 @@ namespace WindowsFormsApplication1
 
                 varlistBox.Items.Clear();
 
+                if (System.IO.File.Exists(temp_txt))
                 using (System.IO.FileStream fs =
                     new System.IO.FileStream(temp_txt, System.IO.FileMode.Open,
                     System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
@@ -190,6 +191,7 @@ namespace WindowsFormsApplication1
 
                 varlistBox.Items.Clear();
 
+                if (System.IO.File.Exists(temp_txt))
                 using (System.IO.FileStream fs =
                     new System.IO.FileStream(temp_txt, System.IO.FileMode.Open,
                     System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
@@ -263,7 +265,7 @@ namespace WindowsFormsApplication1
 
         private void data_where_hikaku_combo_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            data_where_hikaku.Text = data_where_hikaku_combo.SelectedItem.ToString();
+            data_where_hikaku.Text = data_where_hikaku_combo.Text;
             generate_code();
         }
 
