@@ -746,6 +746,8 @@ namespace WindowsFormsApplication1
         ArrayList stringList = new ArrayList();
         ArrayList sortList = new ArrayList();
         this.varlistBox.Items.Clear();
+        try
+        {
         using (FileStream fs = new FileStream(target_txt, FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
         using (StreamReader fileReader = new StreamReader(fs, Encoding.GetEncoding("Shift_JIS")))
         {
@@ -759,6 +761,11 @@ namespace WindowsFormsApplication1
             this.varlistBox.Items.Add(stringList[i]);
           }
           varlistBox.Refresh();
+        }
+        }
+        catch
+        {
+          //file open エラー.
         }
         this.varlistBox.Items.Add("[クリア]");
         this.target_btn.Text = "セット";
