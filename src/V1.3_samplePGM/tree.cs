@@ -154,7 +154,7 @@ namespace WindowsFormsApplication1
                     sasuserini = sasuserini + "if eee then put maxdepth;run;\r\n";
                     sasuser = Environment.GetEnvironmentVariable("windir");
                     //プログラム作成
-                    StreamWriter inst_spgm2 = new StreamWriter(pgm_sas.Text);
+                    StreamWriter inst_spgm2 = new StreamWriter(pgm_sas.Text, false, System.Text.Encoding.GetEncoding("shift_jis"));
                     inst_spgm2.WriteLine(sasuserini);
                     inst_spgm2.Close();
                     ProcessStartInfo psi2 = new ProcessStartInfo();
@@ -251,8 +251,8 @@ namespace WindowsFormsApplication1
                                     //プロセスが終了するまで待機
                                     prc4.WaitForExit();
 
-                                    System.IO.File.Copy(treefolderx2 + "\\varlist.Txt", treefolder2 + "\\varlist.Txt");
-                                    System.IO.File.Copy(treefolderx2 + "\\depth.Txt", treefolder2 + "\\depth.Txt");
+                                    System.IO.File.Copy(treefolderx2 + "\\varlist.Txt", treefolder2 + "\\varlist.Txt", true);
+                                    System.IO.File.Copy(treefolderx2 + "\\depth.Txt", treefolder2 + "\\depth.Txt", true);
                                     if (!System.IO.File.Exists(datafolder2))
                                     {
                                         MessageBox.Show(string.Format("{0}番目の交差検証モデルデータセット {1}" 
@@ -286,9 +286,9 @@ namespace WindowsFormsApplication1
                         treefolderx2 = WindowsFormsApplication1.Properties.Settings.Default.rootfolder + "\\treemodel\\" + outmodel.Text;
                         treefolder2 = WindowsFormsApplication1.Properties.Settings.Default.rootfolder + "\\treemodel\\" + outmodel.Text + "_CV";
                         datafolder2 = treefolderx2 + "\\" + outmodel.Text + "_CV" + WindowsFormsApplication1.Properties.Settings.Default.datatype;
-                        if (System.IO.File.Exists(datafolder1))
+                        if (System.IO.File.Exists(datafolder2))
                         {
-                            DateTime dt = System.IO.File.GetLastWriteTime(datafolder1);
+                            DateTime dt = System.IO.File.GetLastWriteTime(datafolder2);
                             datafolder1_upd = dt;
                         }
                         else
