@@ -213,6 +213,7 @@ namespace WindowsFormsApplication1
                         while ((str = mydataReader.ReadLine()) != null)
                         {
                             f = str.IndexOf(" ");
+                            if (f < 0) { continue; }
 
                             if (str.Substring(0, f) != y.Text)
                             {
@@ -516,6 +517,7 @@ namespace WindowsFormsApplication1
                         while ((str = mydataReader.ReadLine()) != null)
                         {
                             f = str.IndexOf(" ");
+                            if (f < 0) { continue; }
 
                             if (str.Substring(0, f) != y.Text)
                             {
