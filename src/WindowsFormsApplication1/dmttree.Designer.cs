@@ -272,8 +272,8 @@ namespace WindowsFormsApplication1 {
 
             if ((mincnt.Text == "AUTO" && err_rate.Text != "" && data.Text != "" && y.Text != "" && x.Text != "" && x.Text != dropx.Text && maxlvl.Text != "" && outmodel.Text != "" && nomergen.Text != "" && maxcatn.Text != "" && ytype.Text == "C" && target.Text != "")
                 || (mincnt.Text == "AUTO" && err_rate.Text != "" && data.Text != "" && y.Text != "" && x.Text != "" && x.Text != dropx.Text && maxlvl.Text != "" && outmodel.Text != "" && nomergen.Text != "" && maxcatn.Text != "" && ytype.Text == "N")
-                || (mincnt.Text != "" && data.Text != "" && y.Text != "" && x.Text != "" && x.Text != dropx.Text && maxlvl.Text != "" && outmodel.Text != "" && nomergen.Text != "" && maxcatn.Text != "" && ytype.Text == "C" && target.Text != "")
-                || (mincnt.Text != "" && data.Text != "" && y.Text != "" && x.Text != "" && x.Text != dropx.Text && maxlvl.Text != "" && outmodel.Text != "" && nomergen.Text != "" && maxcatn.Text != "" && ytype.Text == "N")
+                || (mincnt.Text != "AUTO" && mincnt.Text != "" && data.Text != "" && y.Text != "" && x.Text != "" && x.Text != dropx.Text && maxlvl.Text != "" && outmodel.Text != "" && nomergen.Text != "" && maxcatn.Text != "" && ytype.Text == "C" && target.Text != "")
+                || (mincnt.Text != "AUTO" && mincnt.Text != "" && data.Text != "" && y.Text != "" && x.Text != "" && x.Text != dropx.Text && maxlvl.Text != "" && outmodel.Text != "" && nomergen.Text != "" && maxcatn.Text != "" && ytype.Text == "N")
                 ) {
                 submit.Visible = true;
             } else {
