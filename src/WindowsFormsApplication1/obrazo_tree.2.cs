@@ -203,7 +203,7 @@ namespace WindowsFormsApplication1 {
 	        string analysis_folder = @rootfolder+@"\treemodel\"+"TEST_"+outmodel.Text;
 	        if ( Directory.Exists(analysis_folder)){
 	        	//完了判定
-	        	if( File.Exists(analysis_folder+@"\"+"TEST_"+outmodel.Text+Properties.Settings.Default.datatype) ){
+	        	if( File.Exists(analysis_folder+@"\"+"TEST_"+outmodel.Text+Properties.Settings.Default.datatype) && File.GetLastWriteTime(analysis_folder+@"\"+"TEST_"+outmodel.Text+Properties.Settings.Default.datatype) > DateTime.Parse( this.Submit_time.Text ) ){
 	                //ファイル書き込み
 	                StreamWriter sw0 = new StreamWriter(@analysis_folder+@"\data.txt");
 	                sw0.WriteLine(data.Text);
@@ -281,7 +281,7 @@ namespace WindowsFormsApplication1 {
 							"if eee then put maxdepth;run;\r\n";
 
 	                string tempdir2 = System.Environment.GetEnvironmentVariable("windir");
-	                StreamWriter sw2_0 = new StreamWriter(pgm_sas.Text);
+	                StreamWriter sw2_0 = new StreamWriter(pgm_sas.Text, false, System.Text.Encoding.GetEncoding("shift_jis"));
 	                sw2_0.WriteLine(tree_depth);
 	                sw2_0.Close();
 
@@ -299,8 +299,8 @@ namespace WindowsFormsApplication1 {
 	                if (f4.Exists) {f4.Delete();}
 
 
-	        	}else{//モデル作成失敗というご報告；解析フォルダ削除
-	                Directory.Delete(analysis_folder);
+	        	}else if( ! File.Exists(analysis_folder+@"\"+"TEST_"+outmodel.Text+Properties.Settings.Default.datatype) ){//モデル作成失敗というご報告；解析フォルダ削除
+	                Directory.Delete(analysis_folder, true);
 	        	}
 
 
