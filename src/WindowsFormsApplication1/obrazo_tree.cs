@@ -543,7 +543,7 @@ namespace WindowsFormsApplication1
 				else
 				{
 					//SASを読み込んでないのにフォルダが出来た場合削除
-					System.IO.Directory.Delete(outdir_Test);
+					System.IO.Directory.Delete(outdir_Test, true);
 				}
 			}
 			////深さ取得後のシステムファイル削除
