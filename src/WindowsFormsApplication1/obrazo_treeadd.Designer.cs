@@ -1004,6 +1004,7 @@ namespace WindowsFormsApplication1
                 System.Collections.ArrayList dummyList = new System.Collections.ArrayList();
                 varlistBox.Items.Clear();
                 //
+                if (File.Exists(selectVar))
                 using (FileStream fs = new System.IO.FileStream(selectVar, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 using (StreamReader sr = new System.IO.StreamReader(fs, Encoding.GetEncoding("Shift_JIS")))
                 {
