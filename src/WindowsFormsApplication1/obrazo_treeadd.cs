@@ -353,7 +353,7 @@ namespace WindowsFormsApplication1
 
                     foreach (Process p in ps)
                     {
-                        if (p.StartTime.ToString() == Submit_time.Text)
+                        if (p.StartTime >= DateTime.Parse(Submit_time.Text) && p.StartTime < DateTime.Parse(Submit_time.Text).AddSeconds(2))
                         {
                             // 強制終了する
                             p.Kill();
