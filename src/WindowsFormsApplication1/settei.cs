@@ -15,7 +15,7 @@ namespace WindowsFormsApplication1
                 StreamReader checkver = new StreamReader(dlgFolderOpen.SelectedPath + @"\version.txt", System.Text.Encoding.GetEncoding("utf-8"));
                 string vernum = checkver.ReadToEnd();
                 checkver.Close();
-                Double RegVer = Convert.ToDouble(vernum.Trim());
+                Double RegVer = vernum.Trim() != "" ? Convert.ToDouble(vernum.Trim()) : Double.NaN;
                 if (RegVer > 8 && exe_loc.Text.ToUpper().EndsWith("WPS.EXE"))
                 {
                     MessageBox.Show("\r\n" + "設定しようとしている分析ディレクトリ " + dlgFolderOpen.SelectedPath + " は SAS で分析することを想定しています。WPS で分析するディレクトリを作成するには、設定をすべてリセットしてから指定してください。指定を取り消します。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -95,9 +95,9 @@ namespace WindowsFormsApplication1
 
                                 erflg.Text = "0";
                                 DialogResult r = MessageBox.Show(rootdir.Text + "\r\nを分析ディレクトリに設定してよろしいですか？", "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                                if (r == System.Windows.Forms.DialogResult.No && f1 != false)
+                                if (r == System.Windows.Forms.DialogResult.No)
                                 {
-                                    System.IO.Directory.Delete(rootdir.Text, true);
+                                    if (f1 != false) System.IO.Directory.Delete(rootdir.Text, true);
                                     rootdir.Text = oldrootdir.Text;
                                     if (rootdir.Text == "まだ設定されていません")
                                     {
@@ -855,20 +855,20 @@ namespace WindowsFormsApplication1
                                         Properties.Settings.Default.obrazo_gainchart_groupnode = dp2[206].ToString().Replace("//obrazo_gainchart_groupnode=", "");
                                         Properties.Settings.Default.obrazo_gainchart_pos = dp2[207].ToString().Replace("//obrazo_gainchart_pos=", "");
                                         Properties.Settings.Default.stat_model_data = dp2[208].ToString().Replace("//stat_model_data=", "");
-                                        Properties.Settings.Default.stat_model_testdata = dp[209].ToString().Replace("//stat_model_testdata=", "");
-                                        Properties.Settings.Default.stat_model_y = dp[210].ToString().Replace("//stat_model_y=", "");
-                                        Properties.Settings.Default.stat_model_target = dp[211].ToString().Replace("//stat_model_target=", "");
-                                        Properties.Settings.Default.stat_model_classx = dp[212].ToString().Replace("//stat_model_classx=", "");
-                                        Properties.Settings.Default.stat_model_numx = dp[213].ToString().Replace("//stat_model_numx=", "");
-                                        Properties.Settings.Default.stat_model_intselect = dp[214].ToString().Replace("//stat_model_intselect=", "");
-                                        Properties.Settings.Default.stat_model_maxiter = dp[215].ToString().Replace("//stat_model_maxiter=", "");
-                                        Properties.Settings.Default.stat_model_selection = dp[216].ToString().Replace("//stat_model_selection=", "");
-                                        Properties.Settings.Default.stat_model_slentry = dp[217].ToString().Replace("//stat_model_slentry=", "");
-                                        Properties.Settings.Default.stat_model_slstay = dp[218].ToString().Replace("//stat_model_slstay=", "");
-                                        Properties.Settings.Default.stat_model_ParameterEstimates = dp[219].ToString().Replace("//stat_model_ParameterEstimates=", "");
-                                        Properties.Settings.Default.stat_model_outcode = dp[220].ToString().Replace("//stat_model_outcode=", "");
-                                        Properties.Settings.Default.version = dp[221].ToString().Replace("//version=", "");
-                                        Properties.Settings.Default.stat_model_ytype = dp[222].ToString().Replace("//stat_model_ytype=", "");
+                                        Properties.Settings.Default.stat_model_testdata = dp2[209].ToString().Replace("//stat_model_testdata=", "");
+                                        Properties.Settings.Default.stat_model_y = dp2[210].ToString().Replace("//stat_model_y=", "");
+                                        Properties.Settings.Default.stat_model_target = dp2[211].ToString().Replace("//stat_model_target=", "");
+                                        Properties.Settings.Default.stat_model_classx = dp2[212].ToString().Replace("//stat_model_classx=", "");
+                                        Properties.Settings.Default.stat_model_numx = dp2[213].ToString().Replace("//stat_model_numx=", "");
+                                        Properties.Settings.Default.stat_model_intselect = dp2[214].ToString().Replace("//stat_model_intselect=", "");
+                                        Properties.Settings.Default.stat_model_maxiter = dp2[215].ToString().Replace("//stat_model_maxiter=", "");
+                                        Properties.Settings.Default.stat_model_selection = dp2[216].ToString().Replace("//stat_model_selection=", "");
+                                        Properties.Settings.Default.stat_model_slentry = dp2[217].ToString().Replace("//stat_model_slentry=", "");
+                                        Properties.Settings.Default.stat_model_slstay = dp2[218].ToString().Replace("//stat_model_slstay=", "");
+                                        Properties.Settings.Default.stat_model_ParameterEstimates = dp2[219].ToString().Replace("//stat_model_ParameterEstimates=", "");
+                                        Properties.Settings.Default.stat_model_outcode = dp2[220].ToString().Replace("//stat_model_outcode=", "");
+                                        Properties.Settings.Default.version = dp2[221].ToString().Replace("//version=", "");
+                                        Properties.Settings.Default.stat_model_ytype = dp2[222].ToString().Replace("//stat_model_ytype=", "");
                                         Properties.Settings.Default.settei_language = dp2[223].ToString().Replace("//settei_language=", "");
                                         Properties.Settings.Default.settei_graph_language = dp2[224].ToString().Replace("//settei_graph_language=", "");
                                         Properties.Settings.Default.settei_encoding = dp2[225].ToString().Replace("//settei_encoding=", "");
