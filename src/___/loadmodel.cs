@@ -7,6 +7,7 @@ namespace WindowsFormsApplication1
     public partial class loadmodel : Form
     {
         static loadmodel _loadmodelInstance;
+        private char chkmode;
         public static loadmodel loadmodelInstance
         {
             get { return _loadmodelInstance; }
@@ -38,6 +39,7 @@ namespace WindowsFormsApplication1
         public loadmodel(char chk)
         {
             InitializeComponent();
+            chkmode = chk;
             if (chk == 'D')
             {
                 richTextBox1.Text = "モデルの管理";
@@ -180,6 +182,20 @@ namespace WindowsFormsApplication1
             delete_btn.Visible = false;
         }
 
+
+        private bool modelFilter(String tmpfilename)
+        {
+            if (chkmode != 'U' && chkmode != 'O') return true;
+            if (!System.IO.File.Exists(tmpfilename + "\\ytype.txt")) return false;
+            String ytype;
+            using (System.IO.StreamReader cs = new System.IO.StreamReader(tmpfilename + "\\ytype.txt",
+                System.Text.Encoding.GetEncoding("utf-8")))
+            {
+                ytype = cs.ReadToEnd().Trim().Replace("\r\n", "");
+            }
+            bool hasControl = System.IO.File.Exists(tmpfilename + "\\control.txt");
+            return (chkmode == 'U' && hasControl) || (chkmode == 'O' && !hasControl && ytype == "C");
+        }
 
         private void OK_btn_Click(object sender, EventArgs e)
         {
@@ -331,7 +347,7 @@ namespace WindowsFormsApplication1
             String str1, datetimestr, namestr, memostr;
             System.Collections.ArrayList aryFile1 = new System.Collections.ArrayList();
 
-            var dirEntries = System.IO.Directory.GetDirectories(dname);
+            var dirEntries = Array.FindAll<String>(System.IO.Directory.GetDirectories(dname), modelFilter);
 
             foreach (var tmpfilename in dirEntries)
             {
@@ -498,7 +514,7 @@ namespace WindowsFormsApplication1
             String str1, datetimestr, namestr, memostr;
             System.Collections.ArrayList aryFile1 = new System.Collections.ArrayList();
 
-            var dirEntries = System.IO.Directory.GetDirectories(dname);
+            var dirEntries = Array.FindAll<String>(System.IO.Directory.GetDirectories(dname), modelFilter);
 
             foreach (var tmpfilename in dirEntries)
             {
@@ -667,7 +683,7 @@ namespace WindowsFormsApplication1
             String str1, datetimestr, namestr, memostr;
             System.Collections.ArrayList aryFile1 = new System.Collections.ArrayList();
 
-            var dirEntries = System.IO.Directory.GetDirectories(dname);
+            var dirEntries = Array.FindAll<String>(System.IO.Directory.GetDirectories(dname), modelFilter);
 
             foreach (var tmpfilename in dirEntries)
             {
