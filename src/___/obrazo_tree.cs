@@ -163,7 +163,7 @@ namespace WindowsFormsApplication1
 
                         string testmodelname = "";
                        
-                        for (int kaburinui = 0; kaburinui <= 41; kaburinui++)
+                        for (int kaburinui = 0; kaburinui <= 41 && kensyo + 6 + kaburinui < memo.Length; kaburinui++)
                         {
                             if (memo.Substring(kensyo + 6 + kaburinui, 1) == ",")
                             {
@@ -174,7 +174,7 @@ namespace WindowsFormsApplication1
                             
                             testmodelname = testmodelname.Substring(testmodelname.IndexOf(".") + 1, testmodelname.Length - 1 - testmodelname.IndexOf("."));
                        
-                            if (testmodelname.ToUpper() == outmodel.Text.ToUpper())
+                            if (testmodelname.ToUpper() == outmodel.Text.ToUpper() && kensyo + 7 + kaburinui < memo.Length && memo.Substring(kensyo + 6 + kaburinui + 1, 1) == ",")
                             {
                          
                                 try
@@ -309,7 +309,7 @@ namespace WindowsFormsApplication1
 
                 oSssWriter.Close();
 
-                StreamReader reader1 = new StreamReader(pgm_sas.Text, System.Text.Encoding.GetEncoding("utf-8"));
+                StreamReader reader1 = new StreamReader(pgm_sas.Text, System.Text.Encoding.GetEncoding("shift_jis"));
                 string alltext = reader1.ReadToEnd();
                 reader1.Close();
 
@@ -612,10 +612,10 @@ namespace WindowsFormsApplication1
                                 string fullmodelpath3 = modelpath + "\\" + outmodel.Text + "_CV" + Properties.Settings.Default.datatype;
 
 
-                                if (File.Exists(fullmodelpath))
+                                if (File.Exists(fullmodelpath3))
                                 {
 
-                                    bbb = System.IO.File.GetLastWriteTime(fullmodelpath);
+                                    bbb = System.IO.File.GetLastWriteTime(fullmodelpath3);
                                 }
                                 else
                                 {
