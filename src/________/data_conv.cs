@@ -549,7 +549,7 @@ namespace WindowsFormsApplication1
                                               "if mod(&&name&i,1) not in (0 .) then do;call symput(\"chk&i\",\"0\");stop;end;end;\r\n" +
                                               "call symput(\"chk&i\",\"1\");call symput(\"exist\",\"1\");stop;run;%end;\r\n" +
                                               "data _varlist;set _contents;" +
-                                              "%if &exist=1 %then %do;if upcase(name) in (%do i=1 %to &nvars.;%if &&chk&i=1 %then %do;%upcase(%str( \"%trim(&&name&i)\" ))%end;%end;);%end;\r\n" +
+                                              "%if &exist=1 %then %do;if upcase(name) in (%do i=1 %to &nvars.;%if &&chk&i=1 %then %do;%upcase(%str( \"%trim(&&name&i)\" ))%end;%end;);%end;%else %do;delete;%end;\r\n" +
                                               "%if &_specnum>=1 %then %do;if upcase(name) not in (%do i=1 %to &_specnum;%upcase(%str( \"%trim(&&spc&i)\" ))%end;);%end;\r\n" +
                                               String.Format("if type=1;type2='N';run;proc sort data=_varlist;by varnum;run;data _null_;set _varlist;file \"{0}\";put varnum name type2 label;run;%end;%mend x2;%x2", vartxt);
 
@@ -796,6 +796,7 @@ namespace WindowsFormsApplication1
                     point = str.IndexOf(" ");
                     string strn = str.Substring(point + 1);
                     point = strn.IndexOf(" ");
+                    if (point < 0) continue;
                     varname = strn.Substring(0, point);
                     char_to_num.Text = char_to_num.Text == "" ? varname : char_to_num.Text + " " + varname;
                 }
