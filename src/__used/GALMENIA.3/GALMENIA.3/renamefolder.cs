@@ -40,7 +40,7 @@ namespace WindowsFormsApplication1
                     char same = '0';
                         foreach (string file in Directory.GetDirectories(Settings.Default.parmsetdir))
                         {
-                            var sameName = Path.GetFileNameWithoutExtension(file);
+                            var sameName = Path.GetFileName(file);
                             var nameTrim = textBox1.Text;
                             if (sameName == nameTrim)
                             {
@@ -48,7 +48,7 @@ namespace WindowsFormsApplication1
                             }
                         }
 
-                    if (textBox1.Text != initname.Text && memo.Text == initmemo.Text && same=='1')
+                    if (textBox1.Text != initname.Text && same=='1')
                     {
                         message.Text = "既存の名前と重複しています! 名前を変更してください";
                         textBox1.BackColor = Color.Red;
@@ -162,7 +162,7 @@ namespace WindowsFormsApplication1
 
         private void memo_TextChanged(object sender, EventArgs e)
         {
-            if (textBox1.Text != "" && memo.Text != initmemo.Text)
+            if (textBox1.Text != "" && memo.Text != initmemo.Text && (textBox1.BackColor != Color.Red || textBox1.Text == initname.Text))
             {
                 textBox1.BackColor = System.Drawing.Color.White;
                 textBox1.BackColor = System.Drawing.Color.White;
