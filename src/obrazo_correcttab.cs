@@ -1725,7 +1725,7 @@ namespace WindowsFormsApplication1
 					if (model_disp.IndexOf("model=") >= 0 && model_disp.IndexOf("%dmt_treescore") >= 0 ){
 					 int model_start= model_disp.IndexOf("model=");
 					 string model_extract="";
-					 for (int j=0; j<=41; j++){ if (model_disp.Substring(model_start+6+j, 1) != "," ) { model_extract += model_disp.Substring(model_start+6+j, 1);} else { break;} }
+					 for (int j=0; j<=41 && model_start+6+j < model_disp.Length; j++){ if (model_disp.Substring(model_start+6+j, 1) != "," ) { model_extract += model_disp.Substring(model_start+6+j, 1);} else { break;} }
 					 model_extract = model_extract.Substring( model_extract.IndexOf(".")+1 , model_extract.Length-1-model_extract.IndexOf(".") );
 						if (model_extract.ToUpper() == model.Text.ToUpper() ) {
 						 test.Text = model_path;
@@ -2089,6 +2089,7 @@ namespace WindowsFormsApplication1
 				string line = "";
 	            ArrayList arrayList1 = new ArrayList();
 				varlistBox.Items.Clear();
+					if (File.Exists(memopath))
 					using(FileStream objFileStream = new FileStream(memopath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 					   using(StreamReader objStreamReader = new StreamReader(objFileStream , Encoding.GetEncoding("Shift_JIS")))
 					    {
@@ -3032,6 +3033,7 @@ namespace WindowsFormsApplication1
 				string line = "";
 	            ArrayList arrayList1 = new ArrayList();
 				varlistBox.Items.Clear();
+					if (File.Exists(memopath))
 					using(FileStream objFileStream = new FileStream(memopath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
 					   using(StreamReader objStreamReader = new StreamReader(objFileStream , Encoding.GetEncoding("Shift_JIS")))
 					    {
