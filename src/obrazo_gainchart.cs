@@ -38,14 +38,20 @@ namespace WindowsFormsApplication1
                 string encod = "";
                 var save_list = new ArrayList();
                 varlistBox.Items.Clear();
-                using (FileStream fs = new FileStream(output, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-                using (StreamReader sr = new StreamReader(fs, System.Text.UnicodeEncoding.GetEncoding("shift_jis")))
+                try
                 {
-                    while ((encod = sr.ReadLine()) != null)
+                    using (FileStream fs = new FileStream(output, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                    using (StreamReader sr = new StreamReader(fs, System.Text.UnicodeEncoding.GetEncoding("shift_jis")))
                     {
-                        save_list.Add(encod);
-                    }
+                        while ((encod = sr.ReadLine()) != null)
+                        {
+                            save_list.Add(encod);
+                        }
 
+                    }
+                }
+                catch (FileNotFoundException)
+                {
                 }
                 for (int i = 0; i < save_list.Count; i++)
                 {
