@@ -133,13 +133,13 @@ namespace WindowsFormsApplication1
             this.htmldir.Text = rootfolder + @"\html";
             this.model.Text = Properties.Settings.Default.obrazo_upliftchart_model;
             this.data.Text = Properties.Settings.Default.obrazo_upliftchart_data;
+            this.control.Text = Properties.Settings.Default.obrazo_upliftchart_control;
             this.y.Text = Properties.Settings.Default.obrazo_upliftchart_y;
             this.target.Text = Properties.Settings.Default.obrazo_upliftchart_target;
             this.data_pred.Text = Properties.Settings.Default.obrazo_upliftchart_data_pred;
             this.control_pred.Text = Properties.Settings.Default.obrazo_upliftchart_control_pred;
             this._uplift.Text = Properties.Settings.Default.obrazo_upliftchart_uplift;
             this.disp_obs.Text = Properties.Settings.Default.disp_obs;
-            this.control.Text = Properties.Settings.Default.obrazo_upliftchart_control;
             this.data_where_var.Text = Properties.Settings.Default.obrazo_upliftchart_data_where_var;
             this.data_where_hikaku.Text = Properties.Settings.Default.obrazo_upliftchart_data_where_hikaku;
             this.data_where_value.Text = Properties.Settings.Default.obrazo_upliftchart_data_where_value;
@@ -577,7 +577,7 @@ namespace WindowsFormsApplication1
 
         internal void control_where_hikaku_combo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.control_where_hikaku.Text = this.control_where_hikaku_combo.SelectedItem.ToString();
+            this.control_where_hikaku.Text = this.control_where_hikaku_combo.Text;
             this.generate_code();
         }
 
@@ -603,6 +603,7 @@ namespace WindowsFormsApplication1
                 string str6 = "";
                 ArrayList list = new ArrayList();
                 this.varlistBox.Items.Clear();
+                if (File.Exists(path))
                 using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     using (StreamReader reader = new StreamReader(stream, Encoding.GetEncoding("Shift_JIS")))
@@ -1067,7 +1068,7 @@ namespace WindowsFormsApplication1
 
         internal void data_where_hikaku_combo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.data_where_hikaku.Text = this.data_where_hikaku_combo.SelectedItem.ToString();
+            this.data_where_hikaku.Text = this.data_where_hikaku_combo.Text;
             this.generate_code();
         }
 
@@ -1093,6 +1094,7 @@ namespace WindowsFormsApplication1
                 string str6 = "";
                 ArrayList list = new ArrayList();
                 this.varlistBox.Items.Clear();
+                if (File.Exists(path))
                 using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     using (StreamReader reader = new StreamReader(stream, Encoding.GetEncoding("Shift_JIS")))
@@ -3278,7 +3280,7 @@ namespace WindowsFormsApplication1
                 {
                     int num5 = str8.IndexOf("model=");
                     string str5 = "";
-                    for (int j = 0; j <= 0x29; j++)
+                    for (int j = 0; (j <= 0x29) && (((num5 + 6) + j) < str8.Length); j++)
                     {
                         if (str8.Substring((num5 + 6) + j, 1) == ",")
                         {
@@ -3694,7 +3696,10 @@ namespace WindowsFormsApplication1
                     File.Delete(str2);
                 }
                 this.result.Text = "N";
-                this.data_where_hikaku.Text = this.data_where_hikaku_combo.SelectedItem.ToString();
+                if (this.data_where_hikaku_combo.SelectedItem != null)
+                {
+                    this.data_where_hikaku.Text = this.data_where_hikaku_combo.SelectedItem.ToString();
+                }
                 Properties.Settings.Default.obrazo_upliftchart_model = this.model.Text;
                 Properties.Settings.Default.obrazo_upliftchart_test = this.test.Text;
                 Properties.Settings.Default.obrazo_upliftchart_data = this.data.Text;
@@ -3907,6 +3912,7 @@ namespace WindowsFormsApplication1
                 string str7 = "";
                 ArrayList list = new ArrayList();
                 this.varlistBox.Items.Clear();
+                if (File.Exists(path))
                 using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     using (StreamReader reader = new StreamReader(stream, Encoding.GetEncoding("Shift_JIS")))
