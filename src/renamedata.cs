@@ -66,7 +66,7 @@ namespace WindowsFormsApplication1
                 }
                 foreach (string dirPath in Directory.GetDirectories(Properties.Settings.Default.rootfolder + "\\" + folder))
                 {
-                    if (Path.GetFileNameWithoutExtension(dirPath) == textBox1.Text) //同じ名前のフォルダがあるなら
+                    if (Path.GetFileName(dirPath) == textBox1.Text) //同じ名前のフォルダがあるなら
                     {
                         message.Text = "既存の名前と重複しています! 名前を変更してください";
                         textBox1.BackColor = Color.Red;
@@ -93,7 +93,7 @@ namespace WindowsFormsApplication1
 
         private void memo_TextChanged(object sender, EventArgs e)
         {
-            OK_btn.Visible = textBox1.Text != "" && (memo.Text != initmemo.Text || (textBox1.Text != initname.Text && message.Text == ""));
+            OK_btn.Visible = textBox1.Text != "" && (textBox1.Text == initname.Text || message.Text == "") && (memo.Text != initmemo.Text || textBox1.Text != initname.Text);
         }
 
         private void OK_btn_Click(object sender, EventArgs e)
