@@ -28,7 +28,7 @@ namespace WindowsFormsApplication1
                             StreamReader srs = new StreamReader(rootdir.Text + @"\version.txt", Encoding.GetEncoding("utf-8"));
                             string tmps = srs.ReadToEnd();
                             srs.Close();
-                            double tmpver = System.Convert.ToDouble(tmps.Trim());
+                            double tmpver = tmps.Trim() != "" ? System.Convert.ToDouble(tmps.Trim()) : double.NaN;
                             if (tmpver > 8 && this.openFileDialog1.FileName.ToUpper().EndsWith("WPS.EXE")) {
                                 MessageBox.Show("選択したexeファイル " + this.openFileDialog1.FileName + "\r\n\r\n" +
                                                 "設定されている分析ディレクトリ " + this.rootdir.Text + " は SAS で分析することを想定しています。WPS で分析することはできません。WPS で分析するディレクトリを設定するには、設定をすべてリセットしてから指定してください。指定を取り消します。", "エラー",
