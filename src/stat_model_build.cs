@@ -398,7 +398,7 @@ namespace WindowsFormsApplication1
 								              parm_dir + "\\varlist.txt" ) ;
 							
 							string windir = System.Environment.GetEnvironmentVariable("windir");  
-							using(StreamWriter sw = new StreamWriter(pgm_sas.Text))
+							using(StreamWriter sw = new StreamWriter(pgm_sas.Text,false,System.Text.Encoding.GetEncoding("shift_jis")))
 							{
 								sw.WriteLine(code);
 							}
@@ -465,6 +465,8 @@ namespace WindowsFormsApplication1
 							string svf3 = rootfolder + "\\scorecode" + "\\" + outcode.Text + "\\" + outcode.Text;
 							string scorecode = WindowsFormsApplication1.Properties.Settings.Default.rootfolder + "\\scorecode\\" + outcode.Text;
 							
+							if(Directory.Exists(parm_dir))
+							{
 							File.Copy(parm_dir +"\\memo.txt",scorecode +"\\memo.txt",true);
 							File.Copy(parm_dir +"\\datetime.txt",scorecode +"\\datetime.txt",true);
 							File.Copy(parm_dir + "\\y.txt",scorecode+"\\y.txt",true);
@@ -474,6 +476,7 @@ namespace WindowsFormsApplication1
 								File.Copy(parm_dir + "\\target.txt",scorecode+"\\target.txt",true);
 							}
 							File.Copy(parm_dir + "\\varlist.txt",scorecode+"\\varlist.txt",true);
+							}
 							
 							if(File.Exists(svf3) == true)
 							{
