@@ -22,7 +22,7 @@ namespace WindowsFormsApplication1
 				cancel.Visible=false;
 				otherbtn_invisible(submit);
 				result.Text="N";
-				data_where_hikaku.Text=data_where_hikaku_combo.SelectedItem.ToString();
+				if (data_where_hikaku_combo.SelectedItem!=null) data_where_hikaku.Text=data_where_hikaku_combo.SelectedItem.ToString();
 				Properties.Settings.Default.obrazo_datasamp_data=data.Text;
 				Properties.Settings.Default.obrazo_datasamp_y=y.Text;
 				Properties.Settings.Default.obrazo_datasamp_target=target.Text;
@@ -108,7 +108,7 @@ namespace WindowsFormsApplication1
 					}
 					submit.Visible=false;
 					string checkfile;
-					checkfile=Properties.Settings.Default.rootfolder + string.Format("\\data\\{0}",outsamp.Text)+Properties.Settings.Default.datatype;//分析データのじっぷだけチェック
+					checkfile=Properties.Settings.Default.rootfolder + string.Format("\\data\\{0}\\{0}",outsamp.Text)+Properties.Settings.Default.datatype;//分析データのじっぷだけチェック
 					if (System.IO.File.Exists(checkfile))
 					{
 						DateTime dt=System.IO.File.GetLastWriteTime(checkfile);
@@ -925,6 +925,7 @@ namespace WindowsFormsApplication1
 				string buf="";
 				ArrayList arrlist = new System.Collections.ArrayList();ArrayList arrlist2 = new System.Collections.ArrayList();
 				varlistBox.Items.Clear();
+					if (System.IO.File.Exists(targetfile))
 					using (System.IO.FileStream fileStream = new System.IO.FileStream(targetfile, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
 					using (System.IO.StreamReader streamReader = new System.IO.StreamReader(fileStream, System.Text.Encoding.GetEncoding("Shift_JIS")))
 					{
@@ -1291,6 +1292,7 @@ namespace WindowsFormsApplication1
 				string buf="";
 				ArrayList arrlist = new System.Collections.ArrayList();ArrayList arrlist2 = new System.Collections.ArrayList();
 				varlistBox.Items.Clear();
+					if (System.IO.File.Exists(targetfile))
 					using (System.IO.FileStream fileStream = new System.IO.FileStream(targetfile, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
 					using (System.IO.StreamReader streamReader = new System.IO.StreamReader(fileStream, System.Text.Encoding.GetEncoding("Shift_JIS")))
 					{
