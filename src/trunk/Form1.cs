@@ -579,6 +579,7 @@ fs, System.Text.Encoding.GetEncoding("Shift_JIS")))
                 string line = "";
                 ArrayList a = new ArrayList();
                 varlistBox.Items.Clear();
+                if (System.IO.File.Exists(fil))
                 using (System.IO.FileStream fs2 = new System.IO.FileStream(
                     fil, System.IO.FileMode.Open,
                     System.IO.FileAccess.Read,
@@ -917,6 +918,7 @@ fs, System.Text.Encoding.GetEncoding("Shift_JIS")))
                 string line = "";
                 ArrayList a = new ArrayList();
                 varlistBox.Items.Clear();
+                if (System.IO.File.Exists(fil))
                 using (System.IO.FileStream fs2 = new System.IO.FileStream(
                     fil, System.IO.FileMode.Open,
                     System.IO.FileAccess.Read,
