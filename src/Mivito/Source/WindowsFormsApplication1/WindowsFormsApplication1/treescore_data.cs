@@ -858,7 +858,7 @@ namespace WindowsFormsApplication1
 
                 result.Text = "N";
 
-                data_where_hikaku.Text = data_where_hikaku_combo.SelectedItem.ToString();
+                if (data_where_hikaku_combo.SelectedItem != null) data_where_hikaku.Text = data_where_hikaku_combo.SelectedItem.ToString();
 
                 Properties.Settings.Default.obrazo_treescore_model = model.Text;
                 Properties.Settings.Default.obrazo_treescore_data = data.Text;
@@ -1099,7 +1099,7 @@ namespace WindowsFormsApplication1
         {
             if (chuudan.Text == "Y")
             {
-                treescore_chudan.Instance.Dispose();
+                treescore_data_chudan.Instance.Dispose();
             }
 
             FileInfo f = new FileInfo("incpgm.log");
@@ -2026,7 +2026,7 @@ namespace WindowsFormsApplication1
 
         private void data_where_hikaku_combo_SelectedIndexChanged(object sender, EventArgs e)
         {
-            data_where_hikaku.Text = data_where_hikaku_combo.SelectedItem.ToString();
+            data_where_hikaku.Text = data_where_hikaku_combo.Text;
             generate_code();
         }
 
@@ -2080,6 +2080,7 @@ namespace WindowsFormsApplication1
                 ArrayList varlist3 = new ArrayList();
                 ArrayList varlist4 = new ArrayList();
                 varlistBox.Items.Clear();
+                if (System.IO.File.Exists(libdatafile))
                 using (FileStream fs = new System.IO.FileStream(libdatafile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     using (StreamReader reader = new StreamReader(fs, System.Text.Encoding.GetEncoding("Shift_JIS")))
