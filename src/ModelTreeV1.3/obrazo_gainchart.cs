@@ -28,7 +28,7 @@ namespace WindowsFormsApplication1
                     File.Delete(p);
                 }
                 result.Text = "N";
-                data_where_hikaku.Text = data_where_hikaku_combo.SelectedItem.ToString();
+                if (data_where_hikaku_combo.SelectedItem != null) data_where_hikaku.Text = data_where_hikaku_combo.SelectedItem.ToString();
                 //項目の保存
                 Properties.Settings.Default.obrazo_gainchart_model = model.Text;
                 Properties.Settings.Default.obrazo_gainchart_test = test.Text;
@@ -947,7 +947,7 @@ namespace WindowsFormsApplication1
         private void data_where_hikaku_combo_SelectedIndexChanged(object sender, EventArgs e)
         {
 
-            data_where_hikaku.Text = data_where_hikaku_combo.SelectedItem.ToString();
+            data_where_hikaku.Text = data_where_hikaku_combo.Text;
 
             generate_code();
 
