@@ -26,8 +26,8 @@ namespace WindowsFormsApplication1
                     System.IO.File.Delete(str4);
                 }
                 this.result.Text = "N";
-                this.data_where_hikaku.Text = this.data_where_hikaku_combo.SelectedItem.ToString();
-                this.control_where_hikaku.Text = this.control_where_hikaku_combo.SelectedItem.ToString();
+                if (this.data_where_hikaku_combo.SelectedItem != null) this.data_where_hikaku.Text = this.data_where_hikaku_combo.SelectedItem.ToString();
+                if (this.control_where_hikaku_combo.SelectedItem != null) this.control_where_hikaku.Text = this.control_where_hikaku_combo.SelectedItem.ToString();
                 Properties.Settings.Default.obrazo_cross_data = this.data.Text;
                 Properties.Settings.Default.obrazo_cross_y = this.y.Text;
                 Properties.Settings.Default.obrazo_cross_target = this.target.Text;
