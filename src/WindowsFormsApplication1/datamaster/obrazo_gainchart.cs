@@ -294,6 +294,7 @@ namespace WindowsFormsApplication1
                     string lne = "";
                     System.Collections.ArrayList ABC = new System.Collections.ArrayList();
                     varlistBox.Items.Clear();
+                    if (System.IO.File.Exists(ini_file))
                     using (System.IO.FileStream fs = new System.IO.FileStream(ini_file, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
                     using (System.IO.StreamReader sr = new System.IO.StreamReader(fs, System.Text.Encoding.GetEncoding("Shift_JIS")))
                     {
