@@ -1690,7 +1690,7 @@ namespace WindowsFormsApplication1
                 rename_btn.Visible = true;
                 delete_btn.Visible = true;
                 selected.Text = listBox_name.SelectedItems[0].ToString() + " " + listBox_yymmdd.SelectedItems[0].ToString() + " " + listBox_memo.SelectedItems[0].ToString();
-                selected.Text = selected.Text.Substring(0, selected.Text.IndexOf(" "));
+                selected.Text = listBox_name.SelectedItems[0].ToString();
                 this.listBox_name.TopIndex = listBox_yymmdd.TopIndex;
                 this.listBox_memo.TopIndex = listBox_yymmdd.TopIndex;
             }
@@ -1708,7 +1708,7 @@ namespace WindowsFormsApplication1
                 rename_btn.Visible = true;
                 delete_btn.Visible = true;
                 selected.Text = listBox_name.SelectedItems[0].ToString() + " " + listBox_yymmdd.SelectedItems[0].ToString() + " " + listBox_memo.SelectedItems[0].ToString();
-                selected.Text = selected.Text.Substring(0, selected.Text.IndexOf(" "));
+                selected.Text = listBox_name.SelectedItems[0].ToString();
                 this.listBox_name.TopIndex = listBox_memo.TopIndex;
                 this.listBox_yymmdd.TopIndex = listBox_memo.TopIndex;
             }
@@ -1724,7 +1724,7 @@ namespace WindowsFormsApplication1
                 rename_btn.Visible = true;
                 delete_btn.Visible = true;
                 selected.Text = listBox_name.SelectedItems[0].ToString() + " " + listBox_yymmdd.SelectedItems[0].ToString() + " " + listBox_memo.SelectedItems[0].ToString();
-                selected.Text = selected.Text.Substring(0, selected.Text.IndexOf(" "));
+                selected.Text = listBox_name.SelectedItems[0].ToString();
                 this.listBox_yymmdd.TopIndex = listBox_name.TopIndex;
                 this.listBox_memo.TopIndex = listBox_name.TopIndex;
             }

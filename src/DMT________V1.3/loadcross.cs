@@ -778,7 +778,7 @@ namespace WindowsFormsApplication1
                 }
                 //選択中のファイル名を格納する
                 selected.Text = listBox_name.SelectedItems[0].ToString() + " " + listBox_yymmdd.SelectedItems[0].ToString() + " " + listBox_memo.SelectedItems[0].ToString();
-                selected.Text = selected.Text.Substring(0, selected.Text.IndexOf(" "));
+                selected.Text = listBox_name.SelectedItems[0].ToString();
 
                 listBox_yymmdd.TopIndex = listBox_name.TopIndex;
                 listBox_memo.TopIndex = listBox_name.TopIndex;
@@ -808,7 +808,7 @@ namespace WindowsFormsApplication1
                 }
                 //選択中のファイル名を格納する
                 selected.Text = listBox_name.SelectedItems[0].ToString() + " " + listBox_yymmdd.SelectedItems[0].ToString() + " " + listBox_memo.SelectedItems[0].ToString();
-                selected.Text = selected.Text.Substring(0, selected.Text.IndexOf(" "));
+                selected.Text = listBox_name.SelectedItems[0].ToString();
 
                 listBox_name.TopIndex = listBox_yymmdd.TopIndex;
                 listBox_memo.TopIndex = listBox_yymmdd.TopIndex;
@@ -838,7 +838,7 @@ namespace WindowsFormsApplication1
                 }
                 //選択中のファイル名を格納する
                 selected.Text = listBox_name.SelectedItems[0].ToString() + " " + listBox_yymmdd.SelectedItems[0].ToString() + " " + listBox_memo.SelectedItems[0].ToString();
-                selected.Text = selected.Text.Substring(0, selected.Text.IndexOf(" "));
+                selected.Text = listBox_name.SelectedItems[0].ToString();
 
                 listBox_name.TopIndex = listBox_memo.TopIndex;
                 listBox_yymmdd.TopIndex = listBox_memo.TopIndex;

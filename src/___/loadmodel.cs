@@ -857,7 +857,7 @@ namespace WindowsFormsApplication1
                 }
 
                 selected.Text = listBox_name.SelectedItems[0].ToString() + " " + listBox_yymmdd.SelectedItems[0].ToString() + " " + listBox_memo.SelectedItems[0].ToString();
-                selected.Text = selected.Text.Substring(0, selected.Text.IndexOf(" "));
+                selected.Text = listBox_name.SelectedItems[0].ToString();
 
                 listBox_yymmdd.TopIndex = listBox_name.TopIndex;
                 listBox_memo.TopIndex = listBox_name.TopIndex;
@@ -889,7 +889,7 @@ namespace WindowsFormsApplication1
                 }
 
                 selected.Text = listBox_name.SelectedItems[0].ToString() + " " + listBox_yymmdd.SelectedItems[0].ToString() + " " + listBox_memo.SelectedItems[0].ToString();
-                selected.Text = selected.Text.Substring(0, selected.Text.IndexOf(" "));
+                selected.Text = listBox_name.SelectedItems[0].ToString();
 
                 listBox_name.TopIndex = listBox_yymmdd.TopIndex;
                 listBox_memo.TopIndex = listBox_yymmdd.TopIndex;
@@ -921,7 +921,7 @@ namespace WindowsFormsApplication1
                 }
 
                 selected.Text = listBox_name.SelectedItems[0].ToString() + " " + listBox_yymmdd.SelectedItems[0].ToString() + " " + listBox_memo.SelectedItems[0].ToString();
-                selected.Text = selected.Text.Substring(0, selected.Text.IndexOf(" "));
+                selected.Text = listBox_name.SelectedItems[0].ToString();
 
                 listBox_name.TopIndex = listBox_memo.TopIndex;
                 listBox_yymmdd.TopIndex = listBox_memo.TopIndex;

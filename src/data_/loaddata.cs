@@ -832,7 +832,7 @@ MessageBoxIcon.Question) == DialogResult.Yes)
                     this.delete_btn.Visible = false;
                 }
                 this.selected.Text = this.listBox_name.SelectedItems[0].ToString() + " " + this.listBox_yymmdd.SelectedItems[0].ToString() + " " + this.listBox_memo.SelectedItems[0].ToString();
-                this.selected.Text = this.selected.Text.Substring(0, this.selected.Text.IndexOf(" "));
+                this.selected.Text = this.listBox_name.SelectedItems[0].ToString();
 
                 //他のリストボックスも選択行を表示させるようにした
                 this.listBox_yymmdd.TopIndex = this.listBox_name.TopIndex;
@@ -862,7 +862,7 @@ MessageBoxIcon.Question) == DialogResult.Yes)
                     this.delete_btn.Visible = false;
                 }
                 this.selected.Text = this.listBox_name.SelectedItems[0].ToString() + " " + this.listBox_yymmdd.SelectedItems[0].ToString() + " " + this.listBox_memo.SelectedItems[0].ToString();
-                this.selected.Text = this.selected.Text.Substring(0, this.selected.Text.IndexOf(" "));
+                this.selected.Text = this.listBox_name.SelectedItems[0].ToString();
 
 
                 //他のリストボックスも選択行を表示させるようにした
@@ -894,7 +894,7 @@ MessageBoxIcon.Question) == DialogResult.Yes)
                     this.delete_btn.Visible = false;
                 }
                 this.selected.Text = this.listBox_name.SelectedItems[0].ToString() + " " + this.listBox_yymmdd.SelectedItems[0].ToString() + " " + this.listBox_memo.SelectedItems[0].ToString();
-                this.selected.Text = this.selected.Text.Substring(0, this.selected.Text.IndexOf(" "));
+                this.selected.Text = this.listBox_name.SelectedItems[0].ToString();
 
                 //他のリストボックスも選択行を表示させるようにした
                 this.listBox_name.TopIndex = this.listBox_memo.TopIndex;
