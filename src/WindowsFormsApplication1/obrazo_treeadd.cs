@@ -13,6 +13,7 @@ namespace WindowsFormsApplication1
         /// obrazo_treeを呼び出したインスタンス静的参照用
         /// </summary>
         private static obrazo_treeadd _crossInstance;
+        private bool outmodel_existed;
 
 
 
@@ -259,6 +260,7 @@ namespace WindowsFormsApplication1
                 //
                 generate_code();
                 string dir = Properties.Settings.Default.rootfolder+ "\\treemodel\\"+outmodel.Text; 
+                outmodel_existed = Directory.Exists(dir);
                 Directory.CreateDirectory(string.Format("{0}\\",dir));
 
 
@@ -654,7 +656,7 @@ namespace WindowsFormsApplication1
                             status.Text = "実行を中断しました";
                             try
                             {
-                                if (System.IO.Directory.Exists(rootfolder + "\\treemodel\\" + outmodel.Text))
+                                if (!outmodel_existed && System.IO.Directory.Exists(rootfolder + "\\treemodel\\" + outmodel.Text))
                                     System.IO.Directory.Delete(rootfolder + "\\treemodel\\" + outmodel.Text, true);
                             }
                             catch
@@ -685,7 +687,7 @@ namespace WindowsFormsApplication1
                         status.Text = "実行を中断しました";
                         try
                         {
-                            if (System.IO.Directory.Exists(rootfolder + "\\treemodel\\" + outmodel.Text))
+                            if (!outmodel_existed && System.IO.Directory.Exists(rootfolder + "\\treemodel\\" + outmodel.Text))
                                 System.IO.Directory.Delete(rootfolder + "\\treemodel\\" + outmodel.Text, true);
                         }
                         catch
