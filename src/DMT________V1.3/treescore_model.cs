@@ -11,6 +11,7 @@ namespace WindowsFormsApplication1
     public partial class treescore_model : Form
     {
         private static treescore_model _crossInstance;
+        private bool outmodel_existed;
 
         internal void generate_code()
         {
@@ -703,6 +704,7 @@ namespace WindowsFormsApplication1
                 {
                     //treemodelのサブライブラリの作成
                     string tmodeldir = Properties.Settings.Default.rootfolder + "\\treemodel\\" + outmodel.Text;
+                    outmodel_existed = System.IO.Directory.Exists(tmodeldir);
                     System.IO.Directory.CreateDirectory(String.Format("{0}\\", tmodeldir));
                 }
 
@@ -898,7 +900,7 @@ namespace WindowsFormsApplication1
                             //treevalmodel部分データセットの後始末
                             try
                             {
-                                if (System.IO.Directory.Exists(Properties.Settings.Default.rootfolder + "\\treemodel\\" + outmodel.Text))
+                                if (!outmodel_existed && System.IO.Directory.Exists(Properties.Settings.Default.rootfolder + "\\treemodel\\" + outmodel.Text))
                                 {
                                     System.IO.Directory.Delete(Properties.Settings.Default.rootfolder + "\\treemodel\\" + outmodel.Text, true);
                                 }
@@ -946,7 +948,7 @@ namespace WindowsFormsApplication1
                         //treeval_model部分データセットの後始末
                         try
                         {
-                            if (System.IO.Directory.Exists(Properties.Settings.Default.rootfolder + "\\treemodel\\" + outmodel.Text))
+                            if (!outmodel_existed && System.IO.Directory.Exists(Properties.Settings.Default.rootfolder + "\\treemodel\\" + outmodel.Text))
                             {
                                 System.IO.Directory.Delete(Properties.Settings.Default.rootfolder + "\\treemodel\\" + outmodel.Text, true);
                             }
