@@ -827,6 +827,7 @@ namespace WindowsFormsApplication1
         }
 
         private static treescore_data _crossInstance;
+        private bool outscore_existed;
         public static treescore_data crossInstance
         {
             get { return _crossInstance; }
@@ -878,6 +879,7 @@ namespace WindowsFormsApplication1
                 if (outscore.Text != "")
                 {
                     var outscorepath = Properties.Settings.Default.rootfolder + "\\data\\" + outscore.Text;
+                    outscore_existed = System.IO.Directory.Exists(outscorepath);
                     System.IO.Directory.CreateDirectory(@outscorepath + "\\");
                 }
 
@@ -1047,7 +1049,7 @@ namespace WindowsFormsApplication1
                         MessageBox.Show("実行を中断しました", "お知らせ", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         try
                         {
-                            if (Directory.Exists(Properties.Settings.Default.rootfolder + "\\data\\" + outscore.Text))
+                            if (!outscore_existed && Directory.Exists(Properties.Settings.Default.rootfolder + "\\data\\" + outscore.Text))
                             {
                                 Directory.Delete(Properties.Settings.Default.rootfolder + "\\data\\" + outscore.Text, true);
                             }
