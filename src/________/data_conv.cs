@@ -13,6 +13,7 @@ namespace WindowsFormsApplication1
     public class data_conv : Form
     {
         private static data_conv _crossInstance;
+        private bool outdata_existed;
         public static data_conv crossInstance
         {
             get
@@ -874,6 +875,7 @@ namespace WindowsFormsApplication1
                 string liboutdata = rootfolder + "\\data\\" + outdata.Text;
 
                 // 出力先ディレクトリ作成
+                outdata_existed = System.IO.Directory.Exists(liboutdata);
                 System.IO.Directory.CreateDirectory(rootfolder + "\\data\\" + outdata.Text + "\\");
 
                 // コードを保存するファイルの作成
@@ -1066,7 +1068,7 @@ namespace WindowsFormsApplication1
                             status.Text = "実行を中断しました";
                             try
                             {
-                                if (System.IO.Directory.Exists(Settings.Default.rootfolder + "\\data\\" + outdata.Text))
+                                if (!outdata_existed && System.IO.Directory.Exists(Settings.Default.rootfolder + "\\data\\" + outdata.Text))
                                 {
                                     System.IO.Directory.Delete(Settings.Default.rootfolder + "\\data\\" + outdata.Text,
                                                                true);
@@ -1093,7 +1095,7 @@ namespace WindowsFormsApplication1
                         status.Text = "実行を中断しました";
                         try
                         {
-                            if (System.IO.Directory.Exists(Settings.Default.rootfolder + "\\data\\" + outdata.Text))
+                            if (!outdata_existed && System.IO.Directory.Exists(Settings.Default.rootfolder + "\\data\\" + outdata.Text))
                             {
                                 System.IO.Directory.Delete(Settings.Default.rootfolder + "\\data\\" + outdata.Text,
                                                            true);
