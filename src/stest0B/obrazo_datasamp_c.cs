@@ -13,6 +13,7 @@ namespace WindowsFormsApplication1
 	#pragma warning disable 649
 	public partial class obrazo_datasamp : System.Windows.Forms.Form
 	{
+		private bool outsamp_existed, outtest_existed;
 
 		private void submit_Click(object sender, System.EventArgs e)
 		{
@@ -42,9 +43,11 @@ namespace WindowsFormsApplication1
 				generate_code();
 				string targetdir=Properties.Settings.Default.rootfolder + "\\data\\"+outsamp.Text;
 				dirpath=string.Format("{0}\\", targetdir);
+				outsamp_existed=System.IO.Directory.Exists(targetdir);
 				System.IO.Directory.CreateDirectory(dirpath);
 				string targetdir2=Properties.Settings.Default.rootfolder + "\\data\\"+outtest.Text;
 				dirpath=string.Format("{0}\\", targetdir2);
+				outtest_existed=System.IO.Directory.Exists(targetdir2);
 				System.IO.Directory.CreateDirectory(dirpath);
 				string windir0=Environment.GetEnvironmentVariable("windir");
 				System.IO.StreamWriter sw = new System.IO.StreamWriter(pgm_sas.Text);
@@ -261,7 +264,7 @@ namespace WindowsFormsApplication1
 							status.Visible=true;
 							status.Text="実行を中断しました";
 							try{
-								if(System.IO.Directory.Exists(Properties.Settings.Default.rootfolder+"\\data\\"+outsamp.Text)==true)
+								if(!outsamp_existed && System.IO.Directory.Exists(Properties.Settings.Default.rootfolder+"\\data\\"+outsamp.Text)==true)
 								{System.IO.Directory.Delete(Properties.Settings.Default.rootfolder+"\\data\\"+outsamp.Text,true);}
 							}
 							catch
@@ -272,7 +275,7 @@ namespace WindowsFormsApplication1
 							}
 							//検証データ情報削除
 							try{
-								if(System.IO.Directory.Exists(Properties.Settings.Default.rootfolder+"\\data\\"+outtest.Text)==true)
+								if(!outtest_existed && System.IO.Directory.Exists(Properties.Settings.Default.rootfolder+"\\data\\"+outtest.Text)==true)
 								{System.IO.Directory.Delete(Properties.Settings.Default.rootfolder+"\\data\\"+outtest.Text,true);}
 							}
 							catch
@@ -294,7 +297,7 @@ namespace WindowsFormsApplication1
 						status.Text="実行を中断しました";
 						//分析データ情報削除
 						try{
-							if(System.IO.Directory.Exists(Properties.Settings.Default.rootfolder+"\\data\\"+outsamp.Text)==true)
+							if(!outsamp_existed && System.IO.Directory.Exists(Properties.Settings.Default.rootfolder+"\\data\\"+outsamp.Text)==true)
 							{System.IO.Directory.Delete(Properties.Settings.Default.rootfolder+"\\data\\"+outsamp.Text,true);}
 						}
 						catch
@@ -305,7 +308,7 @@ namespace WindowsFormsApplication1
 						}
 						//検証データ情報削除
 						try{
-							if(System.IO.Directory.Exists(Properties.Settings.Default.rootfolder+"\\data\\"+outtest.Text)==true)
+							if(!outtest_existed && System.IO.Directory.Exists(Properties.Settings.Default.rootfolder+"\\data\\"+outtest.Text)==true)
 							{System.IO.Directory.Delete(Properties.Settings.Default.rootfolder+"\\data\\"+outtest.Text,true);}
 						}
 						catch
