@@ -391,7 +391,7 @@ namespace WindowsFormsApplication1
 			string outdir_Test = WindowsFormsApplication1.Properties.Settings.Default.rootfolder + @"\treemodel\" + "TEST_" + outmodel.Text ;
 			if (System.IO.Directory.Exists(outdir_Test) == true)
 			{
-				if (System.IO.File.Exists(outdir_Test + @"\" +"TEST_" + outmodel.Text + Properties.Settings.Default.datatype) == true)
+				if (System.IO.File.Exists(outdir_Test + @"\" +"TEST_" + outmodel.Text + Properties.Settings.Default.datatype) == true && System.IO.File.GetLastWriteTime(outdir_Test + @"\" +"TEST_" + outmodel.Text + Properties.Settings.Default.datatype) > System.DateTime.Parse(Submit_time.Text))
 				{
 					StreamWriter fs_txt;
 					fs_txt = new StreamWriter(outdir_Test + @"\"+"data.txt");
@@ -540,7 +540,7 @@ namespace WindowsFormsApplication1
 					}
 
 				}
-				else
+				else if (System.IO.File.Exists(outdir_Test + @"\" +"TEST_" + outmodel.Text + Properties.Settings.Default.datatype) == false)
 				{
 					//SASを読み込んでないのにフォルダが出来た場合削除
 					System.IO.Directory.Delete(outdir_Test, true);
