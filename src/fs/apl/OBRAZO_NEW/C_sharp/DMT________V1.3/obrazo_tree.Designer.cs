@@ -8,7 +8,7 @@ namespace WindowsFormsApplication1 {
 
             if (System.IO.Directory.Exists(workfolder))
             {
-                if (System.IO.File.Exists(workfolder + @"\TEST_" + outmodel.Text + Properties.Settings.Default.datatype))
+                if (System.IO.File.Exists(workfolder + @"\TEST_" + outmodel.Text + Properties.Settings.Default.datatype) && System.IO.File.GetLastWriteTime(workfolder + @"\TEST_" + outmodel.Text + Properties.Settings.Default.datatype) > System.DateTime.Parse(Submit_time.Text))
                 {
               /***************************** 実行状況フォルダ格納ファイル作成 *****************/
                     System.IO.StreamWriter sw_data = new System.IO.StreamWriter(workfolder + @"\data.txt");
@@ -107,8 +107,8 @@ namespace WindowsFormsApplication1 {
                         fi_lg3.Delete();
                     /***************************** ここまで実行状況フォルダ格納ファイル作成終了 ****************/
                 }
-                else
-                    System.IO.Directory.Delete(workfolder);
+                else if (!System.IO.File.Exists(workfolder + @"\TEST_" + outmodel.Text + Properties.Settings.Default.datatype))
+                    System.IO.Directory.Delete(workfolder, true);
             }
             System.IO.FileInfo fi_1 = new System.IO.FileInfo("incpgm.log"); //incpgm.logを削除
             if (fi_1.Exists)
