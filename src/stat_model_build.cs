@@ -305,7 +305,7 @@ namespace WindowsFormsApplication1
 					
 						foreach (System.Diagnostics.Process PrevProcess in System.Diagnostics.Process.GetProcessesByName(WindowsFormsApplication1.Properties.Settings.Default.exename))
 						{
-							if (PrevProcess.StartTime.ToString() == Submit_time.Text)
+							if (PrevProcess.StartTime >= DateTime.Parse(Submit_time.Text) && PrevProcess.StartTime < DateTime.Parse(Submit_time.Text).AddSeconds(2))
 							{
 								PrevProcess.Kill();
 								PrevProcess.Close();

@@ -502,7 +502,7 @@ namespace WindowsFormsApplication1 {
 						//実行中プロセスの終了
 						Process[] ps = System.Diagnostics.Process.GetProcessesByName(Properties.Settings.Default.exename);
 						foreach (Process p in ps) {
-							if(p.StartTime.ToString() == Submit_time.Text) {
+							if(p.StartTime >= DateTime.Parse(Submit_time.Text) && p.StartTime < DateTime.Parse(Submit_time.Text).AddSeconds(2)) {
 							p.Kill();
 							p.Close();
 							}

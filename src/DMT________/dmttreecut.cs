@@ -1138,7 +1138,7 @@ namespace WindowsFormsApplication1
             Process[] aprocess = Process.GetProcessesByName(Properties.Settings.Default.exename);
             foreach (Process process in aprocess)
             {
-                if (process.StartTime.ToString() == Submit_time.Text)
+                if (process.StartTime >= DateTime.Parse(Submit_time.Text) && process.StartTime < DateTime.Parse(Submit_time.Text).AddSeconds(2))
                 {
                     process.Kill();
                     process.Close();

@@ -595,7 +595,7 @@ namespace WindowsFormsApplication1
                 if (result.Text == "Y") {
                     foreach (Process pro in Process.GetProcessesByName(Properties.Settings.Default.exename))
                     {
-                        if ( pro.StartTime.ToString() == Submit_time.Text ) {
+                        if ( pro.StartTime >= DateTime.Parse(Submit_time.Text) && pro.StartTime < DateTime.Parse(Submit_time.Text).AddSeconds(2) ) {
                             pro.Kill();
                             pro.Close();
                         }

@@ -783,7 +783,7 @@ namespace WindowsFormsApplication1
                 {
                     foreach (Process process in Process.GetProcessesByName(Properties.Settings.Default.exename))
                     {
-                        if (process.StartTime.ToString() == this.Submit_time.Text)
+                        if (process.StartTime >= DateTime.Parse(this.Submit_time.Text) && process.StartTime < DateTime.Parse(this.Submit_time.Text).AddSeconds(2))
                         {
                             process.Kill();
                             process.Close();
