@@ -393,6 +393,7 @@ namespace WindowsFormsApplication1 {
 					sasdisp_btn3.Visible = false;
 					sasdisp_btn4.Visible = false;
 					sasdisp_btn5.Visible = false;
+					outcode.ReadOnly = true;
 
 					//Htmlフォルダの中身を削除する。
 					foreach (string file1 in System.IO.Directory.GetFiles(
@@ -831,6 +832,7 @@ namespace WindowsFormsApplication1 {
 		/// sasが終了したとき
 		/////////////////////// 中断したとき以外もこのセクションに到達する。
 		private void Process_Exited(object sender, EventArgs e) {
+		outcode.ReadOnly = false;
 
 		if(chuudan.Text == "Y") {
 		treescore_chudan.Instance.Dispose();
