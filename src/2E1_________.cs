@@ -13,6 +13,8 @@ namespace WindowsFormsApplication1
     {
         private void Process_Exited(object sender, System.EventArgs e)
         {
+            outcode.ReadOnly = false;
+            ParameterEstimates.ReadOnly = false;
             if (chuudan.Text == "Y")
             {
                 stat_model_build_chudan.Instance.Dispose();

@@ -182,6 +182,8 @@ namespace WindowsFormsApplication1
 				sasdisp_btn.Visible = false;
 				sasdisp_btn2.Visible = false;
 				sasdisp_btn3.Visible = false;
+				outcode.ReadOnly = true;
+				ParameterEstimates.ReadOnly = true;
 
 				string rootfolder = WindowsFormsApplication1.Properties.Settings.Default.rootfolder;
 				string[] f0s;
