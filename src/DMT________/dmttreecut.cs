@@ -69,6 +69,7 @@ namespace WindowsFormsApplication1
         private System.Windows.Forms.CheckBox disp_modal;
         private static obrazo_treecut _crossInstance;
         private bool outmodel_existed;
+        private System.Collections.Generic.List<string> outtwig_existed = new System.Collections.Generic.List<string>();
         public delegate void MyEventHandler(object sender, System.Diagnostics.DataReceivedEventArgs e);
         public event MyEventHandler myEvent;
 
@@ -1033,6 +1034,7 @@ namespace WindowsFormsApplication1
                 String dname = Properties.Settings.Default.rootfolder + @"\treemodel\" + outmodel.Text;
 
                 outmodel_existed = Directory.Exists(dname);
+                outtwig_existed.Clear();
 
                 System.IO.Directory.CreateDirectory(string.Format(@"{0}\", dname));
 
@@ -1046,6 +1048,7 @@ namespace WindowsFormsApplication1
 
                         String di2name = Properties.Settings.Default.rootfolder + @"\treemodel\" + couttwig[ic2];
 
+                        if (Directory.Exists(di2name)) outtwig_existed.Add(couttwig[ic2]);
                         System.IO.Directory.CreateDirectory(string.Format(@"{0}\", di2name));
 
                     }
@@ -1613,7 +1616,7 @@ namespace WindowsFormsApplication1
                                 {
 
                                 try {
-                                    if (Directory.Exists(Properties.Settings.Default.rootfolder + @"\treemodel\" + couttwigv1[ic])) {
+                                    if (!outtwig_existed.Contains(couttwigv1[ic]) && Directory.Exists(Properties.Settings.Default.rootfolder + @"\treemodel\" + couttwigv1[ic])) {
                                         Directory.Delete(Properties.Settings.Default.rootfolder + @"\treemodel\" + couttwigv1[ic], true);
                                         }
                                     } catch {
@@ -1642,7 +1645,7 @@ namespace WindowsFormsApplication1
                             {
 
                                 try {
-                                        if (Directory.Exists(Properties.Settings.Default.rootfolder + @"\treemodel\" + couttwigv1[ic])) {
+                                        if (!outtwig_existed.Contains(couttwigv1[ic]) && Directory.Exists(Properties.Settings.Default.rootfolder + @"\treemodel\" + couttwigv1[ic])) {
                                    Directory.Delete(Properties.Settings.Default.rootfolder + @"\treemodel\" + couttwigv1[ic], true);
                                         }
                                     } catch {
