@@ -461,7 +461,7 @@ namespace WindowsFormsApplication1
 													   "エラー", MessageBoxButtons.OK,
 								MessageBoxIcon.Error);
 						try{
-							if(System.IO.Directory.Exists(Properties.Settings.Default.rootfolder+"\\data\\"+outsamp.Text)==true)
+							if(System.IO.Directory.Exists(Properties.Settings.Default.rootfolder+"\\data\\"+outsamp.Text)==true && !File.Exists(checkfile))
 							{System.IO.Directory.Delete(Properties.Settings.Default.rootfolder+"\\data\\"+outsamp.Text,true);}
 						}
 						catch
@@ -558,7 +558,7 @@ namespace WindowsFormsApplication1
 													   "エラー", MessageBoxButtons.OK,
 								MessageBoxIcon.Error);
 						try{
-							if(System.IO.Directory.Exists(Properties.Settings.Default.rootfolder+"\\data\\"+outtest.Text)==true)
+							if(System.IO.Directory.Exists(Properties.Settings.Default.rootfolder+"\\data\\"+outtest.Text)==true && !File.Exists(checkfile2))
 							{System.IO.Directory.Delete(Properties.Settings.Default.rootfolder+"\\data\\"+outtest.Text,true);}
 						}
 						catch
