@@ -1129,7 +1129,7 @@ namespace WindowsFormsApplication1
                         //treeval_model部分データセットの後始末
                         try
                         {
-                            if (System.IO.Directory.Exists(Properties.Settings.Default.rootfolder + "\\treemodel\\" + outmodel.Text))
+                            if (!outmodel_existed && System.IO.Directory.Exists(Properties.Settings.Default.rootfolder + "\\treemodel\\" + outmodel.Text))
                             {
                                 System.IO.Directory.Delete(Properties.Settings.Default.rootfolder + "\\treemodel\\" + outmodel.Text, true);
                             }

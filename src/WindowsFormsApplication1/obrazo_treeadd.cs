@@ -1076,7 +1076,7 @@ namespace WindowsFormsApplication1
                                                          );
                     try
                     {
-                        if (System.IO.Directory.Exists(rootfolder + "\\treemodel\\" + outmodel.Text))
+                        if (!outmodel_existed && System.IO.Directory.Exists(rootfolder + "\\treemodel\\" + outmodel.Text))
                             System.IO.Directory.Delete(rootfolder + "\\treemodel\\" + outmodel.Text, true);
                     }
                     catch

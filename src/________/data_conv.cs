@@ -1319,7 +1319,7 @@ namespace WindowsFormsApplication1
                                     MessageBoxIcon.Error);
                     try
                     {
-                        if (System.IO.Directory.Exists(Settings.Default.rootfolder + "\\data\\" + outdata.Text))
+                        if (!outdata_existed && System.IO.Directory.Exists(Settings.Default.rootfolder + "\\data\\" + outdata.Text))
                         {
                             System.IO.Directory.Delete(Settings.Default.rootfolder + "\\data\\" + outdata.Text,
                                                        true);

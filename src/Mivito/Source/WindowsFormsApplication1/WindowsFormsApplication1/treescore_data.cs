@@ -1194,7 +1194,7 @@ namespace WindowsFormsApplication1
                         MessageBox.Show("予測値付与データセット " + outscore.Text + " を ディレクトリ " + outpath + " に作成できませんでした", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         try
                         {
-                            if (Directory.Exists(Properties.Settings.Default.rootfolder + "\\data\\" + outscore.Text))
+                            if (!outscore_existed && Directory.Exists(Properties.Settings.Default.rootfolder + "\\data\\" + outscore.Text))
                             {
                                 Directory.Delete(Properties.Settings.Default.rootfolder + "\\data\\" + outscore.Text, true);
                             }
