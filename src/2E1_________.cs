@@ -106,7 +106,7 @@ namespace WindowsFormsApplication1
 
                     String tmpp = System.Environment.GetEnvironmentVariable("windir");
 
-                    StreamWriter file_obj1 = new StreamWriter(pgm_sas.Text);
+                    StreamWriter file_obj1 = new StreamWriter(pgm_sas.Text, false, System.Text.Encoding.GetEncoding("shift_jis"));
                     file_obj1.WriteLine(tmpstr);
                     file_obj1.Close();
                     // SAS実行部分、バックグラウンドで実行し、終了するまで待つ、という処理
