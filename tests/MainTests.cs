@@ -124,5 +124,87 @@ namespace WindowsFormsApplication1.Tests
             }));
             Assert.True(Directory.Exists(Path.Combine(root, "data", "d1")));
         }
+
+        [Fact]
+        public void Renamemodel_refuses_a_name_already_taken_when_the_memo_is_changed_too()
+        {
+            string root = T.Root();
+            T.Model(root, "m1", "memo");
+            T.Model(root, "m2", "memo");
+            var f = new loadmodel('D');
+            f.Show();
+            T.Get<ListBox>(f, "listBox_name").SelectedItem = "m1";
+            T.Answering(() => T.Click(f, "rename_btn"), (System.Action<Form>)(r =>
+            {
+                T.Get<TextBox>(r, "memo").Text = "new memo";
+                T.Get<TextBox>(r, "textBox1").Text = "m2";
+                Assert.False(T.Get<Button>(r, "OK_btn").Visible);
+                Assert.Contains("重複", T.Get<Label>(r, "message").Text);
+                T.Get<TextBox>(r, "memo").Text = "newer memo";   // editing the memo again keeps the name refused
+                Assert.False(T.Get<Button>(r, "OK_btn").Visible);
+                r.Close();
+            }));
+            Assert.True(File.Exists(Path.Combine(root, "treemodel", "m1", "m1.sas7bdat")));
+            Assert.Equal("memo", File.ReadAllText(Path.Combine(root, "treemodel", "m1", "memo.txt")).Trim());
+        }
+
+        [Fact]
+        public void Renamedata_keeps_a_name_already_taken_refused_when_the_memo_is_then_changed()
+        {
+            string root = T.Root();
+            T.Data(root, "d1", "x1");
+            T.Data(root, "d2", "x1");
+            var f = new loaddata('D');
+            f.Show();
+            T.Get<ListBox>(f, "listBox_name").SelectedItem = "d1";
+            T.Answering(() => T.Click(f, "rename_btn"), (System.Action<Form>)(r =>
+            {
+                T.Get<TextBox>(r, "textBox1").Text = "d2";
+                T.Get<TextBox>(r, "memo").Text = "new memo";
+                Assert.False(T.Get<Button>(r, "OK_btn").Visible);
+                r.Close();
+            }));
+            Assert.True(File.Exists(Path.Combine(root, "data", "d1", "d1.sas7bdat")));
+        }
+
+        [Fact]
+        public void Loadmodel_for_a_gain_chart_keeps_uplift_models_out_after_sorting()
+        {
+            string root = T.Root();
+            T.Model(root, "m1", "memo");
+            T.Model(root, "u1", "memo", control: true);
+            var f = new obrazo_gainchart();
+            f.Show();
+            T.Answering(() => T.Click(f, "model_btn"), (System.Action<Form>)(d =>
+            {
+                var names = T.Get<ListBox>(d, "listBox_name");
+                Assert.Equal(new[] { "m1" }, names.Items.Cast<string>());
+                foreach (string sort in new[] { "name_btn", "datetime_btn", "memo_btn" })
+                {
+                    T.Click(d, sort);
+                    Assert.Equal(new[] { "m1" }, names.Items.Cast<string>());
+                }
+                d.Close();
+            }));
+            T.Close(f);
+        }
+
+        [Fact]
+        public void Loadscorecode_shows_a_score_code_whose_name_has_a_space()
+        {
+            string root = T.Root();
+            string dir = Path.Combine(root, "scorecode", "c 1");
+            Directory.CreateDirectory(dir);
+            foreach (string t in new[] { "c 1", "varlist.txt", "datetime.txt", "memo.txt", "y.txt", "ytype.txt", "target.txt" })
+                File.WriteAllText(Path.Combine(dir, t), "x\r\n");
+            var f = new loadscorecode('D');
+            f.Show();
+            T.Get<ListBox>(f, "listBox_name").SelectedItem = "c 1";
+            int browsers = Application.OpenForms.OfType<Browse>().Count();
+            T.Answering(() => T.Click(f, "disp_btn"), "Yes");
+            Assert.Equal(browsers + 1, Application.OpenForms.OfType<Browse>().Count());
+            foreach (Browse b in Application.OpenForms.OfType<Browse>().ToList()) b.Close();
+            T.Close(f);
+        }
     }
 }
