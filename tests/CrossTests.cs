@@ -285,5 +285,27 @@ namespace WindowsFormsApplication1.Tests
             Assert.Empty(names.Items);
             T.Close(f);
         }
+
+        [Fact]
+        public void Cross_value_list_of_the_data_where_variable_opens_and_sets_when_SAS_wrote_no_values()
+        {
+            string root = T.Root();
+            T.Data(root, "d1", "1 y N 8 目的", "2 x1 N 8 説明1", "3 x2 C 8 説明2");
+            var f = new obrazo_cross();
+            f.Show();
+            T.Answering(() => T.Click(f, "data_btn"), T.PickFirst, "Yes");
+            var list = T.Get<ListBox>(f, "varlistBox");
+            T.Click(f, "data_where_var_btn");
+            list.SelectedIndex = 2;
+            T.Click(f, "data_where_var_btn");
+            Assert.Equal("x2", T.Get<TextBox>(f, "data_where_var").Text);
+            T.Click(f, "data_where_value_btn");
+            Assert.Equal(new[] { "[クリア]" }, list.Items.Cast<object>().Select(x => x.ToString()));
+            list.SelectedIndex = 0;
+            T.Click(f, "data_where_value_btn");
+            Assert.Equal("...", T.Get<Button>(f, "data_where_value_btn").Text);
+            Assert.Equal("", T.Get<TextBox>(f, "data_where_value").Text);
+            T.Close(f);
+        }
     }
 }

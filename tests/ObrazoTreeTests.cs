@@ -216,5 +216,67 @@ namespace WindowsFormsApplication1.Tests
             Assert.False(T.Get<Button>(f, "submit").Visible);
             T.Close(f);
         }
+
+        [Fact]
+        public void Run_drops_the_test_results_of_its_own_model_but_keeps_those_of_a_model_with_a_longer_name()
+        {
+            string root = Root();
+            // test results scored with model _tree (stale once _tree is made again) and with another model _tree1
+            T.Model(root, "TEST__tree", "[TREESCORE] %dmt_treescore(model=model._tree,data=testdata.d1,outmodel=testmdl.TEST__tree,y=y,target=,outcode=" + root + "\\scorecode\\_temp_code);");
+            T.Model(root, "TEST__tree1", "[TREESCORE] %dmt_treescore(model=model._tree1,data=testdata.d1,outmodel=testmdl.TEST__tree1,y=y,target=,outcode=" + root + "\\scorecode\\_temp_code);");
+            var f = Show();
+            T.Answering(() => T.Click(f, "data_btn"), T.PickFirst, "Yes");
+            Pick(f, "y_btn", "y");
+            Pick(f, "x_btn", "x1", "x2");
+            Assert.Equal("_tree", T.Get<TextBox>(f, "outmodel").Text);
+            Run(f);
+            Assert.False(Directory.Exists(Path.Combine(root, "treemodel", "TEST__tree")));
+            Assert.True(File.Exists(Path.Combine(root, "treemodel", "TEST__tree1", "TEST__tree1.sas7bdat")));
+            T.Close(f);
+        }
+
+        [Fact]
+        public void With_mincnt_AUTO_an_emptied_err_rate_hides_jikkou()
+        {
+            string root;
+            var f = Open(out root);
+            Assert.Equal("AUTO", T.Get<TextBox>(f, "mincnt").Text);
+            Assert.True(T.Get<Button>(f, "submit").Visible);
+            T.Get<TextBox>(f, "err_rate").Text = "";
+            Assert.False(T.Get<Button>(f, "submit").Visible);
+            T.Close(f);
+        }
+
+        [Fact]
+        public void CV_run_that_makes_the_model_but_no_CV_summary_ends_with_the_model_kept()
+        {
+            string root;
+            var f = Open(out root);
+            T.Get<RadioButton>(f, "radio_CV_Y").Checked = true;
+            string model = Path.Combine(root, "treemodel", "_tree");
+            // as SAS would when its cross-validation part fails: the model data set, no _tree_CV summary
+            Run(f, () => File.WriteAllText(Path.Combine(model, "_tree.sas7bdat"), ""));
+            Assert.Equal("d1", File.ReadAllText(Path.Combine(model, "data.txt")).Trim());
+            Assert.False(File.Exists(Path.Combine(model + "_CV", "_tree_CV.sas7bdat")));
+            Assert.True(T.Get<Button>(f, "html").Visible);
+            T.Close(f);
+        }
+
+        [Fact]
+        public void Value_list_of_the_data_where_variable_opens_and_sets_when_SAS_wrote_no_values()
+        {
+            string root;
+            var f = Open(out root);
+            Pick(f, "data_where_var_btn", "x2");
+            Assert.Equal("x2", T.Get<TextBox>(f, "data_where_var").Text);
+            T.Click(f, "data_where_value_btn");
+            var list = T.Get<ListBox>(f, "varlistBox");
+            Assert.Equal(new[] { "[クリア]" }, list.Items.Cast<object>().Select(x => x.ToString()));
+            list.SelectedIndex = 0;
+            T.Click(f, "data_where_value_btn");
+            Assert.Equal("...", T.Get<Button>(f, "data_where_value_btn").Text);
+            Assert.Equal("", T.Get<TextBox>(f, "data_where_value").Text);
+            T.Close(f);
+        }
     }
 }
