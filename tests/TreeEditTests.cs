@@ -119,6 +119,20 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void Parent_node_list_opens_empty_when_the_run_lists_none()
+        {
+            string root = T.Root();
+            TreeModel.Make(root, "m1");
+            Settings.Default.obrazo_treetab_model = "m1";
+            var f = Open();
+            T.Click(f, "parent_btn");   // the SAS run leaves no maxlvl.txt
+            var list = T.Get<ListBox>(f, "varlistBox");
+            Assert.True(list.Visible);
+            Assert.Empty(list.Items);   // no node to choose
+            T.Close(f);
+        }
+
+        [Fact]
         public void Submit_writes_the_treetab_call_runs_it_and_moves_and_shows_the_page()
         {
             string root = T.Root();
@@ -296,6 +310,29 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void Chudan_keeps_the_earlier_model_that_the_cut_was_to_overwrite()
+        {
+            string root = T.Root();
+            TreeModel.Make(root, "m1");
+            string m2 = TreeModel.Make(root, "m2");
+            File.SetLastWriteTime(Path.Combine(m2, "m2.sas7bdat"), DateTime.Now.AddDays(-1));   // made by an earlier run
+            Settings.Default.obrazo_treecut_model = "m1";
+            Settings.Default.obrazo_treecut_maxlvl = "2";
+            var f = Open();
+            T.Get<TextBox>(f, "outmodel").Text = "m2";
+            Assert.Contains("注意: outmodel=m2", T.Get<TextBox>(f, "textBox1").Text);
+            var submit = T.Get<Button>(f, "submit");
+            Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", "10");
+            try { submit.PerformClick(); } finally { Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", null); }
+            Assert.True(T.Until(() => submit.Visible && submit.Text == "中断"));
+            T.Answering(() => submit.PerformClick(), "はい", "OK");
+            Assert.Equal("実行を中断しました", T.Get<Label>(f, "status").Text);
+            Assert.True(File.Exists(Path.Combine(m2, "m2.sas7bdat")));
+            Assert.True(File.Exists(Path.Combine(m2, "memo.txt")));
+            T.Close(f);
+        }
+
+        [Fact]
         public void Last_page_button_shows_the_saved_page()
         {
             string root = T.Root();
@@ -378,6 +415,20 @@ namespace WindowsFormsApplication1.Tests
             Assert.Contains("libname twig2 \"" + root + "\\treemodel\\t2\";", code);
             Assert.Contains("%dmt_treeadd(model=model.m1,outmodel=outmodel.m3\r\n,addnode=11\r\n12\r\n,addtwig=twig1.t1\r\ntwig2.t2\r\n", code);
             Assert.True(T.Get<Button>(f, "submit").Visible);
+            T.Close(f);
+        }
+
+        [Fact]
+        public void Terminal_node_list_opens_empty_when_the_run_lists_none()
+        {
+            string root = T.Root();
+            TreeModel.Make(root, "m1");
+            Settings.Default.obrazo_treeadd_model = "m1";
+            var f = Open();
+            T.Click(f, "addnode_btn");   // the SAS run leaves no maxlvl.txt
+            var list = T.Get<ListBox>(f, "varlistBox");
+            Assert.True(list.Visible);
+            Assert.Equal(new[] { "[クリア]" }, list.Items.Cast<string>());   // no node to choose
             T.Close(f);
         }
 

@@ -252,6 +252,20 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void Treescore2_uplift_model_with_the_data_prediction_named_as_pred_is_not_run()
+        {
+            string root = Root("2_model", "m1");
+            Model(root, "m1", "C", "\"1\"", control: true);
+            var f = new obrazo_treescore2();
+            f.Show();
+            Assert.True(Shown(f, "control_pred"));
+            Assert.True(Shown(f, "submit"));
+            Box(f, "data_pred").Text = "DIF_CONF";   // named as pred
+            Assert.False(Shown(f, "submit"));
+            f.Close();
+        }
+
+        [Fact]
         public void Treescore2_reset_restores_the_defaults()
         {
             string root = Root("2_model", "m1", "2_pred", "p1", "2_outcode", "c1", "2_unmatch", "LOW");
