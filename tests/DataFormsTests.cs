@@ -138,6 +138,26 @@ namespace WindowsFormsApplication1.Tests
             T.Close(f);
         }
 
+        [Fact]
+        public void DataRead_keeps_the_saved_data_set_when_a_read_into_its_name_leaves_none()
+        {
+            string root = T.Root();
+            string dir = T.Data(root, "a1", "1 x1 N");
+            File.SetLastWriteTime(Path.Combine(dir, "a1.sas7bdat"), DateTime.Now.AddHours(-1));   // saved by an earlier read
+            var f = new data_read();
+            f.Show();
+            T.Get<TextBox>(f, "csvdata").Text = Sample(root, "a.csv", "x1,y\r\n1,2\r\n");
+            T.Get<CheckBox>(f, "checkBox1").Checked = true;
+            T.Get<TextBox>(f, "outname").Text = "a1";
+            Assert.Equal(System.Drawing.Color.LightBlue, T.Get<TextBox>(f, "outname").BackColor);
+
+            Run(f);
+
+            Assert.True(File.Exists(Path.Combine(dir, "a1.sas7bdat")));
+            Assert.Equal("memo of a1\r\n", File.ReadAllText(Path.Combine(dir, "memo.txt")));
+            T.Close(f);
+        }
+
         /// <summary>ラベル・フォーマット on data set d1 (older than the run, as the stand-in leaves it), from the given source.</summary>
         static format_def FormatDef(string root, string radio)
         {
@@ -189,6 +209,19 @@ namespace WindowsFormsApplication1.Tests
 
             Assert.Contains(error, T.Get<TextBox>(f, "textBox1").Text);
             Assert.False(File.Exists(Path.Combine(root, "pgm.sas")));
+            T.Close(f);
+        }
+
+        [Fact]
+        public void FormatDef_keeps_the_lines_of_a_label_statement_apart()
+        {
+            string root = T.Root();
+            var f = FormatDef(root, "radio_saspgm");
+            T.Get<TextBox>(f, "saspgm").Text = Sample(root, "lab.sas", "data a;set b;\r\nlabel sex='性別'\r\nx1='身長';\r\nrun;\r\n");
+
+            Run(f);
+
+            Assert.Contains("proc datasets nolist library=data;modify d1;\r\n  label \r\n sex='性別' \r\n x1='身長' \r\n ;\r\n run;quit;", T.Pgm(root));
             T.Close(f);
         }
 
@@ -321,6 +354,45 @@ namespace WindowsFormsApplication1.Tests
             Assert.Contains("%dmt_datasamp(data=data.d1,y=y,outsamp=outsamp.SAMP_d1,outtest=outtest.TEST_d1,language=JAPANESE)", T.Pgm(root));
             Assert.False(Directory.Exists(Path.Combine(root, "data", "SAMP_d1")));
             Assert.False(Directory.Exists(Path.Combine(root, "data", "TEST_d1")));
+            T.Close(f);
+        }
+
+        [Fact]
+        public void DataSamp_keeps_a_seed_with_zeros_inside()
+        {
+            string root = T.Root();
+            var f = DataSamp(root);
+            T.Get<TextBox>(f, "samprate").Text = "0.7";
+            T.Get<TextBox>(f, "seed").Text = "1000";
+            Assert.Equal("1000", T.Get<TextBox>(f, "seed").Text);
+
+            Run(f);
+
+            Assert.Contains(",samprate=0.7,seed=1000,", T.Pgm(root));
+            T.Close(f);
+        }
+
+        [Fact]
+        public void DataSamp_chudan_after_both_data_sets_are_written_keeps_and_notes_them()
+        {
+            string root = T.Root();
+            var f = DataSamp(root);
+            T.Get<TextBox>(f, "samprate").Text = "0.7";
+            string samp = Path.Combine(root, "data", "SAMP_d1"), test = Path.Combine(root, "data", "TEST_d1");
+            var submit = T.Get<Button>(f, "submit");
+            Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", "10");
+            try { submit.PerformClick(); } finally { Environment.SetEnvironmentVariable("SAS_STANDIN_SECONDS", null); }
+            Assert.True(T.Until(() => submit.Visible && submit.Text == "中断"));
+            // SAS has written both data sets and is still finishing when 中断 is clicked
+            File.WriteAllText(Path.Combine(samp, "SAMP_d1.sas7bdat"), "");
+            File.WriteAllText(Path.Combine(test, "TEST_d1.sas7bdat"), "");
+
+            T.Answering(() => submit.PerformClick(), "はい");
+
+            Assert.Equal("実行が終了しました", Status(f));
+            Assert.True(File.Exists(Path.Combine(samp, "SAMP_d1.sas7bdat")));
+            AssertNoted(samp, "[SAMPDATA]", "%dmt_datasamp(data=data.d1,y=y");
+            AssertNoted(test, "[TESTDATA]", "%dmt_datasamp(data=data.d1,y=y");
             T.Close(f);
         }
     }

@@ -126,6 +126,24 @@ namespace WindowsFormsApplication1.Tests
             Assert.False(submit.Visible);
             T.Close(f);
         }
+
+        [Fact]
+        public void Where_value_list_opens_with_only_clear_when_the_run_leaves_no_values()
+        {
+            string root = T.Root();
+            T.Data(root, "d1", "1 y C 1 目的", "2 p N 8 予測", "3 age N 8 年齢");
+            var f = new obrazo_gainchart();
+            f.Show();
+            T.Get<TextBox>(f, "data").Text = "d1";
+            T.Get<TextBox>(f, "data_where_var").Text = "age";
+
+            T.Click(f, "data_where_value_btn");
+
+            Assert.Contains("proc freq data=data.d1(keep=age);tables age/noprint", T.Pgm(root));
+            Assert.Equal(new[] { "[クリア]" }, T.Get<ListBox>(f, "varlistBox").Items.Cast<string>());
+            Assert.Equal("セット", T.Get<Button>(f, "data_where_value_btn").Text);
+            T.Close(f);
+        }
     }
 
     public class CompareplotTests
