@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using WindowsFormsApplication1.Properties;
 using Xunit;
@@ -70,6 +71,63 @@ namespace WindowsFormsApplication1.Tests
             f.Close();
         }
 
+        /// <summary>The _LASTSAVE_ parameter set in root\parmset as the program keeps it: 223 "//name=value" lines, with saved stat model settings.</summary>
+        static void LastSave(string root)
+        {
+            string dir = Path.Combine(root, "parmset", "_LASTSAVE_");
+            Directory.CreateDirectory(dir);
+            var lines = Enumerable.Range(0, 223).Select(i => "//p" + i + "=").ToArray();
+            lines[1] = "//exefile=" + T.Stub;
+            lines[208] = "//stat_model_data=d1";
+            lines[210] = "//stat_model_y=y";
+            lines[213] = "//stat_model_numx=x1 x2";
+            lines[215] = "//stat_model_maxiter=50";
+            lines[221] = "//version=9.4";
+            File.WriteAllLines(Path.Combine(dir, "parm.txt"), lines);
+        }
+
+        [Fact]
+        public void Chosen_root_restores_the_stat_model_settings_of_its_last_save()
+        {
+            string root = T.Root();
+            LastSave(root);
+            var f = Open();
+            Assert.Equal(new[] { "確認", "お知らせ" }, Captions(() => T.Click(f, "rootfolder_btn"), DialogResult.Yes, DialogResult.OK));
+            var set = Settings.Default;
+            Assert.Equal(new[] { "d1", "y", "x1 x2", "50", "9.4" }, new[] { set.stat_model_data, set.stat_model_y, set.stat_model_numx, set.stat_model_maxiter, set.version });
+            f.Close();
+        }
+
+        [Fact]
+        public void Typed_root_restores_the_stat_model_settings_of_its_last_save()
+        {
+            string root = T.Root();
+            LastSave(root);
+            var f = Open();
+            T.Click(f, "direct_input");
+            T.Get<TextBox>(f, "rootdir").Text = root;
+            T.Answering(() => T.Click(f, "button1"), "Yes", "OK");
+            var set = Settings.Default;
+            Assert.Equal(new[] { "d1", "y", "x1 x2", "50", "9.4" }, new[] { set.stat_model_data, set.stat_model_y, set.stat_model_numx, set.stat_model_maxiter, set.version });
+            f.Close();
+        }
+
+        [Fact]
+        public void Typed_folder_refused_at_the_question_leaves_the_root_and_gets_no_submit_bat()
+        {
+            string root = T.Root();
+            string chosen = Path.Combine(Path.GetTempPath(), "obrazo_empty_" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Directory.CreateDirectory(chosen);
+            var f = Open();
+            T.Click(f, "direct_input");
+            T.Get<TextBox>(f, "rootdir").Text = chosen;
+            T.Answering(() => T.Click(f, "button1"), "No");
+            Assert.Equal(root, T.Get<TextBox>(f, "rootdir").Text);
+            Assert.False(File.Exists(Path.Combine(chosen, "submit.bat")));
+            Assert.Equal(root, Settings.Default.rootfolder);
+            f.Close();
+        }
+
         [Fact]
         public void Typed_SAS_location_is_accepted_after_the_version_probe()
         {
@@ -87,6 +145,21 @@ namespace WindowsFormsApplication1.Tests
             Assert.Equal("sas", Settings.Default.exename);
             Assert.True(T.Get<Button>(f, "SASMACR_btn").Enabled);
             Assert.True(T.Get<Button>(f, "sample_btn").Enabled);
+            f.Close();
+        }
+
+        [Fact]
+        public void Typed_SAS_location_is_accepted_when_the_last_version_probe_left_version_txt_empty()
+        {
+            string root = T.Root();
+            File.WriteAllText(Path.Combine(root, "version.txt"), "");
+            Settings.Default.exefile = "まだ設定されていません";
+            var f = Open();
+            T.Click(f, "direct_input");
+            T.Get<TextBox>(f, "exe_loc").Text = T.Stub;
+            T.Click(f, "button2");
+            Assert.Equal(T.Stub, Settings.Default.exefile);
+            Assert.Equal("9.4", File.ReadAllText(Path.Combine(root, "version.txt")).Trim());
             f.Close();
         }
 

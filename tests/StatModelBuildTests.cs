@@ -82,6 +82,20 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void Stepwise_regression_reads_est_only_in_the_steps_for_SAS_before_9_2()
+        {
+            string root = Root();
+            var f = Open("y", "x1 x2");
+            T.Get<RadioButton>(f, "radio_selection_stepwise").Checked = true;
+            T.Run(f, () => { }, "OK");
+            string pgm = T.Pgm(root);
+            // SAS 9.2 and later make no est (no outest=): the steps that read it run only for 9.1 and before
+            Assert.Contains("%if %eval(&ver1 <= 9.1) %then %do;\r\nproc transpose data=est(keep=x1\r\nx2 intercept) out=est2;run;", pgm);
+            Assert.Contains("proc sort data=parameters out=outparm." + PE + ";by no;run;\r\n%end;\r\n%if %eval(&ver1 >= 9.2) %then %do;", pgm);
+            T.Close(f);
+        }
+
+        [Fact]
         public void Run_that_returns_a_model_saves_its_description_with_the_model_and_the_score_code()
         {
             string root = Root();
@@ -127,6 +141,25 @@ namespace WindowsFormsApplication1.Tests
             Assert.Equal("<html>stat</html>", File.ReadAllText(Path.Combine(kept, "STAT_OUTPUT.html")));
             foreach (Browse b in Application.OpenForms.OfType<Browse>().ToList()) b.Close();
             T.Close(f);
+        }
+
+        [Fact]
+        public void Compare_plots_of_a_logistic_model_are_asked_in_the_language_of_the_others()
+        {
+            string root = Root();
+            Directory.CreateDirectory(Path.Combine(root, "statmodel", PE));
+            File.WriteAllText(Path.Combine(root, "statmodel", PE, PE + ".sas7bdat"), "");
+            File.WriteAllText(Path.Combine(root, "html", "stat_output", "stat_output.html"), "<html>stat</html>");
+            // the model of the last run: y=1 against the rest
+            var set = Properties.Settings.Default;
+            set.stat_model_data = "d1"; set.stat_model_y = "y"; set.stat_model_target = "1"; set.stat_model_ytype = "N"; set.stat_model_numx = "x1";
+            var f = new stat_model_build();
+            f.Show();
+            // 結果表示: the results, no gain chart, the compare plots
+            T.Answering(() => { T.Click(f, "html"); Assert.True(T.Until(() => T.Get<Button>(f, "html2").Visible)); }, "はい", "いいえ", "はい");
+            foreach (Browse b in Application.OpenForms.OfType<Browse>().ToList()) b.Close();
+            T.Close(f);
+            Assert.Contains("%dmt_compareplot(data=samp_rank10,outhtml=samp_compareplot2.html,language=ENGLISH,outpath=" + root + "\\html,y=y,target=1,pred=stat_pred2,GROUPVAR=RANK10);", T.Pgm(root));
         }
 
         [Fact]
