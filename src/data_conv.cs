@@ -479,7 +479,7 @@ namespace WindowsFormsApplication1
         private void outdata_TextChanged(object sender, EventArgs e)
         {
             outdata.Text = outdata.Text.Trim();
-            Class1 class1 = new Class1();
+            sas_tools class1 = new sas_tools();
             class1.Sasname_chk(outdata);
             // 「追加」ボタンから「...」ボタンに変わる
             data_btn.Text = "...";
@@ -1404,7 +1404,7 @@ namespace WindowsFormsApplication1
             }
             if (result == DialogResult.Yes)
             {
-                Class1 file = new Class1();
+                sas_tools file = new sas_tools();
                 file.Sasdisp("data\\" + data.Text, data.Text, "Y");
             }
         }
@@ -1432,7 +1432,7 @@ namespace WindowsFormsApplication1
             }
             if (result == DialogResult.Yes)
             {
-                Class1 file = new Class1();
+                sas_tools file = new sas_tools();
                 file.Sasdisp("data\\" + outdata.Text, outdata.Text, "Y");
             }
         }

@@ -872,7 +872,7 @@ namespace WindowsFormsApplication1
         {
              outname.Text        = outname.Text.Trim();
 
-            Class1 cls1         = new Class1();
+            sas_tools cls1         = new sas_tools();
             cls1.Sasname_chk(outname);
             outname.Text        = outname.Text.Trim();
             string rootfolder   = Properties.Settings.Default.rootfolder;
@@ -1070,7 +1070,7 @@ namespace WindowsFormsApplication1
 
             if (result == DialogResult.Yes)
             {
-                Class1 cls1                 = new Class1();
+                sas_tools cls1                 = new sas_tools();
                 cls1.Sasdisp(@"data" + @"\" + outname.Text, outname.Text, @"Y");
             }
         }

@@ -3098,7 +3098,7 @@ namespace WindowsFormsApplication1
 
             if (result == DialogResult.Yes)
             {
-                Class1 c1 = new Class1();
+                sas_tools c1 = new sas_tools();
                 c1.Sasdisp("data\\" + data.Text, data.Text, "Y");
             }
         }

@@ -189,7 +189,7 @@ namespace WindowsFormsApplication1
             DialogResult result = System.Windows.Forms.MessageBox.Show(message1, "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (result == DialogResult.Yes)
             {
-                Class1 class1 = new Class1();
+                sas_tools class1 = new sas_tools();
 
                 class1.Sasdisp("cross\\" + selected.Text, selected.Text, "N");
             }

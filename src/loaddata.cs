@@ -204,7 +204,7 @@ MessageBoxIcon.Question) == DialogResult.Yes)
             if (result1 == DialogResult.Yes)
             {
                 //処理
-                Class1 objclass = new Class1();
+                sas_tools objclass = new sas_tools();
                 objclass.Sasdisp("data" + "\\" + this.selected.Text, this.selected.Text, "Y");
             }
 

@@ -218,7 +218,7 @@ namespace WindowsFormsApplication1
     MessageBoxButtons.YesNo, MessageBoxIcon.Question)
        == DialogResult.Yes)
             {
-                Class1 cs = new Class1();
+                sas_tools cs = new sas_tools();
                 cs.Sasdisp("treemodel\\" + selected.Text, selected.Text, "Y");
             }
         }

@@ -961,7 +961,7 @@ namespace WindowsFormsApplication1
         private void plotobs_TextChanged(object sender, EventArgs e)
         {
             plotobs.Text = plotobs.Text.Trim();
-            Class1 apub = new Class1();
+            sas_tools apub = new sas_tools();
             apub.Seisupos_chk(plotobs);
             model_btn.Text = "...";
             test_btn.Text = "...";
@@ -1110,7 +1110,7 @@ namespace WindowsFormsApplication1
 
         private void from_TextChanged(object sender, EventArgs e)
         {
-            Class1 apub = new Class1();
+            sas_tools apub = new sas_tools();
             apub.Suuti_chk(from);
             model_btn.Text = "...";
             test_btn.Text = "...";
@@ -1145,7 +1145,7 @@ namespace WindowsFormsApplication1
 
         private void to_TextChanged(object sender, EventArgs e)
         {
-            Class1 apub = new Class1();
+            sas_tools apub = new sas_tools();
             apub.Suuti_chk(to);
             model_btn.Text = "...";
             test_btn.Text = "...";
@@ -1180,7 +1180,7 @@ namespace WindowsFormsApplication1
 
         private void by_TextChanged(object sender, EventArgs e)
         {
-            Class1 apub = new Class1();
+            sas_tools apub = new sas_tools();
             apub.Suuti_chk(by);
             model_btn.Text = "...";
             test_btn.Text = "...";
@@ -2240,14 +2240,14 @@ namespace WindowsFormsApplication1
 
         private void sasdisp_btn_Click(object sender, EventArgs e)
         {
-            Class1 c1 = new Class1();
+            sas_tools c1 = new sas_tools();
             c1.Sasdisp(@"treemodel\" + model.Text, model.Text, "N");
 
         }
 
         private void sasdisp_btn2_Click(object sender, EventArgs e)
         {
-            Class1 c1 = new Class1();
+            sas_tools c1 = new sas_tools();
             c1.Sasdisp(@"treemodel\" + test.Text, test.Text, "N");
         }
 
@@ -2272,14 +2272,14 @@ namespace WindowsFormsApplication1
            }
             if (result == DialogResult.Yes)
             {
-            Class1 c1 = new Class1();
+            sas_tools c1 = new sas_tools();
             c1.Sasdisp(@"data\" + data.Text, data.Text, "Y");
             }
         }
 
         private void sasdisp_btn4_Click(object sender, EventArgs e)
         {
-            Class1 c1 = new Class1();
+            sas_tools c1 = new sas_tools();
             c1.Sasdisp(@"compare_data", _compare.Text, "N");
 
         }
@@ -2287,7 +2287,7 @@ namespace WindowsFormsApplication1
         private void _compare_TextChanged(object sender, EventArgs e)
         {
             _compare.Text = _compare.Text.Trim();
-            Class1 w1 = new Class1();
+            sas_tools w1 = new sas_tools();
             w1.Sasname_chk(_compare);
             model_btn.Text = "...";
             test_btn.Text = "...";
@@ -2829,7 +2829,7 @@ namespace WindowsFormsApplication1
         private void groupnum_TextChanged(object sender, EventArgs e)
         {
 
-            Class1 apub = new Class1();
+            sas_tools apub = new sas_tools();
             apub.Seisupos_chk(groupnum);
                     model_btn.Text = "...";
                     test_btn.Text = "...";

@@ -1884,7 +1884,7 @@ namespace WindowsFormsApplication1
 			cutoff_value.Text = cutoff_value.Text.Trim();
 
 		//suutipos
-			Class1 obj = new Class1();
+			sas_tools obj = new sas_tools();
 		    obj.Suutipos_chk(cutoff_value);
 		//
 			model_btn.Text = "...";
@@ -2769,12 +2769,12 @@ namespace WindowsFormsApplication1
 
 		private void sasdisp_btn_Click(object sender, System.EventArgs e)
 		{
-				   Class1 obj = new Class1();
+				   sas_tools obj = new sas_tools();
 				   obj.Sasdisp("treemodel\\" + model.Text, model.Text ,"N");
 		}
 		private void sasdisp_btn2_Click(object sender, System.EventArgs e)
 		{
-				   Class1 obj = new Class1();
+				   sas_tools obj = new sas_tools();
 				   obj.Sasdisp("treemodel\\" + test.Text, test.Text ,"N");
 		}
 
@@ -2788,13 +2788,13 @@ namespace WindowsFormsApplication1
 			}
 			if (ret == DialogResult.Yes)
 			{
-				 Class1 obj = new Class1();
+				 sas_tools obj = new sas_tools();
 				 obj.Sasdisp("data\\" + data.Text, data.Text ,"Y");
 			}
 		}
 		private void sasdisp_btn4_Click(object sender, System.EventArgs e)
 		{
-			    Class1 obj = new Class1();
+			    sas_tools obj = new sas_tools();
 				obj.Sasdisp("correct_data", _correct.Text ,"N");
 		}
 
@@ -2804,7 +2804,7 @@ namespace WindowsFormsApplication1
 		{
  		 _correct.Text = _correct.Text.Trim();
 
-			Class1 obj = new Class1();
+			sas_tools obj = new sas_tools();
 		    obj.Sasname_chk(_correct);
 
 			model_btn.Text = "...";

@@ -630,7 +630,7 @@ namespace WindowsFormsApplication1
 			nomergen_txtBox.Text = nomergen_txtBox.Text.Trim(); //trim関数
 
 			//正の整数チェック
-			Class1 c = new Class1();
+			sas_tools c = new sas_tools();
 			c.Seisupos_chk(nomergen);
 
 			data_btn.Text="...";
@@ -737,26 +737,26 @@ namespace WindowsFormsApplication1
 			//何が選択されたか調べる
 			if (dr == DialogResult.Yes)
 			{
-				Class1 class1 = new Class1();
+				sas_tools class1 = new sas_tools();
 				class1.Sasdisp("data\\"+data.Text,data.Text, "Y");
 			}
 		}
 
 		private void sasdisp_btn2_Click(object sender, System.EventArgs e) //分析結果を表示
 		{
-			Class1 class1 = new Class1();
+			sas_tools class1 = new sas_tools();
 			class1.Sasdisp("cross\\"+outcross.Text,outcross.Text, "N");
 		}
 
 		private void sasdisp_btn4_Click(object sender, System.EventArgs e) //分析結果を表示
 		{
-			Class1 class1 = new Class1();
+			sas_tools class1 = new sas_tools();
 			class1.Sasdisp("cross\\"+outcross.Text,"_aic", "N");
 		}
 
 		private void sasdisp_btn5_Click(object sender, System.EventArgs e) //分析結果を表示
 		{
-			Class1 class1 = new Class1();
+			sas_tools class1 = new sas_tools();
 			class1.Sasdisp("cross\\"+outcross.Text,"_aicall", "N");
 		}
 

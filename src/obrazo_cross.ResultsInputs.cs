@@ -394,7 +394,7 @@ namespace WindowsFormsApplication1
 
     private void x_TextChanged(object sender, EventArgs e)
     {
-      Class1 sysfunc1 = new Class1();
+      sas_tools sysfunc1 = new sas_tools();
       sysfunc1.Sasnamelist_chk(this.x);
       this.data_btn.Text = "...";
       this.y_btn.Text = "...";
@@ -409,7 +409,7 @@ namespace WindowsFormsApplication1
 
     private void dropx_TextChanged(object sender, EventArgs e)
     {
-      Class1 sysfunc1 = new Class1();
+      sas_tools sysfunc1 = new sas_tools();
       sysfunc1.Sasnamelist_chk(this.dropx);
       this.data_btn.Text = "...";
       this.y_btn.Text = "...";
@@ -432,7 +432,7 @@ namespace WindowsFormsApplication1
       this.dropx_btn.Text = "...";
       this.varlistBox.Visible = false;
       this.sort_btn.Visible = false;
-      Class1 sysfunc1 = new Class1();
+      sas_tools sysfunc1 = new sas_tools();
       sysfunc1.Sasname_chk(this.outcross);
       generate_code();
       hissu_chk();
@@ -489,7 +489,7 @@ namespace WindowsFormsApplication1
       this.dropx_btn.Text = "...";
       this.varlistBox.Visible = false;
       this.sort_btn.Visible = false;
-      Class1 sysfunc1 = new Class1();
+      sas_tools sysfunc1 = new sas_tools();
       sysfunc1.Suuti_chk(this.crossaic);
       generate_code();
       hissu_chk();
@@ -510,7 +510,7 @@ namespace WindowsFormsApplication1
     private void maxcatn_TextChanged(object sender, EventArgs e)
     {
       maxcatn.Text = maxcatn.Text.Trim();
-      Class1 sysfunc1 = new Class1();
+      sas_tools sysfunc1 = new sas_tools();
       sysfunc1.Seisupos_chk(this.maxcatn);
       this.data_btn.Text = "...";
       this.y_btn.Text = "...";

@@ -307,7 +307,7 @@ namespace WindowsFormsApplication1
 
             if (dialog == System.Windows.Forms.DialogResult.Yes)
             {
-                Class1 cls = new Class1();
+                sas_tools cls = new sas_tools();
                 cls.Sasdisp("data" + @"\" + control.Text, control.Text, "Y");
             }
         }

@@ -424,7 +424,7 @@ namespace WindowsFormsApplication1
 
         private void x_TextChanged(object sender, EventArgs e)
         {
-            Class1 Class1_obj = new Class1();
+            sas_tools Class1_obj = new sas_tools();
             Class1_obj.Sasnamelist_chk(x);
             cross_btn.Text = "...";
             x_btn.Text = "...";
@@ -439,7 +439,7 @@ namespace WindowsFormsApplication1
 
         private void dropx_TextChanged(object sender, EventArgs e)
         {
-            Class1 Class1_obj = new Class1();
+            sas_tools Class1_obj = new sas_tools();
             Class1_obj.Sasnamelist_chk(dropx);
             cross_btn.Text = "...";
             x_btn.Text = "...";
@@ -453,7 +453,7 @@ namespace WindowsFormsApplication1
 
         private void no_TextChanged(object sender, EventArgs e)
         {
-            Class1 Class1_obj = new Class1();
+            sas_tools Class1_obj = new sas_tools();
             Class1_obj.Seisuposnegbl_chk(no);
             cross_btn.Text = "...";
             x_btn.Text = "...";
@@ -1547,7 +1547,7 @@ namespace WindowsFormsApplication1
 
         private void sasdisp_btn_Click(object sender, EventArgs e)
         {
-            Class1 Class1_obj = new Class1();
+            sas_tools Class1_obj = new sas_tools();
             Class1_obj.Sasdisp("cross\\" + cross.Text, cross.Text, "N");
         }
 

@@ -116,7 +116,7 @@ namespace WindowsFormsApplication1
     
         private void x_TextChanged(object sender, EventArgs e)
         {
-            Class1 class1 = new Class1();
+            sas_tools class1 = new sas_tools();
             class1.Sasnamelist_chk(x);
 
             cross_btn.Text = "...";
@@ -133,7 +133,7 @@ namespace WindowsFormsApplication1
 
         private void dropx_TextChanged(object sender, EventArgs e)
         {
-            Class1 class1 = new Class1();
+            sas_tools class1 = new sas_tools();
             class1.Sasnamelist_chk(dropx);
 
             cross_btn.Text = "...";
@@ -149,7 +149,7 @@ namespace WindowsFormsApplication1
 
         private void no_TextChanged(object sender, EventArgs e)
         {
-            Class1 class1 = new Class1();
+            sas_tools class1 = new sas_tools();
             class1.Seisuposnegbl_chk(no);
 
             cross_btn.Text = "...";
@@ -1311,7 +1311,7 @@ namespace WindowsFormsApplication1
 
         private void sasdisp_btn_Click(object sender, EventArgs e)
         {
-            Class1 class1 = new Class1();
+            sas_tools class1 = new sas_tools();
             class1.Sasdisp(@"cross\" + cross.Text, cross.Text, "N");
         }
 

@@ -659,7 +659,7 @@ namespace WindowsFormsApplication1
 		private void samprate_TextChanged(object sender, System.EventArgs e)
 		{
 			samprate.Text=samprate.Text.Trim();
-			Class1 c = new Class1();
+			sas_tools c = new sas_tools();
 			c.Suutipos_chk(samprate);
 			data_btn.Text="...";
 			y_btn.Text="...";
@@ -672,7 +672,7 @@ namespace WindowsFormsApplication1
 		private void outsamp_TextChanged(object sender, System.EventArgs e)
 		{
 			outsamp.Text=outsamp.Text.Trim();
-			Class1 c = new Class1();
+			sas_tools c = new sas_tools();
 			c.Sasname_chk(outsamp);//datasetの名称チェック
 			data_btn.Text="...";
 			y_btn.Text="...";
@@ -715,7 +715,7 @@ namespace WindowsFormsApplication1
 		private void outtest_TextChanged(object sender, System.EventArgs e) 
 		{
 			outtest.Text=outtest.Text.Trim();
-			Class1 c = new Class1();
+			sas_tools c = new sas_tools();
 			c.Sasname_chk(outtest);//datasetの名称チェック
 			data_btn.Text="...";
 			y_btn.Text="...";
@@ -758,7 +758,7 @@ namespace WindowsFormsApplication1
 		private void seed_TextChanged(object sender, System.EventArgs e)
 		{
 			seed.Text=seed.Text.Trim();
-			Class1 c = new Class1();
+			sas_tools c = new sas_tools();
 			c.Seisuposor0_chk(seed);
 			data_btn.Text="...";
 			y_btn.Text="...";
@@ -771,7 +771,7 @@ namespace WindowsFormsApplication1
 		private void maxgrp_TextChanged(object sender, System.EventArgs e)
 		{
 			maxgrp.Text=maxgrp.Text.Trim();
-			Class1 c = new Class1();
+			sas_tools c = new sas_tools();
 			c.Seisupos_chk(maxgrp);
 			data_btn.Text="...";
 			y_btn.Text="...";
@@ -1046,7 +1046,7 @@ namespace WindowsFormsApplication1
 			if (result == DialogResult.Yes)
 			{
 				//分析データの表示
-				Class1 t = new Class1();
+				sas_tools t = new sas_tools();
 				t.Sasdisp("data\\"+data.Text,data.Text,"Y");
 			}
 		}
@@ -1067,7 +1067,7 @@ namespace WindowsFormsApplication1
 			if (result == DialogResult.Yes)
 			{
 				//分析データの表示
-				Class1 t = new Class1();
+				sas_tools t = new sas_tools();
 				t.Sasdisp("data\\"+outsamp.Text,outsamp.Text,"Y");
 			}
 		}
@@ -1088,7 +1088,7 @@ namespace WindowsFormsApplication1
 			if (result == DialogResult.Yes)
 			{
 				//分析データの表示
-				Class1 t = new Class1();
+				sas_tools t = new sas_tools();
 				t.Sasdisp("data\\"+outtest.Text,outtest.Text,"Y");
 			}
 		}

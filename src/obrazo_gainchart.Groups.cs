@@ -309,7 +309,7 @@ namespace WindowsFormsApplication1
 
         private void groupnum_TextChanged(object sender, EventArgs e)
         {
-            Class1 Cls = new Class1();
+            sas_tools Cls = new sas_tools();
             Cls.Seisupos_chk(groupnum);
             model_btn.Text = "...";
             test_btn.Text = "...";

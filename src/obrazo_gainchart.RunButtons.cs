@@ -574,14 +574,14 @@ namespace WindowsFormsApplication1
         //　プログラムのタイトルを表示ボタン
         private void sasdisp_btn_Click(object sender, EventArgs e)
         {
-            Class1 dmtcl = new Class1();
+            sas_tools dmtcl = new sas_tools();
             dmtcl.Sasdisp("treemodel\\" + model.Text, model.Text, "N");
         }
 
         //　プログラムのタイトルを表示ボタン
         private void sasdisp_btn2_Click(object sender, EventArgs e)
         {
-            Class1 dmtcl = new Class1();
+            sas_tools dmtcl = new sas_tools();
             dmtcl.Sasdisp("treemodel\\" + test.Text, test.Text, "N");
         }
 
@@ -599,7 +599,7 @@ namespace WindowsFormsApplication1
             }
             if (result_3 == System.Windows.Forms.DialogResult.Yes)
             {
-                Class1 dmtcl = new Class1();
+                sas_tools dmtcl = new sas_tools();
                 dmtcl.Sasdisp("data\\" + data.Text, data.Text, "Y");
             }
         }
@@ -607,7 +607,7 @@ namespace WindowsFormsApplication1
         //データのタイトルを表示ボタン
         private void sasdisp_btn4_Click(object sender, EventArgs e)
         {
-            Class1 dmtcl = new Class1();
+            sas_tools dmtcl = new sas_tools();
             dmtcl.Sasdisp("gain_data", _gain.Text, "N");
         }
 
@@ -616,7 +616,7 @@ namespace WindowsFormsApplication1
         private void _gain_TextChanged(object sender, EventArgs e)
         {
             _gain.Text = _gain.Text.Trim();
-            Class1 dmtcl = new Class1();
+            sas_tools dmtcl = new sas_tools();
             dmtcl.Sasname_chk(_gain);
             model_btn.Text = "...";
             test_btn.Text = "...";

@@ -875,14 +875,14 @@ namespace WindowsFormsApplication1
         private void TP_value_TextChanged(object sender, EventArgs e)
         {
             TP_value.Text = TP_value.Text.Trim();
-            //Class1のSuuti_chk関数を流用してTP_Valueの入力内容を判定する
+            //sas_toolsのSuuti_chk関数を流用してTP_Valueの入力内容を判定する
             if (TP_value.Text.Length == 1
              && TP_value.Text == "-")
             {
                 TP_value.Text = "";
             }
 
-            Class1 cs = new Class1();
+            sas_tools cs = new sas_tools();
             cs.Suuti_chk(TP_value);
 
             model_btn.Text = "...";
@@ -916,14 +916,14 @@ namespace WindowsFormsApplication1
         private void FP_value_TextChanged(object sender, EventArgs e)
         {
             FP_value.Text = FP_value.Text.Trim();
-            //Class1のSuuti_chk関数を流用してFP_valueの入力内容を判定する
+            //sas_toolsのSuuti_chk関数を流用してFP_valueの入力内容を判定する
             if (FP_value.Text.Length == 1
              && FP_value.Text != "-")
             {
                 FP_value.Text = "";
             }
 
-            Class1 cs = new Class1();
+            sas_tools cs = new sas_tools();
             cs.Suuti_chk(FP_value);
 
             model_btn.Text = "...";

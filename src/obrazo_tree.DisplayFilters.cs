@@ -205,7 +205,7 @@ namespace WindowsFormsApplication1
             if (result == System.Windows.Forms.DialogResult.Yes)
             {
                 //SAS
-                Class1 f1 = new Class1();
+                sas_tools f1 = new sas_tools();
                 f1.Sasdisp(@"data\" + data.Text, data.Text, "Y");
             }
         }
@@ -232,7 +232,7 @@ namespace WindowsFormsApplication1
             if (result == System.Windows.Forms.DialogResult.Yes)
             {
                 //SAS
-                Class1 f1 = new Class1();
+                sas_tools f1 = new sas_tools();
                 f1.Sasdisp(@"data\" + testdata.Text, testdata.Text, "Y");
             }
         }
@@ -240,7 +240,7 @@ namespace WindowsFormsApplication1
         private void sasdisp_btn3_Click(object sender, System.EventArgs e)
         {
             //SAS
-            Class1 f1 = new Class1();
+            sas_tools f1 = new sas_tools();
             f1.Sasdisp(@"treemodel\" + outmodel.Text, outmodel.Text, "N");
         }
 
@@ -711,7 +711,7 @@ fs2, System.Text.Encoding.GetEncoding("Shift_JIS")))
             if (result == System.Windows.Forms.DialogResult.Yes)
             {
                 //SAS
-                Class1 f1 = new Class1();
+                sas_tools f1 = new sas_tools();
                 f1.Sasdisp(@"data\" + control.Text, control.Text, "Y");
             }
         }

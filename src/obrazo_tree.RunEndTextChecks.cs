@@ -564,7 +564,7 @@ namespace WindowsFormsApplication1
 
         private void x_TextChanged(object sender, EventArgs e)
         {
-            Class1 make_sasnamelist = new Class1();
+            sas_tools make_sasnamelist = new sas_tools();
             make_sasnamelist.Sasnamelist_chk(x);
             data_btn.Text = "...";
             testdata_btn.Text = "...";
@@ -582,7 +582,7 @@ namespace WindowsFormsApplication1
 
         private void dropx_TextChanged(object sender, EventArgs e)
         {
-            Class1 make_sasnamelist = new Class1();
+            sas_tools make_sasnamelist = new sas_tools();
             make_sasnamelist.Sasnamelist_chk(dropx);
             data_btn.Text = "...";
             testdata_btn.Text = "...";
@@ -606,7 +606,7 @@ namespace WindowsFormsApplication1
 
         private void ordinalx_TextChanged(object sender, EventArgs e)
         {
-            Class1 make_sasnamelist = new Class1();
+            sas_tools make_sasnamelist = new sas_tools();
             make_sasnamelist.Sasnamelist_chk(ordinalx);
             data_btn.Text = "...";
             testdata_btn.Text = "...";
@@ -624,7 +624,7 @@ namespace WindowsFormsApplication1
 
         private void cyclicx_TextChanged(object sender, EventArgs e)
         {
-            Class1 make_sasnamelist = new Class1();
+            sas_tools make_sasnamelist = new sas_tools();
             make_sasnamelist.Sasnamelist_chk(cyclicx);
             data_btn.Text = "...";
             testdata_btn.Text = "...";
@@ -650,7 +650,7 @@ namespace WindowsFormsApplication1
         private void mincnt_txtBox_TextChanged(object sender, EventArgs e)
         {
             mincnt_txtBox.Text = mincnt_txtBox.Text.Trim();
-            Class1 make_sasnamelist = new Class1();
+            sas_tools make_sasnamelist = new sas_tools();
             make_sasnamelist.Seisupos_chk(mincnt_txtBox);
             data_btn.Text = "...";
             testdata_btn.Text = "...";
@@ -670,7 +670,7 @@ namespace WindowsFormsApplication1
         private void err_rate_TextChanged(object sender, EventArgs e)
         {
             err_rate.Text = err_rate.Text.Trim();
-            Class1 make_sasnamelist = new Class1();
+            sas_tools make_sasnamelist = new sas_tools();
             make_sasnamelist.Suutipos_chk(err_rate);
             data_btn.Text = "...";
             testdata_btn.Text = "...";
@@ -705,7 +705,7 @@ namespace WindowsFormsApplication1
         private void outmodel_TextChanged(object sender, EventArgs e)
         {
             outmodel.Text = outmodel.Text.Trim();
-            Class1 make_sasnamelist = new Class1();
+            sas_tools make_sasnamelist = new sas_tools();
             make_sasnamelist.Sasname_chk(outmodel);
             data_btn.Text = "...";
             testdata_btn.Text = "...";
@@ -762,7 +762,7 @@ namespace WindowsFormsApplication1
         {
             nomergen_txtBox.Text = nomergen_txtBox.Text.Trim();
             
-            Class1 make_sasnamelist = new Class1();
+            sas_tools make_sasnamelist = new sas_tools();
             make_sasnamelist.Seisupos_chk(nomergen);
             data_btn.Text = "...";
             testdata_btn.Text = "...";
@@ -781,7 +781,7 @@ namespace WindowsFormsApplication1
 
         private void maxcatn_TextChanged(object sender, EventArgs e)
         {
-            Class1 make_sasnamelist_maxcatn = new Class1();
+            sas_tools make_sasnamelist_maxcatn = new sas_tools();
             make_sasnamelist_maxcatn.Seisupos_chk(maxcatn);
             data_btn.Text = "...";
             testdata_btn.Text = "...";

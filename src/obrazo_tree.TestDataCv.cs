@@ -320,7 +320,7 @@ namespace WindowsFormsApplication1
             }
             if (YN == DialogResult.Yes)
             {
-                Class1 Cls = new Class1();
+                sas_tools Cls = new sas_tools();
                 Cls.Sasdisp("data\\" + testcontrol.Text, testcontrol.Text, "Y");
             }
         }

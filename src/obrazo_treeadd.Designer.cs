@@ -850,7 +850,7 @@ namespace WindowsFormsApplication1
         {
             outmodel.Text= outmodel.Text.Trim();
             //
-            Class1 p1 = new Class1();
+            sas_tools p1 = new sas_tools();
             p1.Sasname_chk(outmodel);
             //
             model_btn.Text = "...";

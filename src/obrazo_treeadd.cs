@@ -1206,7 +1206,7 @@ namespace WindowsFormsApplication1
         //
         private void sasdisp_btn_Click(object sender, EventArgs e)
         {
-            Class1 wclass1 = new Class1();
+            sas_tools wclass1 = new sas_tools();
             string data_path;
             string date_short;
             data_path ="treemodel\\" + model.Text;
@@ -1218,7 +1218,7 @@ namespace WindowsFormsApplication1
 
         private void sasdisp_btn2_Click(object sender, EventArgs e)
         {
-            Class1 wclass1 = new Class1();
+            sas_tools wclass1 = new sas_tools();
             string data_path;
             string date_short;
             data_path = "treemodel\\" + outmodel.Text;
@@ -1253,7 +1253,7 @@ namespace WindowsFormsApplication1
             }
             if (result == System.Windows.Forms.DialogResult.Yes)
             {
-                Class1 wclass1 = new Class1();
+                sas_tools wclass1 = new sas_tools();
                 string data_path;
                 string date_short;
 

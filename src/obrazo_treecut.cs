@@ -313,7 +313,7 @@ namespace WindowsFormsApplication1
             outmodel.Text = outmodel.Text.Trim();
 
             /* 容量チェック */
-            Class1 cs1 = new Class1();
+            sas_tools cs1 = new sas_tools();
             cs1.Sasname_chk(outmodel);
 
             /* コントロールパネルに戻す */
@@ -2352,19 +2352,19 @@ namespace WindowsFormsApplication1
 
         private void sasdisp_btn_Click(object sender, EventArgs e)
         {
-            Class1 cs1 = new Class1();
+            sas_tools cs1 = new sas_tools();
             cs1.Sasdisp(@"treemodel\" + model.Text , model.Text, "N");
         }
 
         private void sasdisp_btn2_Click(object sender, EventArgs e)
         {
-            Class1 cs2 = new Class1();
+            sas_tools cs2 = new sas_tools();
             cs2.Sasdisp(@"treemodel\" + outmodel.Text , outmodel.Text, "N");
         }
 
         private void sasdisp_btn4_Click(object sender, EventArgs e)
         {
-            Class1 cs4 = new Class1();
+            sas_tools cs4 = new sas_tools();
             cs4.Sasdisp(@"treemodel\" + test.Text , test.Text, "N");
         }
 
@@ -2382,7 +2382,7 @@ namespace WindowsFormsApplication1
             if (result0 == System.Windows.Forms.DialogResult.Yes)
             {
 
-                Class1 cs3 = new Class1();
+                sas_tools cs3 = new sas_tools();
                 cs3.Sasdisp(@"data\" + labeldat.Text , labeldat.Text, "Y");
             }
         }

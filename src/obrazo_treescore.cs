@@ -1146,7 +1146,7 @@ namespace WindowsFormsApplication1 {
 	private void outscore_TextChanged(object sender, EventArgs e)
 		{
 
-					Class1 a1 = new Class1();
+					sas_tools a1 = new sas_tools();
 
 					a1.Sasname_chk(outscore);
 
@@ -1178,7 +1178,7 @@ namespace WindowsFormsApplication1 {
 	private void pred_TextChanged(object sender, EventArgs e)
 		{
 			pred.Text = pred.Text.Trim();
-					Class1 a1 = new Class1();
+					sas_tools a1 = new sas_tools();
 					a1.Sasname_chk(pred);
 
 			generate_code();
@@ -1187,7 +1187,7 @@ namespace WindowsFormsApplication1 {
 	private void outmodel_TextChanged(object sender, EventArgs e)
 		{
 			outmodel.Text = outmodel.Text.Trim();
-					Class1 a1 = new Class1();
+					sas_tools a1 = new sas_tools();
 					a1.Sasname_chk(outmodel);
 
     				model_btn.Text         = "...";
@@ -1222,7 +1222,7 @@ namespace WindowsFormsApplication1 {
 	private void outcode_TextChanged(object sender, EventArgs e)
 		{
 			outcode.Text = outcode.Text.Trim();
-					Class1 a1 = new Class1();
+					sas_tools a1 = new sas_tools();
 					a1.Sasname1_chk(outcode);
 
     				model_btn.Text         = "...";
@@ -1807,7 +1807,7 @@ namespace WindowsFormsApplication1 {
 	}
 
 	private void sasdisp_btn_Click(object sender, EventArgs e) {
-		 Class1 sdisp1 = new Class1();
+		 sas_tools sdisp1 = new sas_tools();
 		 sdisp1.Sasdisp("treemodel\\" + model.Text,model.Text,"N");
 	}
 
@@ -1822,7 +1822,7 @@ namespace WindowsFormsApplication1 {
 			 }
 
 			 if(result1 == DialogResult.Yes) {
-		   Class1 sdisp1 = new Class1();
+		   sas_tools sdisp1 = new sas_tools();
 		   sdisp1.Sasdisp("data\\" + data.Text,data.Text,"Y");
 		 }
 	}
@@ -1837,13 +1837,13 @@ namespace WindowsFormsApplication1 {
 			MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 			 }
 			 if(result1 == DialogResult.Yes) {
-		   Class1 sdisp1 = new Class1();
+		   sas_tools sdisp1 = new sas_tools();
 		   sdisp1.Sasdisp("data\\" + outscore.Text,outscore.Text,"Y");
 		 }
 	}
 
 	private void sasdisp_btn4_Click(object sender, EventArgs e) {
-		 Class1 sdisp1 = new Class1();
+		 sas_tools sdisp1 = new sas_tools();
 		 sdisp1.Sasdisp("treemodel\\" + outmodel.Text,outmodel.Text,"N");
 	}
 
@@ -1852,7 +1852,7 @@ namespace WindowsFormsApplication1 {
 
 			if (MessageBox.Show("スコアコードを表示しますか？", "確認",
 			MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
-		   Class1 sdisp1 = new Class1();
+		   sas_tools sdisp1 = new sas_tools();
 		   sdisp1.Sasdisp("scorecode\\" + outcode.Text,outcode.Text,"N");
 			}
 	}

@@ -1054,7 +1054,7 @@ namespace WindowsFormsApplication1
 			varlistBox.Visible = false;
 			this.pred.Text = this.pred.Text.Trim();
 
-			Class1 sasnamechk = new Class1();
+			sas_tools sasnamechk = new sas_tools();
 			sasnamechk.Sasname_chk(pred);
 
 			this.generate_code();
@@ -1475,7 +1475,7 @@ namespace WindowsFormsApplication1
 
 		private void sasdisp_btn_Click(object sender, EventArgs e)
 		{
-			Class1 sasdisp = new Class1();
+			sas_tools sasdisp = new sas_tools();
 			sasdisp.Sasdisp("treemodel\\" + this.model.Text, this.model.Text, "N");
 		}
 
@@ -1540,7 +1540,7 @@ namespace WindowsFormsApplication1
 			varlistBox.Visible = false;
 			this.data_pred.Text = this.data_pred.Text.Trim();
 
-			Class1 sasnamechk = new Class1();
+			sas_tools sasnamechk = new sas_tools();
 			sasnamechk.Sasname_chk(data_pred);
 
 			this.generate_code();
@@ -1553,7 +1553,7 @@ namespace WindowsFormsApplication1
 			varlistBox.Visible = false;
 			this.control_pred.Text = this.control_pred.Text.Trim();
 
-			Class1 sasnamechk = new Class1();
+			sas_tools sasnamechk = new sas_tools();
 			sasnamechk.Sasname_chk(control_pred);
 
 			this.generate_code();

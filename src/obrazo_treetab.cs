@@ -1720,7 +1720,7 @@ namespace WindowsFormsApplication1
         private void sasdisp_btn_Click(object sender, EventArgs e)
         {
 
-            Class1 _class1 = new Class1();
+            sas_tools _class1 = new sas_tools();
             _class1.Sasdisp("treemodel\\" + model.Text, model.Text, "N");
 
 
@@ -1728,13 +1728,13 @@ namespace WindowsFormsApplication1
 
         private void sasdisp_btn2_Click(object sender, EventArgs e)
         {
-            Class1 _class1 = new Class1();
+            sas_tools _class1 = new sas_tools();
             _class1.Sasdisp("treemodel\\" + test.Text, test.Text, "N");
         }
 
         private void sasdisp_btn3_Click(object sender, EventArgs e)
         {
-            Class1 _class1 = new Class1();
+            sas_tools _class1 = new sas_tools();
             _class1.Sasdisp("treetab_data", outtab.Text, "N");
         }
 
@@ -1753,7 +1753,7 @@ namespace WindowsFormsApplication1
             }
             if ((vRet == DialogResult.Yes))
             {
-                Class1 _class1 = new Class1();
+                sas_tools _class1 = new sas_tools();
                 _class1.Sasdisp("data\\" + labeldat.Text, labeldat.Text , "Y");
             }
         }

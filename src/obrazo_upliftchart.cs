@@ -556,7 +556,7 @@ namespace WindowsFormsApplication1
 
         internal void control_pred_TextChanged(object sender, EventArgs e)
         {
-            new Class1().Sasnamelist_chk(this.control_pred);
+            new sas_tools().Sasnamelist_chk(this.control_pred);
             this.model_btn.Text = "...";
             this.test_btn.Text = "...";
             this.data_btn.Text = "...";
@@ -1047,7 +1047,7 @@ namespace WindowsFormsApplication1
 
         internal void data_pred_TextChanged(object sender, EventArgs e)
         {
-            new Class1().Sasnamelist_chk(this.data_pred);
+            new sas_tools().Sasnamelist_chk(this.data_pred);
             this.model_btn.Text = "...";
             this.test_btn.Text = "...";
             this.data_btn.Text = "...";
@@ -1401,7 +1401,7 @@ namespace WindowsFormsApplication1
 
         internal void groupnum_TextChanged(object sender, EventArgs e)
         {
-            new Class1().Seisupos_chk(this.groupnum);
+            new sas_tools().Seisupos_chk(this.groupnum);
             this.model_btn.Text = "...";
             this.test_btn.Text = "...";
             this.data_btn.Text = "...";
@@ -3624,7 +3624,7 @@ namespace WindowsFormsApplication1
             }
             if (result == DialogResult.Yes)
             {
-                new Class1().Sasdisp(@"data\" + this.data.Text, this.data.Text, "Y");
+                new sas_tools().Sasdisp(@"data\" + this.data.Text, this.data.Text, "Y");
             }
         }
 
@@ -3641,23 +3641,23 @@ namespace WindowsFormsApplication1
             }
             if (result == DialogResult.Yes)
             {
-                new Class1().Sasdisp(@"data\" + this.control.Text, this.control.Text, "Y");
+                new sas_tools().Sasdisp(@"data\" + this.control.Text, this.control.Text, "Y");
             }
         }
 
         internal void sasdisp_btn4_Click(object sender, EventArgs e)
         {
-            new Class1().Sasdisp(@"treemodel\" + this.test.Text, this.test.Text, "N");
+            new sas_tools().Sasdisp(@"treemodel\" + this.test.Text, this.test.Text, "N");
         }
 
         internal void sasdisp_btn5_Click(object sender, EventArgs e)
         {
-            new Class1().Sasdisp(@"uplift_data", this._uplift.Text, "N");
+            new sas_tools().Sasdisp(@"uplift_data", this._uplift.Text, "N");
         }
 
         internal void sasdisp_btn_Click(object sender, EventArgs e)
         {
-            new Class1().Sasdisp(@"treemodel\" + this.model.Text, this.model.Text, "N");
+            new sas_tools().Sasdisp(@"treemodel\" + this.model.Text, this.model.Text, "N");
         }
 
         internal void sort_btn_Click(object sender, EventArgs e)
@@ -4232,7 +4232,7 @@ namespace WindowsFormsApplication1
         private void _uplift_TextChanged(object sender, EventArgs e)
         {
             this._uplift.Text = this._uplift.Text.Trim();
-            new Class1().Sasname_chk(this._uplift);
+            new sas_tools().Sasname_chk(this._uplift);
             this.model_btn.Text = "...";
             this.test_btn.Text = "...";
             this.data_btn.Text = "...";

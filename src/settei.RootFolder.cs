@@ -1612,7 +1612,7 @@ namespace WindowsFormsApplication1
                 StreamWriter sw2 = new StreamWriter(rootdir.Text + "\\submit.bat");
                 sw2.WriteLine(versionstr);
                 sw2.Close();
-                Class1.Submit_bat(rootdir.Text + "\\submit.bat");
+                sas_tools.Submit_bat(rootdir.Text + "\\submit.bat");
                 try
                 {
                     string program = "data _null_;\r\n" + string.Format("file '{0}';\r\n", (rootdir.Text + "\\version.txt"))
@@ -1694,7 +1694,7 @@ namespace WindowsFormsApplication1
                 StreamWriter sw2 = new StreamWriter(rootdir.Text + "\\submit.bat");
                 sw2.WriteLine(versionstr);
                 sw2.Close();
-                Class1.Submit_bat(rootdir.Text + "\\submit.bat");
+                sas_tools.Submit_bat(rootdir.Text + "\\submit.bat");
                 sample_btn.Enabled = true;
                 if (File.Exists(rootdir.Text + "\\sample\\samp_data.csv") &&
                 File.Exists(rootdir.Text + "\\sample\\test_data.csv") &&

@@ -1553,7 +1553,7 @@ namespace WindowsFormsApplication1
                     StreamWriter file4 = new StreamWriter(rootdir.Text + @"\submit.bat");
                     file4.WriteLine(qstr);
                     file4.Close();
-                    Class1.Submit_bat(rootdir.Text + @"\submit.bat");
+                    sas_tools.Submit_bat(rootdir.Text + @"\submit.bat");
                 }
                 if (exe_loc.Text != "まだ設定されていません" && System.IO.File.Exists(exe_loc.Text) && rootdir.Text != "まだ設定されていません" && System.IO.Directory.Exists(rootdir.Text))
                 {
@@ -1574,7 +1574,7 @@ namespace WindowsFormsApplication1
                     StreamWriter file5 = new StreamWriter(rootdir.Text + @"\submit.bat");
                     file5.WriteLine(qstr2);
                     file5.Close();
-                    Class1.Submit_bat(rootdir.Text + @"\submit.bat");
+                    sas_tools.Submit_bat(rootdir.Text + @"\submit.bat");
                 }
                 if (System.IO.Directory.Exists(rootdir.Text) && System.IO.File.Exists(exe_loc.Text) && Directory.Exists(SASMACR.Text))
                 {
@@ -1610,7 +1610,7 @@ namespace WindowsFormsApplication1
                     StreamWriter file5 = new StreamWriter(rootdir.Text + @"\submit.bat");
                     file5.WriteLine(qstr2);
                     file5.Close();
-                    Class1.Submit_bat(rootdir.Text + @"\submit.bat");
+                    sas_tools.Submit_bat(rootdir.Text + @"\submit.bat");
                     sample_btn.Enabled = true;
                     if (File.Exists(rootdir.Text + @"\sample\samp_data.csv") && File.Exists(rootdir.Text + @"\sample\test_data.csv") && File.Exists(rootdir.Text + @"\sample\samp_label_fmt.csv"))
                     {

@@ -77,7 +77,7 @@ namespace WindowsFormsApplication1
                             StreamWriter fs21 = new StreamWriter(this.submit_bat.Text);
                             fs21.WriteLine(bat1);
                             fs21.Close();
-                            Class1.Submit_bat(this.submit_bat.Text);
+                            sas_tools.Submit_bat(this.submit_bat.Text);
 
                             string bat2 = "";
                             StreamWriter fs20 = new System.IO.StreamWriter(
@@ -231,7 +231,7 @@ namespace WindowsFormsApplication1
                         StreamWriter fs21 = new StreamWriter(rootdir.Text + @"\submit.bat");
                         fs21.WriteLine(bat1);
                         fs21.Close();
-                        Class1.Submit_bat(rootdir.Text + @"\submit.bat");
+                        sas_tools.Submit_bat(rootdir.Text + @"\submit.bat");
                         this.sample_btn.Enabled = true;
                         if (File.Exists(rootdir.Text + @"\sample\samp_data.csv") &&
                             File.Exists(rootdir.Text + @"\sample\test_data.csv") &&
@@ -393,7 +393,7 @@ namespace WindowsFormsApplication1
                     StreamWriter fs21 = new StreamWriter(rootdir.Text+@"\submit.bat");
                     fs21.WriteLine(bat1);
                     fs21.Close();
-                    Class1.Submit_bat(rootdir.Text + @"\submit.bat");
+                    sas_tools.Submit_bat(rootdir.Text + @"\submit.bat");
                     this.sample_btn.Enabled = true;
                     if (File.Exists(rootdir.Text+@"\sample\samp_data.csv") && 
                         File.Exists(rootdir.Text+@"\sample\test_data.csv") &&

@@ -457,7 +457,7 @@ namespace WindowsFormsApplication1
 
             if (ret == System.Windows.Forms.DialogResult.Yes)
             {
-                Class1 c1 = new Class1();
+                sas_tools c1 = new sas_tools();
                 c1.Sasdisp(@"data\" + data.Text, data.Text, "Y");
             }
         }
@@ -481,7 +481,7 @@ namespace WindowsFormsApplication1
 
             if (ret == System.Windows.Forms.DialogResult.Yes)
             {
-                Class1 c1 = new Class1();
+                sas_tools c1 = new sas_tools();
                 c1.Sasdisp(@"data\" + testdata.Text, testdata.Text, "Y");
             }
         }
@@ -490,7 +490,7 @@ namespace WindowsFormsApplication1
         private void sasdisp_btn3_Click(object sender, System.EventArgs e)
         {
             String batpath = WindowsFormsApplication1.Properties.Settings.Default.rootfolder;
-            Class1 c1 = new Class1();
+            sas_tools c1 = new sas_tools();
             c1.Sasdisp(@"statmodel\" + ParameterEstimates.Text, ParameterEstimates.Text, "N");
         }
         private void timer1_Tick(object sender, System.EventArgs e)

@@ -316,7 +316,7 @@ namespace WindowsFormsApplication1
 
         private void classx_TextChanged(object sender, System.EventArgs e)
         {
-            Class1 uClass1 = new Class1();
+            sas_tools uClass1 = new sas_tools();
             uClass1.Sasnamelist_chk(classx);
 
             data_btn.Text = "...";
@@ -333,7 +333,7 @@ namespace WindowsFormsApplication1
 
         private void numx_TextChanged(object sender, System.EventArgs e)
         {
-            Class1 uClass1 = new Class1();
+            sas_tools uClass1 = new sas_tools();
             uClass1.Sasnamelist_chk(numx);
 
             data_btn.Text = "...";
@@ -351,7 +351,7 @@ namespace WindowsFormsApplication1
         private void maxiter_TextChanged(object sender, System.EventArgs e)
         {
             //正整数チェック
-            Class1 uClass1 = new Class1();
+            sas_tools uClass1 = new sas_tools();
             uClass1.Seisupos_chk(maxiter);
 
             data_btn.Text = "...";
@@ -370,7 +370,7 @@ namespace WindowsFormsApplication1
         {
             //正の数値チェック
             slentry.Text = slentry.Text.Trim();
-            Class1 uClass1 = new Class1();
+            sas_tools uClass1 = new sas_tools();
             uClass1.Suutipos_chk(slentry);
 
             data_btn.Text = "...";
@@ -389,7 +389,7 @@ namespace WindowsFormsApplication1
         {
             //正の数値チェック
             slstay.Text = slstay.Text.Trim();
-            Class1 uClass1 = new Class1();
+            sas_tools uClass1 = new sas_tools();
             uClass1.Suutipos_chk(slstay);
 
             data_btn.Text = "...";
@@ -407,7 +407,7 @@ namespace WindowsFormsApplication1
         private void ParameterEstimates_TextChanged(object sender, System.EventArgs e)
         {
             ParameterEstimates.Text = ParameterEstimates.Text.Trim();
-            Class1 uClass1 = new Class1();
+            sas_tools uClass1 = new sas_tools();
             uClass1.Sasname_chk(ParameterEstimates);
             data_btn.Text = "...";
             testdata_btn.Text = "...";

@@ -1229,7 +1229,7 @@ namespace WindowsFormsApplication1
 
         private void outscore_TextChanged(object sender, EventArgs e)
         {
-            Class1 clz = new Class1();
+            sas_tools clz = new sas_tools();
             clz.Sasname_chk(outscore);
 
             model_btn.Text = "...";
@@ -1268,7 +1268,7 @@ namespace WindowsFormsApplication1
             varlistBox.Visible = false;
             pred.Text = pred.Text.Trim();
 
-            Class1 clz = new Class1();
+            sas_tools clz = new sas_tools();
             clz.Sasname_chk(pred);
 
             generate_code();
@@ -1716,7 +1716,7 @@ namespace WindowsFormsApplication1
 
         private void sasdisp_btn_Click(object sender, EventArgs e)
         {
-            Class1 clz = new Class1();
+            sas_tools clz = new sas_tools();
             clz.Sasdisp("treemodel\\" + model.Text, "" + model.Text + "", "N");
         }
         private void sasdisp_btn2_Click(object sender, EventArgs e)
@@ -1733,7 +1733,7 @@ namespace WindowsFormsApplication1
 
             if (result2 == DialogResult.Yes)
             {
-                Class1 clz = new Class1();
+                sas_tools clz = new sas_tools();
                 clz.Sasdisp("data\\" + data.Text, "" + data.Text + "", "Y");
             }
         }
@@ -1751,7 +1751,7 @@ namespace WindowsFormsApplication1
             }
             if (result2 == DialogResult.Yes)
             {
-                Class1 clz = new Class1();
+                sas_tools clz = new sas_tools();
                 clz.Sasdisp("data\\" + outscore.Text, "" + outscore.Text + "", "Y");
             }
         }
@@ -2149,7 +2149,7 @@ namespace WindowsFormsApplication1
             varlistBox.Visible = false;
             data_pred.Text = data_pred.Text.Trim();
 
-            Class1 clz = new Class1();
+            sas_tools clz = new sas_tools();
             clz.Sasname_chk(data_pred);
 
             generate_code();
@@ -2164,7 +2164,7 @@ namespace WindowsFormsApplication1
             varlistBox.Visible = false;
             control_pred.Text = control_pred.Text.Trim();
 
-            Class1 clz = new Class1();
+            sas_tools clz = new sas_tools();
             clz.Sasname_chk(control_pred);
 
             generate_code();

@@ -1293,7 +1293,7 @@ namespace WindowsFormsApplication1
             outmodel.Text = outmodel.Text.Trim();
 
             //名前として正規のものか調べる
-            Class1 cl1 = new Class1();
+            sas_tools cl1 = new sas_tools();
             cl1.Sasname_chk(outmodel);
 
             model_btn.Text = "...";
@@ -1951,7 +1951,7 @@ namespace WindowsFormsApplication1
         //入力モデルの指定データをproc print
         private void sasdisp_btn_Click(object sender, EventArgs e)
         {
-            Class1 cl1 = new Class1();
+            sas_tools cl1 = new sas_tools();
             cl1.Sasdisp("treemodel\\" + model.Text, model.Text, "N");
 
         }
@@ -1977,7 +1977,7 @@ namespace WindowsFormsApplication1
 
             if (dret == DialogResult.Yes)
             {
-                Class1 cl1 = new Class1();
+                sas_tools cl1 = new sas_tools();
 
                 cl1.Sasdisp("data\\" + data.Text, data.Text, "Y");
             }
@@ -1988,7 +1988,7 @@ namespace WindowsFormsApplication1
 
         private void sasdisp_btn4_Click(object sender, EventArgs e)
         {
-            Class1 cl1 = new Class1();
+            sas_tools cl1 = new sas_tools();
             cl1.Sasdisp("treemodel\\" + outmodel.Text, outmodel.Text, "N");
 
         }
@@ -2356,7 +2356,7 @@ namespace WindowsFormsApplication1
 
             if (dret == DialogResult.Yes)
             {
-                Class1 cl1 = new Class1();
+                sas_tools cl1 = new sas_tools();
                 cl1.Sasdisp("data\\" + control.Text, control.Text, "Y");
             }
 

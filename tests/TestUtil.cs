@@ -35,7 +35,7 @@ namespace WindowsFormsApplication1.Tests
             foreach (string d in Subdirs) Directory.CreateDirectory(Path.Combine(root, d));
             File.WriteAllText(Path.Combine(root, "incpgm.sas"), string.Format("filename pgm \"{0}\\pgm.sas\" lrecl=3000000;%inc pgm/source2;\r\n", root));
             File.WriteAllText(Path.Combine(root, "submit.bat"), string.Format("set SASLOC={0}\r\nset PGMLOC={1}\r\n\"%SASLOC%\" \"%PGMLOC%\\incpgm.sas\" -encoding \"shift-jis\" -nologo -ICON\r\n", Stub, root));
-            Class1.Submit_bat(Path.Combine(root, "submit.bat"));
+            sas_tools.Submit_bat(Path.Combine(root, "submit.bat"));
             // every setting back to its default (under Mono, Reset() brings back what an earlier test saved)
             foreach (System.Configuration.SettingsProperty p in Settings.Default.Properties)
                 Settings.Default[p.Name] = Convert.ChangeType(p.DefaultValue, p.PropertyType);

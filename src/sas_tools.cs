@@ -8,7 +8,7 @@ using WindowsFormsApplication1.Properties;
 
 namespace WindowsFormsApplication1
 {
-    public class Class1
+    public class sas_tools
     {
         /// <summary>
         /// submit.bat をこの環境で動くようにする: Unix では同じコマンドの #!/bin/sh スクリプトにして実行権を付ける
