@@ -64,7 +64,7 @@ namespace WindowsFormsApplication1
             String str1, datetimestr, namestr, memostr;
             System.Collections.ArrayList aryFile1 = new System.Collections.ArrayList();
 
-            var dirEntries = System.IO.Directory.GetDirectories(dname);
+            var dirEntries = Array.FindAll<String>(System.IO.Directory.GetDirectories(dname), modelFilter);
 
             foreach (var tmpfilename in dirEntries)
             {
@@ -77,25 +77,7 @@ namespace WindowsFormsApplication1
                     System.IO.File.Exists(tmpfilename + "\\target.txt") &&
                     System.IO.File.Exists(tmpfilename + "\\depth.txt") )
                 {
-                    System.IO.StreamReader cs = new System.IO.StreamReader(tmpfilename + "\\ytype.txt",
-                        System.Text.Encoding.GetEncoding("utf-8"));
-                    String ytype = cs.ReadToEnd();
-                    ytype = ytype.Trim().Replace("\r\n", "");
-                    cs.Close();
-
-                    if (chk == 'U' || chk == 'O')
-                    {
-                        if ((chk == 'U' && System.IO.File.Exists(tmpfilename + "\\control.txt")) ||
-                            (chk == 'O' && !System.IO.File.Exists(tmpfilename + "\\control.txt") && ytype == "C"))
-                        {
-                            arrAmachList.Add(tmpfilename + Environment.NewLine);
-                        }
-                    }
-                    else
-                    {
-                        arrAmachList.Add(tmpfilename + Environment.NewLine);
-                    }
-                    
+                    arrAmachList.Add(tmpfilename + Environment.NewLine);
                 }
             }
             for (int i = 0; i < arrAmachList.Count; i++)
