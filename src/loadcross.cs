@@ -777,7 +777,6 @@ namespace WindowsFormsApplication1
                     this.delete_btn.Visible = false;
                 }
                 //選択中のファイル名を格納する
-                selected.Text = listBox_name.SelectedItems[0].ToString() + " " + listBox_yymmdd.SelectedItems[0].ToString() + " " + listBox_memo.SelectedItems[0].ToString();
                 selected.Text = listBox_name.SelectedItems[0].ToString();
 
                 listBox_yymmdd.TopIndex = listBox_name.TopIndex;
@@ -807,7 +806,6 @@ namespace WindowsFormsApplication1
                     this.delete_btn.Visible = false;
                 }
                 //選択中のファイル名を格納する
-                selected.Text = listBox_name.SelectedItems[0].ToString() + " " + listBox_yymmdd.SelectedItems[0].ToString() + " " + listBox_memo.SelectedItems[0].ToString();
                 selected.Text = listBox_name.SelectedItems[0].ToString();
 
                 listBox_name.TopIndex = listBox_yymmdd.TopIndex;
@@ -837,7 +835,6 @@ namespace WindowsFormsApplication1
                     this.delete_btn.Visible = false;
                 }
                 //選択中のファイル名を格納する
-                selected.Text = listBox_name.SelectedItems[0].ToString() + " " + listBox_yymmdd.SelectedItems[0].ToString() + " " + listBox_memo.SelectedItems[0].ToString();
                 selected.Text = listBox_name.SelectedItems[0].ToString();
 
                 listBox_name.TopIndex = listBox_memo.TopIndex;

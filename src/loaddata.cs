@@ -831,7 +831,6 @@ MessageBoxIcon.Question) == DialogResult.Yes)
                     this.rename_btn.Visible = false;
                     this.delete_btn.Visible = false;
                 }
-                this.selected.Text = this.listBox_name.SelectedItems[0].ToString() + " " + this.listBox_yymmdd.SelectedItems[0].ToString() + " " + this.listBox_memo.SelectedItems[0].ToString();
                 this.selected.Text = this.listBox_name.SelectedItems[0].ToString();
 
                 //他のリストボックスも選択行を表示させるようにした
@@ -861,7 +860,6 @@ MessageBoxIcon.Question) == DialogResult.Yes)
                     this.rename_btn.Visible = false;
                     this.delete_btn.Visible = false;
                 }
-                this.selected.Text = this.listBox_name.SelectedItems[0].ToString() + " " + this.listBox_yymmdd.SelectedItems[0].ToString() + " " + this.listBox_memo.SelectedItems[0].ToString();
                 this.selected.Text = this.listBox_name.SelectedItems[0].ToString();
 
 
@@ -893,7 +891,6 @@ MessageBoxIcon.Question) == DialogResult.Yes)
                     this.rename_btn.Visible = false;
                     this.delete_btn.Visible = false;
                 }
-                this.selected.Text = this.listBox_name.SelectedItems[0].ToString() + " " + this.listBox_yymmdd.SelectedItems[0].ToString() + " " + this.listBox_memo.SelectedItems[0].ToString();
                 this.selected.Text = this.listBox_name.SelectedItems[0].ToString();
 
                 //他のリストボックスも選択行を表示させるようにした

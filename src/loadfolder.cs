@@ -1689,7 +1689,6 @@ namespace WindowsFormsApplication1
                 disp_btn.Visible = true;
                 rename_btn.Visible = true;
                 delete_btn.Visible = true;
-                selected.Text = listBox_name.SelectedItems[0].ToString() + " " + listBox_yymmdd.SelectedItems[0].ToString() + " " + listBox_memo.SelectedItems[0].ToString();
                 selected.Text = listBox_name.SelectedItems[0].ToString();
                 this.listBox_name.TopIndex = listBox_yymmdd.TopIndex;
                 this.listBox_memo.TopIndex = listBox_yymmdd.TopIndex;
@@ -1707,7 +1706,6 @@ namespace WindowsFormsApplication1
                 disp_btn.Visible = true;
                 rename_btn.Visible = true;
                 delete_btn.Visible = true;
-                selected.Text = listBox_name.SelectedItems[0].ToString() + " " + listBox_yymmdd.SelectedItems[0].ToString() + " " + listBox_memo.SelectedItems[0].ToString();
                 selected.Text = listBox_name.SelectedItems[0].ToString();
                 this.listBox_name.TopIndex = listBox_memo.TopIndex;
                 this.listBox_yymmdd.TopIndex = listBox_memo.TopIndex;
@@ -1723,7 +1721,6 @@ namespace WindowsFormsApplication1
                 disp_btn.Visible = true;
                 rename_btn.Visible = true;
                 delete_btn.Visible = true;
-                selected.Text = listBox_name.SelectedItems[0].ToString() + " " + listBox_yymmdd.SelectedItems[0].ToString() + " " + listBox_memo.SelectedItems[0].ToString();
                 selected.Text = listBox_name.SelectedItems[0].ToString();
                 this.listBox_yymmdd.TopIndex = listBox_name.TopIndex;
                 this.listBox_memo.TopIndex = listBox_name.TopIndex;

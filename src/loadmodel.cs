@@ -838,7 +838,6 @@ namespace WindowsFormsApplication1
                     delete_btn.Visible = false;
                 }
 
-                selected.Text = listBox_name.SelectedItems[0].ToString() + " " + listBox_yymmdd.SelectedItems[0].ToString() + " " + listBox_memo.SelectedItems[0].ToString();
                 selected.Text = listBox_name.SelectedItems[0].ToString();
 
                 listBox_yymmdd.TopIndex = listBox_name.TopIndex;
@@ -870,7 +869,6 @@ namespace WindowsFormsApplication1
                     delete_btn.Visible = false;
                 }
 
-                selected.Text = listBox_name.SelectedItems[0].ToString() + " " + listBox_yymmdd.SelectedItems[0].ToString() + " " + listBox_memo.SelectedItems[0].ToString();
                 selected.Text = listBox_name.SelectedItems[0].ToString();
 
                 listBox_name.TopIndex = listBox_yymmdd.TopIndex;
@@ -902,7 +900,6 @@ namespace WindowsFormsApplication1
                     delete_btn.Visible = false;
                 }
 
-                selected.Text = listBox_name.SelectedItems[0].ToString() + " " + listBox_yymmdd.SelectedItems[0].ToString() + " " + listBox_memo.SelectedItems[0].ToString();
                 selected.Text = listBox_name.SelectedItems[0].ToString();
 
                 listBox_name.TopIndex = listBox_memo.TopIndex;

@@ -860,9 +860,6 @@ namespace WindowsFormsApplication1
                 }
                 disp_btn.Visible = true;
 
-                this.selected.Text = this.listBox_name.SelectedItems[0].ToString() + " " + this.listBox_yymmdd.SelectedItems[0].ToString()
-                    + " " + this.listBox_memo.SelectedItems[0].ToString();
-
                 this.selected.Text = this.listBox_name.SelectedItems[0].ToString();
 
                 listBox_yymmdd.TopIndex = listBox_name.TopIndex;
@@ -892,9 +889,6 @@ namespace WindowsFormsApplication1
                 }
                 disp_btn.Visible = true;
 
-                this.selected.Text = this.listBox_name.SelectedItems[0].ToString() + " " + this.listBox_yymmdd.SelectedItems[0].ToString()
-                    + " " + this.listBox_memo.SelectedItems[0].ToString();
-
                 this.selected.Text = this.listBox_name.SelectedItems[0].ToString();
 
                 listBox_name.TopIndex = listBox_yymmdd.TopIndex;
@@ -922,9 +916,6 @@ namespace WindowsFormsApplication1
                     delete_btn.Visible = false;
                 }
                 disp_btn.Visible = true;
-
-                this.selected.Text = this.listBox_name.SelectedItems[0].ToString() + " " + this.listBox_yymmdd.SelectedItems[0].ToString()
-                    + " " + this.listBox_memo.SelectedItems[0].ToString();
 
                 this.selected.Text = this.listBox_name.SelectedItems[0].ToString();
 
