@@ -38,20 +38,15 @@ namespace WindowsFormsApplication1
                 string encod = "";
                 var save_list = new ArrayList();
                 varlistBox.Items.Clear();
-                try
+                if (File.Exists(output))
+                using (FileStream fs = new FileStream(output, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                using (StreamReader sr = new StreamReader(fs, System.Text.UnicodeEncoding.GetEncoding("shift_jis")))
                 {
-                    using (FileStream fs = new FileStream(output, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-                    using (StreamReader sr = new StreamReader(fs, System.Text.UnicodeEncoding.GetEncoding("shift_jis")))
+                    while ((encod = sr.ReadLine()) != null)
                     {
-                        while ((encod = sr.ReadLine()) != null)
-                        {
-                            save_list.Add(encod);
-                        }
-
+                        save_list.Add(encod);
                     }
-                }
-                catch (FileNotFoundException)
-                {
+
                 }
                 for (int i = 0; i < save_list.Count; i++)
                 {
