@@ -953,7 +953,7 @@ namespace WindowsFormsApplication1
                     foreach (System.Diagnostics.Process pc in System.Diagnostics.Process.GetProcessesByName(Settings.Default.exename))
                     {
                         // 実行開始時刻が一致するプロセスのみを終了させる
-                        if (pc.StartTime >= DateTime.Parse(Submit_time.Text) && pc.StartTime < DateTime.Parse(Submit_time.Text).AddSeconds(2))
+                        if (sas_tools.Started_by_submit(pc, Submit_time.Text))
                         {
                             pc.Kill();
                             pc.Close();

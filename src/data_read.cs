@@ -595,7 +595,7 @@ namespace WindowsFormsApplication1
                 if (result.Text == "Y") {
                     foreach (Process pro in Process.GetProcessesByName(Properties.Settings.Default.exename))
                     {
-                        if ( pro.StartTime >= DateTime.Parse(Submit_time.Text) && pro.StartTime < DateTime.Parse(Submit_time.Text).AddSeconds(2) ) {
+                        if ( sas_tools.Started_by_submit(pro, Submit_time.Text) ) {
                             pro.Kill();
                             pro.Close();
                         }

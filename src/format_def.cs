@@ -1471,7 +1471,7 @@ namespace WindowsFormsApplication1
                     String targetProcess = Properties.Settings.Default.exename;
                     foreach (Process p in Process.GetProcessesByName(targetProcess))
                     {
-                        if (p.StartTime >= DateTime.Parse(this.Submit_time.Text) && p.StartTime < DateTime.Parse(this.Submit_time.Text).AddSeconds(2))
+                        if (sas_tools.Started_by_submit(p, this.Submit_time.Text))
                         {
                             p.Kill(); p.Close();
                         }

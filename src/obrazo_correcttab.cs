@@ -2364,7 +2364,7 @@ namespace WindowsFormsApplication1
 					foreach (Process p in ps)
 					{
 						// 起動時刻が同じ場合は終了させる
-						if (p.StartTime >= DateTime.Parse(Submit_time.Text) && p.StartTime < DateTime.Parse(Submit_time.Text).AddSeconds(2) ){  
+						if (sas_tools.Started_by_submit(p, Submit_time.Text) ){  
 						 p.Kill();
 						 p.Close();
 						}

@@ -1051,7 +1051,7 @@ namespace WindowsFormsApplication1
                 {
                     foreach (Process p in System.Diagnostics.Process.GetProcessesByName(Properties.Settings.Default.exename))
                     {
-                        if(p.StartTime >= DateTime.Parse(Submit_time.Text) && p.StartTime < DateTime.Parse(Submit_time.Text).AddSeconds(2))
+                        if(sas_tools.Started_by_submit(p, Submit_time.Text))
                         {
                             p.Kill();
                             p.Close();

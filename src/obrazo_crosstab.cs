@@ -966,7 +966,7 @@ namespace WindowsFormsApplication1
                     // 実行中のプロセスを終了
                     foreach (Process p in Process.GetProcessesByName(Properties.Settings.Default.exename))
                     {
-                        if (p.StartTime >= DateTime.Parse(Submit_time.Text) && p.StartTime < DateTime.Parse(Submit_time.Text).AddSeconds(2))
+                        if (sas_tools.Started_by_submit(p, Submit_time.Text))
                         {
                             p.Kill();
                             p.Close();

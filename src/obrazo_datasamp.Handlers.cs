@@ -104,7 +104,7 @@ namespace WindowsFormsApplication1
 					Process[] myprocesses = Process.GetProcessesByName(Properties.Settings.Default.exename);
 					foreach(Process checkprocess in myprocesses)
 					{
-						if (checkprocess.StartTime >= DateTime.Parse(Submit_time.Text) && checkprocess.StartTime < DateTime.Parse(Submit_time.Text).AddSeconds(2))
+						if (sas_tools.Started_by_submit(checkprocess, Submit_time.Text))
 						{
 							checkprocess.Kill();checkprocess.Close();
 						}

@@ -367,7 +367,7 @@ namespace WindowsFormsApplication1
                    
                    foreach (Process process in Process.GetProcessesByName(Properties.Settings.Default.exename))
                    {                   
-                       if (process.StartTime >= DateTime.Parse(Submit_time.Text) && process.StartTime < DateTime.Parse(Submit_time.Text).AddSeconds(2))
+                       if (sas_tools.Started_by_submit(process, Submit_time.Text))
                            {                     
                                process.Kill();
                                process.Close();                         

@@ -355,7 +355,7 @@ namespace WindowsFormsApplication1
 
                     foreach (Process p in ps)
                     {
-                        if (p.StartTime >= DateTime.Parse(Submit_time.Text) && p.StartTime < DateTime.Parse(Submit_time.Text).AddSeconds(2))
+                        if (sas_tools.Started_by_submit(p, Submit_time.Text))
                         {
                             // 強制終了する
                             p.Kill();

@@ -1141,7 +1141,7 @@ namespace WindowsFormsApplication1
             Process[] aprocess = Process.GetProcessesByName(Properties.Settings.Default.exename);
             foreach (Process process in aprocess)
             {
-                if (process.StartTime >= DateTime.Parse(Submit_time.Text) && process.StartTime < DateTime.Parse(Submit_time.Text).AddSeconds(2))
+                if (sas_tools.Started_by_submit(process, Submit_time.Text))
                 {
                     process.Kill();
                     process.Close();

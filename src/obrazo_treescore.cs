@@ -503,7 +503,7 @@ namespace WindowsFormsApplication1 {
 						//実行中プロセスの終了
 						Process[] ps = System.Diagnostics.Process.GetProcessesByName(Properties.Settings.Default.exename);
 						foreach (Process p in ps) {
-							if(p.StartTime >= DateTime.Parse(Submit_time.Text) && p.StartTime < DateTime.Parse(Submit_time.Text).AddSeconds(2)) {
+							if(sas_tools.Started_by_submit(p, Submit_time.Text)) {
 							p.Kill();
 							p.Close();
 							}

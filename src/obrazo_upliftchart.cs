@@ -3772,7 +3772,7 @@ namespace WindowsFormsApplication1
                 {
                     foreach (Process process2 in Process.GetProcessesByName(Properties.Settings.Default.exename))
                     {
-                        if (process2.StartTime >= DateTime.Parse(this.Submit_time.Text) && process2.StartTime < DateTime.Parse(this.Submit_time.Text).AddSeconds(2))
+                        if (sas_tools.Started_by_submit(process2, this.Submit_time.Text))
                         {
                             process2.Kill();
                             process2.Close();

@@ -24,6 +24,15 @@ namespace WindowsFormsApplication1
         }
 
         /// <summary>
+        /// 中断で終了させるプロセスか: submit.bat の開始時刻 (submit_time) から 2 秒以内に開始した SAS/WPS なら true
+        /// </summary>
+        public static bool Started_by_submit(Process p, string submit_time)
+        {
+            DateTime submitted = DateTime.Parse(submit_time);
+            return p.StartTime >= submitted && p.StartTime < submitted.AddSeconds(2);
+        }
+
+        /// <summary>
         /// data表示ダイアログ表示処理
         /// </summary>
         /// <param name="libname">ライブラリ名称</param>

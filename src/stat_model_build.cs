@@ -307,7 +307,7 @@ namespace WindowsFormsApplication1
 					
 						foreach (System.Diagnostics.Process PrevProcess in System.Diagnostics.Process.GetProcessesByName(WindowsFormsApplication1.Properties.Settings.Default.exename))
 						{
-							if (PrevProcess.StartTime >= DateTime.Parse(Submit_time.Text) && PrevProcess.StartTime < DateTime.Parse(Submit_time.Text).AddSeconds(2))
+							if (sas_tools.Started_by_submit(PrevProcess, Submit_time.Text))
 							{
 								PrevProcess.Kill();
 								PrevProcess.Close();
