@@ -220,14 +220,11 @@ namespace WindowsFormsApplication1.Tests
         [Fact]
         public void Run_drops_the_test_results_of_its_own_model_but_keeps_those_of_a_model_with_a_longer_name()
         {
-            string root = Root();
+            string root;
+            var f = Open(out root);
             // test results scored with model _tree (stale once _tree is made again) and with another model _tree1
             T.Model(root, "TEST__tree", "[TREESCORE] %dmt_treescore(model=model._tree,data=testdata.d1,outmodel=testmdl.TEST__tree,y=y,target=,outcode=" + root + "\\scorecode\\_temp_code);");
             T.Model(root, "TEST__tree1", "[TREESCORE] %dmt_treescore(model=model._tree1,data=testdata.d1,outmodel=testmdl.TEST__tree1,y=y,target=,outcode=" + root + "\\scorecode\\_temp_code);");
-            var f = Show();
-            T.Answering(() => T.Click(f, "data_btn"), T.PickFirst, "Yes");
-            Pick(f, "y_btn", "y");
-            Pick(f, "x_btn", "x1", "x2");
             Assert.Equal("_tree", T.Get<TextBox>(f, "outmodel").Text);
             Run(f);
             Assert.False(Directory.Exists(Path.Combine(root, "treemodel", "TEST__tree")));
