@@ -109,19 +109,28 @@ namespace WindowsFormsApplication1
             {
                 return;
             }
+            if (newname)
+            {
+                //名前の変更 (できないときはファイル名を元に戻してエラーメッセージボックス)
+                string src = rootFolder + @"\" + initname.Text + @"\" + initname.Text + Properties.Settings.Default.datatype;
+                try
+                {
+                    File.Move(src, rootFolder + @"\" + initname.Text + @"\" + textBox1.Text + Properties.Settings.Default.datatype);
+                    Directory.Move(rootFolder + @"\" + initname.Text, rootFolder + @"\" + textBox1.Text);
+                }
+                catch (Exception ex)
+                {
+                    if (!File.Exists(src)) File.Move(rootFolder + @"\" + initname.Text + @"\" + textBox1.Text + Properties.Settings.Default.datatype, src);
+                    MessageBox.Show(what + "できませんでした!\r\n\r\n" + ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+            }
             if (newmemo)
             {
                 //メモ書き込み
-                StreamWriter sw = new StreamWriter(rootFolder + @"\" + initname.Text + @"\" + "memo.txt");
+                StreamWriter sw = new StreamWriter(rootFolder + @"\" + textBox1.Text + @"\" + "memo.txt");
                 sw.WriteLine(memo.Text);
                 sw.Close();
-            }
-            if (newname)
-            {
-                //名前の変更
-                File.Move(rootFolder + @"\" + initname.Text + @"\" + initname.Text + Properties.Settings.Default.datatype,
-                          rootFolder + @"\" + initname.Text + @"\" + textBox1.Text + Properties.Settings.Default.datatype);
-                Directory.Move(rootFolder + @"\" + initname.Text, rootFolder + @"\" + textBox1.Text);
             }
             MessageBox.Show(what + "しました", "お知らせ", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             done(textBox1.Text);

@@ -92,15 +92,24 @@ namespace WindowsFormsApplication1
                     "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Question)
                     == DialogResult.Yes)
                 {
-                    //メモ編集保存
-                    StreamWriter sw = new StreamWriter(Settings.Default.parmsetdir + "\\" + initname.Text + "\\memo.txt");
-                    sw.WriteLine(memo.Text);
-                    sw.Close();
-
                     //名前変更
                     string MotoDir = Settings.Default.parmsetdir + "\\" + initname.Text;
                     string AtoDir = Settings.Default.parmsetdir + "\\" + textBox1.Text;
-                    System.IO.Directory.Move(MotoDir, AtoDir);
+                    try
+                    {
+                        System.IO.Directory.Move(MotoDir, AtoDir);
+                    }
+                    catch (Exception ex)
+                    {
+                        //変更できないときはエラーメッセージボックス
+                        MessageBox.Show(string.Format("保存パラメータの名前を {0} から {1} に変更できませんでした!\r\n\r\n{2}", initname.Text, textBox1.Text, ex.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
+
+                    //メモ編集保存
+                    StreamWriter sw = new StreamWriter(Settings.Default.parmsetdir + "\\" + textBox1.Text + "\\memo.txt");
+                    sw.WriteLine(memo.Text);
+                    sw.Close();
 
                     MessageBox.Show(string.Format("保存パラメータの名前を {0} から {1} に変更し、メモ内容を変更しました.", initname.Text, textBox1.Text), "お知らせ", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
@@ -119,7 +128,16 @@ namespace WindowsFormsApplication1
                 {//名前変更
                     string MotoDir = Settings.Default.parmsetdir + "\\" + initname.Text;
                     string AtoDir = Settings.Default.parmsetdir + "\\" + textBox1.Text;
-                    System.IO.Directory.Move(MotoDir, AtoDir);
+                    try
+                    {
+                        System.IO.Directory.Move(MotoDir, AtoDir);
+                    }
+                    catch (Exception ex)
+                    {
+                        //変更できないときはエラーメッセージボックス
+                        MessageBox.Show(string.Format("保存パラメータの名前を {0} から {1} に変更できませんでした!\r\n\r\n{2}", initname.Text, textBox1.Text, ex.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
 
                     MessageBox.Show(string.Format("保存パラメータの名前を {0} から {1} に変更しました", initname.Text, textBox1.Text), "お知らせ", MessageBoxButtons.OK, MessageBoxIcon.Information);
  

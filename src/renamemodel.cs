@@ -102,19 +102,33 @@ namespace WindowsFormsApplication1
 
                 if (result == DialogResult.Yes)
                 {
-                    //メモ書き込み
-                    StreamWriter sw = new StreamWriter(TreeRootFolder + @"\" + initname.Text + @"\" + "memo.txt");
-                    sw.WriteLine(memo.Text);
-                    sw.Close();
-
                     //名前の変更
                     string srcpath = TreeRootFolder + @"\" + initname.Text + @"\" + initname.Text + Properties.Settings.Default.datatype; // 変更前のフルパスファイル名
                     string destpath = TreeRootFolder + @"\" + initname.Text + @"\" + textBox1.Text + Properties.Settings.Default.datatype;// 変更後のフルパスファイル名
-                    File.Move(srcpath, destpath);//名前変更
+                    try
+                    {
+                        File.Move(srcpath, destpath);//名前変更
 
-                    srcpath = TreeRootFolder + @"\" + initname.Text;
-                    destpath = TreeRootFolder + @"\" + textBox1.Text;
-                    System.IO.Directory.Move(srcpath, destpath);//モデルデータフォルダ名前変更
+                        srcpath = TreeRootFolder + @"\" + initname.Text;
+                        destpath = TreeRootFolder + @"\" + textBox1.Text;
+                        System.IO.Directory.Move(srcpath, destpath);//モデルデータフォルダ名前変更
+                    }
+                    catch (Exception ex)
+                    {
+                        //変更できないときはファイル名を元に戻してエラーメッセージボックス
+                        srcpath = TreeRootFolder + @"\" + initname.Text + @"\" + initname.Text + Properties.Settings.Default.datatype;
+                        if (!File.Exists(srcpath)) File.Move(TreeRootFolder + @"\" + initname.Text + @"\" + textBox1.Text + Properties.Settings.Default.datatype, srcpath);
+                        MessageBox.Show(string.Format("保存モデルの名前を {0} から {1} に変更できませんでした!\r\n\r\n{2}", initname.Text, textBox1.Text, ex.Message),
+                                                         "エラー",
+                                                         MessageBoxButtons.OK,
+                                                         MessageBoxIcon.Error);
+                        return;
+                    }
+
+                    //メモ書き込み
+                    StreamWriter sw = new StreamWriter(TreeRootFolder + @"\" + textBox1.Text + @"\" + "memo.txt");
+                    sw.WriteLine(memo.Text);
+                    sw.Close();
 
                     MessageBox.Show(string.Format("保存モデルの名前を {0} から {1} に変更し、メモ内容を変更しました.", initname.Text, textBox1.Text),
                                                          "お知らせ",
@@ -140,11 +154,25 @@ namespace WindowsFormsApplication1
                     //名前の変更
                     string srcpath = TreeRootFolder + @"\" + initname.Text + @"\" + initname.Text + Properties.Settings.Default.datatype; // 変更前のフルパスファイル名
                     string destpath = TreeRootFolder + @"\" + initname.Text + @"\" + textBox1.Text + Properties.Settings.Default.datatype;// 変更後のフルパスファイル名
-                    File.Move(srcpath, destpath);//名前変更
+                    try
+                    {
+                        File.Move(srcpath, destpath);//名前変更
 
-                    srcpath = TreeRootFolder + @"\" + initname.Text;
-                    destpath = TreeRootFolder + @"\" + textBox1.Text;
-                    System.IO.Directory.Move(srcpath, destpath);//モデルデータフォルダ名前変更
+                        srcpath = TreeRootFolder + @"\" + initname.Text;
+                        destpath = TreeRootFolder + @"\" + textBox1.Text;
+                        System.IO.Directory.Move(srcpath, destpath);//モデルデータフォルダ名前変更
+                    }
+                    catch (Exception ex)
+                    {
+                        //変更できないときはファイル名を元に戻してエラーメッセージボックス
+                        srcpath = TreeRootFolder + @"\" + initname.Text + @"\" + initname.Text + Properties.Settings.Default.datatype;
+                        if (!File.Exists(srcpath)) File.Move(TreeRootFolder + @"\" + initname.Text + @"\" + textBox1.Text + Properties.Settings.Default.datatype, srcpath);
+                        MessageBox.Show(string.Format("保存モデルの名前を {0} から {1} に変更できませんでした!\r\n\r\n{2}", initname.Text, textBox1.Text, ex.Message),
+                                                         "エラー",
+                                                         MessageBoxButtons.OK,
+                                                         MessageBoxIcon.Error);
+                        return;
+                    }
 
                     MessageBox.Show(string.Format("保存モデルの名前を {0} から {1} に変更しました", initname.Text, textBox1.Text),
                                              "お知らせ",

@@ -104,20 +104,31 @@ namespace WindowsFormsApplication1
             {
                 if (MessageBox.Show(string.Format("保存スコアコードファイル名を {0} から {1} に変更し、メモ内容を変更してよろしいですか？", initname.Text, textBox1.Text), "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
+                    //元保存スコアコード内のファイル名を　↓--変更後--┐に変更
+                    try
+                    {
+                        oldpathDelFile = str_folder + "\\" + initname.Text + "\\" + initname.Text;
+                        newpathDelFile = str_folder + "\\" + initname.Text + "\\" + textBox1.Text;
+                        System.IO.File.Move(oldpathDelFile, newpathDelFile);
+
+                        //元保存スコアコード名を　　　　  　  　　　 └ --変更後-- ┐に変更
+                        oldpathDelFile = str_folder + "\\" + initname.Text;
+                        newpathDelFile = str_folder + "\\" + textBox1.Text;
+                        System.IO.Directory.Move(oldpathDelFile, newpathDelFile);
+                    }
+                    catch (Exception ex)
+                    {
+                        //変更できないときはファイル名を元に戻してエラーメッセージボックス
+                        oldpathDelFile = str_folder + "\\" + initname.Text + "\\" + initname.Text;
+                        if (!File.Exists(oldpathDelFile)) System.IO.File.Move(str_folder + "\\" + initname.Text + "\\" + textBox1.Text, oldpathDelFile);
+                        MessageBox.Show(string.Format("保存スコアコードファイル名を {0} から {1} に変更できませんでした!\r\n\r\n{2}", initname.Text, textBox1.Text, ex.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
+
                     //一時的に元保存スコアコードのメモを  　　        └ --変更後-- ┐に変更。
-                    StreamWriter writer = new StreamWriter(str_folder + "\\" + initname.Text + "\\memo.txt");
+                    StreamWriter writer = new StreamWriter(str_folder + "\\" + textBox1.Text + "\\memo.txt");
                     writer.WriteLine(memo.Text);
                     writer.Close();
-
-                    //元保存スコアコード内のファイル名を　↓--変更後--┐に変更
-                    oldpathDelFile = str_folder + "\\" + initname.Text + "\\" + initname.Text;
-                    newpathDelFile = str_folder + "\\" + initname.Text + "\\" + textBox1.Text;
-                    System.IO.File.Move(oldpathDelFile, newpathDelFile);
-
-                    //元保存スコアコード名を　　　　  　  　　　 └ --変更後-- ┐に変更
-                    oldpathDelFile = str_folder + "\\" + initname.Text;
-                    newpathDelFile = str_folder + "\\" + textBox1.Text;
-                    System.IO.Directory.Move(oldpathDelFile, newpathDelFile);
 
                     MessageBox.Show(string.Format("保存スコアコードファイル名を {0} から {1} に変更し、メモ内容を変更しました.", initname.Text, textBox1.Text), "お知らせ", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     loadscorecode.loadscorecodeInstance.signText = "変更";
@@ -131,14 +142,25 @@ namespace WindowsFormsApplication1
                 if (MessageBox.Show(string.Format("保存スコアコードファイル名を {0} から {1} に変更してよろしいですか？", initname.Text, textBox1.Text), "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     //元保存スコアコード内のファイル名を　　        　　　　└ --変更後-- ┐に変更
-                    oldpathDelFile = str_folder + "\\" + initname.Text + "\\" + initname.Text;
-                    newpathDelFile = str_folder + "\\" + initname.Text + "\\" + textBox1.Text;
-                    System.IO.File.Move(oldpathDelFile, newpathDelFile);
+                    try
+                    {
+                        oldpathDelFile = str_folder + "\\" + initname.Text + "\\" + initname.Text;
+                        newpathDelFile = str_folder + "\\" + initname.Text + "\\" + textBox1.Text;
+                        System.IO.File.Move(oldpathDelFile, newpathDelFile);
 
-                    //元保存スコアコード名を  　　　　└ --変更後-- ┐に変更
-                    oldpathDelFile = str_folder + "\\" + initname.Text;
-                    newpathDelFile = str_folder + "\\" + textBox1.Text;
-                    System.IO.Directory.Move(oldpathDelFile, newpathDelFile);
+                        //元保存スコアコード名を  　　　　└ --変更後-- ┐に変更
+                        oldpathDelFile = str_folder + "\\" + initname.Text;
+                        newpathDelFile = str_folder + "\\" + textBox1.Text;
+                        System.IO.Directory.Move(oldpathDelFile, newpathDelFile);
+                    }
+                    catch (Exception ex)
+                    {
+                        //変更できないときはファイル名を元に戻してエラーメッセージボックス
+                        oldpathDelFile = str_folder + "\\" + initname.Text + "\\" + initname.Text;
+                        if (!File.Exists(oldpathDelFile)) System.IO.File.Move(str_folder + "\\" + initname.Text + "\\" + textBox1.Text, oldpathDelFile);
+                        MessageBox.Show(string.Format("保存スコアコードファイル名を {0} から {1} に変更できませんでした!\r\n\r\n{2}", initname.Text, textBox1.Text, ex.Message), "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
 
                     MessageBox.Show(string.Format("保存スコアコードファイル名を {0} から {1} に変更しました", initname.Text, textBox1.Text), "お知らせ", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     loadscorecode.loadscorecodeInstance.signText = "変更";

@@ -149,6 +149,42 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void Rename_that_cannot_move_says_so_and_leaves_the_saved_model_data_score_code_and_parameter_set_as_they_were()
+        {
+            string root = T.Root();
+            T.Model(root, "m1", "memo");
+            T.Data(root, "d1", "x1");
+            string sc = Path.Combine(root, "scorecode", "c1");
+            Directory.CreateDirectory(sc);
+            foreach (string t in new[] { "c1", "varlist.txt", "datetime.txt", "memo.txt", "y.txt", "ytype.txt", "target.txt" })
+                File.WriteAllText(Path.Combine(sc, t), "x\r\n");
+            string ps = Path.Combine(root, "parmset", "p1");
+            Directory.CreateDirectory(Path.Combine(ps, "html"));
+            File.WriteAllText(Path.Combine(ps, "memo.txt"), "memo\r\n");
+            File.WriteAllText(Path.Combine(ps, "datetime.txt"), "2026/12/01 10:00:00\r\n");
+            File.WriteAllLines(Path.Combine(ps, "parm.txt"), Enumerable.Range(0, 223).Select(i => "//p" + i + "="));
+            // a plain file (no saved folder) already holds the new name in each folder, so the move fails
+            foreach (string d in new[] { "treemodel", "data", "scorecode", "parmset" }) File.WriteAllText(Path.Combine(root, d, "n2"), "");
+            var pickers = new Form[] { new loadmodel('D'), new loaddata('D'), new loadscorecode('D'), new loadfolder() };
+            foreach (Form f in pickers)
+            {
+                f.Show();
+                T.Get<ListBox>(f, "listBox_name").SelectedIndex = 0;
+                int errors = 0;
+                T.Answering(() => T.Click(f, "rename_btn"),
+                    (System.Action<Form>)(r => { T.Get<TextBox>(r, "memo").Text = "new memo"; T.Get<TextBox>(r, "textBox1").Text = "n2"; T.Click(r, "OK_btn"); }),
+                    "Yes", (System.Action<Form>)(m => { errors++; m.Close(); }), "戻る");
+                Assert.Equal(1, errors);
+                T.Close(f);
+            }
+            Assert.True(File.Exists(Path.Combine(root, "treemodel", "m1", "m1.sas7bdat")));
+            Assert.Equal("memo", File.ReadAllText(Path.Combine(root, "treemodel", "m1", "memo.txt")).Trim());
+            Assert.True(File.Exists(Path.Combine(root, "data", "d1", "d1.sas7bdat")));
+            Assert.True(File.Exists(Path.Combine(sc, "c1")));
+            Assert.Equal("memo", File.ReadAllText(Path.Combine(ps, "memo.txt")).Trim());
+        }
+
+        [Fact]
         public void Renamedata_keeps_a_name_already_taken_refused_when_the_memo_is_then_changed()
         {
             string root = T.Root();
