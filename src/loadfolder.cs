@@ -488,7 +488,7 @@ namespace WindowsFormsApplication1
             file_array[292] = "//obrazo_upliftchart_control_where_hikaku=" + WindowsFormsApplication1.Properties.Settings.Default.obrazo_upliftchart_control_where_hikaku;
             file_array[293] = "//obrazo_upliftchart_control_where_value=" + WindowsFormsApplication1.Properties.Settings.Default.obrazo_upliftchart_control_where_value;
             file_array[294] = "//obrazo_upliftchart_control_where_var=" + WindowsFormsApplication1.Properties.Settings.Default.obrazo_upliftchart_control_where_var;
-            file_array[295] = "//obrazo_upliftchart_data=" + WindowsFormsApplication1.Properties.Settings.Default.obrazo_upliftchart_control;
+            file_array[295] = "//obrazo_upliftchart_data=" + WindowsFormsApplication1.Properties.Settings.Default.obrazo_upliftchart_data;
             file_array[296] = "//obrazo_upliftchart_data_pred=" + WindowsFormsApplication1.Properties.Settings.Default.obrazo_upliftchart_data_pred;
             file_array[297] = "//obrazo_upliftchart_data_where_hikaku=" + WindowsFormsApplication1.Properties.Settings.Default.obrazo_upliftchart_data_where_hikaku;
             file_array[298] = "//obrazo_upliftchart_data_where_value=" + WindowsFormsApplication1.Properties.Settings.Default.obrazo_upliftchart_data_where_value;
@@ -883,7 +883,7 @@ namespace WindowsFormsApplication1
                     WindowsFormsApplication1.Properties.Settings.Default.obrazo_upliftchart_control_where_hikaku = w_array[292].ToString().Replace("//obrazo_upliftchart_control_where_hikaku=", "");
                     WindowsFormsApplication1.Properties.Settings.Default.obrazo_upliftchart_control_where_value = w_array[293].ToString().Replace("//obrazo_upliftchart_control_where_value=", "");
                     WindowsFormsApplication1.Properties.Settings.Default.obrazo_upliftchart_control_where_var = w_array[294].ToString().Replace("//obrazo_upliftchart_control_where_var=", "");
-                    WindowsFormsApplication1.Properties.Settings.Default.obrazo_upliftchart_control = w_array[295].ToString().Replace("//obrazo_upliftchart_data=", "");
+                    WindowsFormsApplication1.Properties.Settings.Default.obrazo_upliftchart_data = w_array[295].ToString().Replace("//obrazo_upliftchart_data=", "");
                     WindowsFormsApplication1.Properties.Settings.Default.obrazo_upliftchart_data_pred = w_array[296].ToString().Replace("//obrazo_upliftchart_data_pred=", "");
                     WindowsFormsApplication1.Properties.Settings.Default.obrazo_upliftchart_data_where_hikaku = w_array[297].ToString().Replace("//obrazo_upliftchart_data_where_hikaku=", "");
                     WindowsFormsApplication1.Properties.Settings.Default.obrazo_upliftchart_data_where_value = w_array[298].ToString().Replace("//obrazo_upliftchart_data_where_value=", "");

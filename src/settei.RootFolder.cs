@@ -461,7 +461,7 @@ namespace WindowsFormsApplication1
                                 elist[292] = "//obrazo_upliftchart_control_where_hikaku=" + Properties.Settings.Default.obrazo_upliftchart_control_where_hikaku;
                                 elist[293] = "//obrazo_upliftchart_control_where_value=" + Properties.Settings.Default.obrazo_upliftchart_control_where_value;
                                 elist[294] = "//obrazo_upliftchart_control_where_var=" + Properties.Settings.Default.obrazo_upliftchart_control_where_var;
-                                elist[295] = "//obrazo_upliftchart_data=" + Properties.Settings.Default.obrazo_upliftchart_control;
+                                elist[295] = "//obrazo_upliftchart_data=" + Properties.Settings.Default.obrazo_upliftchart_data;
                                 elist[296] = "//obrazo_upliftchart_data_pred=" + Properties.Settings.Default.obrazo_upliftchart_data_pred;
                                 elist[297] = "//obrazo_upliftchart_data_where_hikaku=" + Properties.Settings.Default.obrazo_upliftchart_data_where_hikaku;
                                 elist[298] = "//obrazo_upliftchart_data_where_value=" + Properties.Settings.Default.obrazo_upliftchart_data_where_value;
@@ -925,7 +925,7 @@ namespace WindowsFormsApplication1
                                     Properties.Settings.Default.obrazo_upliftchart_control_where_hikaku = filelist[292].ToString().Replace("//obrazo_upliftchart_control_where_hikaku=", "");
                                     Properties.Settings.Default.obrazo_upliftchart_control_where_value = filelist[293].ToString().Replace("//obrazo_upliftchart_control_where_value=", "");
                                     Properties.Settings.Default.obrazo_upliftchart_control_where_var = filelist[294].ToString().Replace("//obrazo_upliftchart_control_where_var=", "");
-                                    Properties.Settings.Default.obrazo_upliftchart_control = filelist[295].ToString().Replace("//obrazo_upliftchart_data=", "");
+                                    Properties.Settings.Default.obrazo_upliftchart_data = filelist[295].ToString().Replace("//obrazo_upliftchart_data=", "");
                                     Properties.Settings.Default.obrazo_upliftchart_data_pred = filelist[296].ToString().Replace("//obrazo_upliftchart_data_pred=", "");
                                     Properties.Settings.Default.obrazo_upliftchart_data_where_hikaku = filelist[297].ToString().Replace("//obrazo_upliftchart_data_where_hikaku=", "");
                                     Properties.Settings.Default.obrazo_upliftchart_data_where_value = filelist[298].ToString().Replace("//obrazo_upliftchart_data_where_value=", "");

@@ -585,7 +585,7 @@ namespace WindowsFormsApplication1
                                     dp[292] = "//obrazo_upliftchart_control_where_hikaku=" + Properties.Settings.Default.obrazo_upliftchart_control_where_hikaku;
                                     dp[293] = "//obrazo_upliftchart_control_where_value=" + Properties.Settings.Default.obrazo_upliftchart_control_where_value;
                                     dp[294] = "//obrazo_upliftchart_control_where_var=" + Properties.Settings.Default.obrazo_upliftchart_control_where_var;
-                                    dp[295] = "//obrazo_upliftchart_data=" + Properties.Settings.Default.obrazo_upliftchart_control;
+                                    dp[295] = "//obrazo_upliftchart_data=" + Properties.Settings.Default.obrazo_upliftchart_data;
                                     dp[296] = "//obrazo_upliftchart_data_pred=" + Properties.Settings.Default.obrazo_upliftchart_data_pred;
                                     dp[297] = "//obrazo_upliftchart_data_where_hikaku=" + Properties.Settings.Default.obrazo_upliftchart_data_where_hikaku;
                                     dp[298] = "//obrazo_upliftchart_data_where_value=" + Properties.Settings.Default.obrazo_upliftchart_data_where_value;
@@ -941,7 +941,7 @@ namespace WindowsFormsApplication1
                                         Properties.Settings.Default.obrazo_upliftchart_control_where_hikaku = dp2[292].ToString().Replace("//obrazo_upliftchart_control_where_hikaku=", "");
                                         Properties.Settings.Default.obrazo_upliftchart_control_where_value = dp2[293].ToString().Replace("//obrazo_upliftchart_control_where_value=", "");
                                         Properties.Settings.Default.obrazo_upliftchart_control_where_var = dp2[294].ToString().Replace("//obrazo_upliftchart_control_where_var=", "");
-                                        Properties.Settings.Default.obrazo_upliftchart_control = dp2[295].ToString().Replace("//obrazo_upliftchart_data=", "");
+                                        Properties.Settings.Default.obrazo_upliftchart_data = dp2[295].ToString().Replace("//obrazo_upliftchart_data=", "");
                                         Properties.Settings.Default.obrazo_upliftchart_data_pred = dp2[296].ToString().Replace("//obrazo_upliftchart_data_pred=", "");
                                         Properties.Settings.Default.obrazo_upliftchart_data_where_hikaku = dp2[297].ToString().Replace("//obrazo_upliftchart_data_where_hikaku=", "");
                                         Properties.Settings.Default.obrazo_upliftchart_data_where_value = dp2[298].ToString().Replace("//obrazo_upliftchart_data_where_value=", "");

@@ -73,6 +73,26 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void Loadfolder_restores_the_uplift_chart_data_and_control_each_to_its_own_setting()
+        {
+            string root = T.Root();
+            string dir = Path.Combine(root, "parmset", "p1");
+            Directory.CreateDirectory(Path.Combine(dir, "html"));
+            File.WriteAllText(Path.Combine(dir, "memo.txt"), "memo\r\n");
+            File.WriteAllText(Path.Combine(dir, "datetime.txt"), "2026/12/01 10:00:00\r\n");
+            var lines = Enumerable.Range(0, 312).Select(i => "//p" + i + "=").ToArray();
+            lines[1] = "//exefile=" + T.Stub;
+            lines[290] = "//obrazo_upliftchart_control=c1";
+            lines[295] = "//obrazo_upliftchart_data=d1";
+            File.WriteAllLines(Path.Combine(dir, "parm.txt"), lines);
+            var f = new loadfolder();
+            f.Show();
+            T.Get<ListBox>(f, "listBox_name").SelectedIndex = 0;
+            T.Answering(() => T.Click(f, "OK_btn"), "Yes", "OK");
+            Assert.Equal(new[] { "d1", "c1" }, new[] { Properties.Settings.Default.obrazo_upliftchart_data, Properties.Settings.Default.obrazo_upliftchart_control });
+        }
+
+        [Fact]
         public void Loadmodel_manage_lists_only_whole_model_folders_and_renames_one()
         {
             string root = T.Root();

@@ -113,6 +113,28 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void Chosen_and_typed_root_restore_the_uplift_chart_data_and_control_of_the_last_save_each_to_its_own_setting()
+        {
+            string root = T.Root();
+            LastSave(root);
+            var lines = Enumerable.Range(223, 89).Select(i => "//p" + i + "=").ToArray();   // a set of R2.10 or later: 312 entries
+            lines[290 - 223] = "//obrazo_upliftchart_control=c1";
+            lines[295 - 223] = "//obrazo_upliftchart_data=d1";
+            File.AppendAllLines(Path.Combine(root, "parmset", "_LASTSAVE_", "parm.txt"), lines);
+            var f = Open();
+            Captions(() => T.Click(f, "rootfolder_btn"), DialogResult.Yes, DialogResult.OK);
+            Assert.Equal(new[] { "d1", "c1" }, new[] { Settings.Default.obrazo_upliftchart_data, Settings.Default.obrazo_upliftchart_control });
+            f.Close();
+            Settings.Default.obrazo_upliftchart_data = "";
+            f = Open();
+            T.Click(f, "direct_input");
+            T.Get<TextBox>(f, "rootdir").Text = root;
+            T.Answering(() => T.Click(f, "button1"), "Yes", "OK");
+            Assert.Equal(new[] { "d1", "c1" }, new[] { Settings.Default.obrazo_upliftchart_data, Settings.Default.obrazo_upliftchart_control });
+            f.Close();
+        }
+
+        [Fact]
         public void Typed_folder_refused_at_the_question_leaves_the_root_and_gets_no_submit_bat()
         {
             string root = T.Root();
