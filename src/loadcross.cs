@@ -980,12 +980,12 @@ namespace WindowsFormsApplication1
         }
         private void reset_btn_Click(object sender, EventArgs e)
         {
-            selected.Text = "";
             string message1 = string.Format("現在の入力値 {0} を空白値にリセットしますか？", Properties.Settings.Default.selected_item1);
             DialogResult result = System.Windows.Forms.MessageBox.Show(message1, "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
             if (result == DialogResult.Yes)
             {
+                selected.Text = "";
                 Properties.Settings.Default.selected_item1 = selected.Text;
                 Properties.Settings.Default.Save();
                 this.Close();

@@ -1048,12 +1048,12 @@ MessageBoxIcon.Question) == DialogResult.Yes)
 
         private void reset_btn_Click(object sender, EventArgs e)
         {
-            this.selected.Text = "";
             if (MessageBox.Show(String.Format("現在の入力値 {0} を空白値にリセットしますか？", Properties.Settings.Default.selected_item1),
 "確認",
 MessageBoxButtons.YesNo,
 MessageBoxIcon.Question) == DialogResult.Yes)
             {
+                this.selected.Text = "";
                 Properties.Settings.Default.selected_item1 = this.selected.Text;
                 Properties.Settings.Default.Save();
                 //サブ画面を閉じる

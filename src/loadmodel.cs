@@ -1056,10 +1056,10 @@ namespace WindowsFormsApplication1
         /*リセットボタンが押された時にすべての条件(入力値など)をリセットさせるコード*/
         private void reset_btn_Click(object sender, EventArgs e)
         {
-            selected.Text = "";
             if (MessageBox.Show(String.Format("現在の入力値 {0} を空白値にリセットしますか？", Properties.Settings.Default.selected_item1), "確認", MessageBoxButtons.YesNo, MessageBoxIcon.Question) ==  DialogResult.Yes)
             {
                 //入力値をリセットして空白値に戻す
+                selected.Text = "";
                 Properties.Settings.Default.selected_item1 = selected.Text;
                 Properties.Settings.Default.Save();
                 Close();

@@ -1088,11 +1088,11 @@ namespace WindowsFormsApplication1
         //-------------------
         private void reset_btn_Click(object sender, EventArgs e)
         {
-            this.selected.Text = "";
 
             if (MessageBox.Show(string.Format(@"現在の入力値 {0} を空白値にリセットしますか？", Properties.Settings.Default.selected_item1), "確認",
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
+                this.selected.Text = "";
                 Properties.Settings.Default.selected_item1 = this.selected.Text;
                 Properties.Settings.Default.Save();
                 this.Close();

@@ -127,6 +127,42 @@ namespace WindowsFormsApplication1.Tests
         }
 
         [Fact]
+        public void Reset_answered_No_keeps_the_picked_name_for_the_display()
+        {
+            string root = T.Root();
+            T.Data(root, "d1", "x1");
+            T.Model(root, "m1", "memo");
+            string cross = Path.Combine(root, "cross", "x1");
+            Directory.CreateDirectory(cross);
+            foreach (string t in new[] { "x1.sas7bdat", "_aic.sas7bdat", "_aicall.sas7bdat", "_fmt.sas7bdat", "varlist.txt", "datetime.txt", "memo.txt", "ytype.txt", "item_no.txt" })
+                File.WriteAllText(Path.Combine(cross, t), "x\r\n");
+            string sc = Path.Combine(root, "scorecode", "c1");
+            Directory.CreateDirectory(sc);
+            foreach (string t in new[] { "c1", "varlist.txt", "datetime.txt", "memo.txt", "y.txt", "ytype.txt", "target.txt" })
+                File.WriteAllText(Path.Combine(sc, t), "x\r\n");
+            var pickers = new System.Collections.Generic.Dictionary<Form, string> { { new loaddata(' '), "d1" }, { new loadmodel(' '), "m1" }, { new loadcross(' '), "x1" }, { new loadscorecode(' '), "c1" } };
+            foreach (var p in pickers)
+            {
+                p.Key.Show();
+                T.Get<ListBox>(p.Key, "listBox_name").SelectedIndex = 0;
+                T.Answering(() => T.Click(p.Key, "reset_btn"), "No");
+                File.Delete(Path.Combine(root, "pgm.sas"));
+                int browsers = Application.OpenForms.OfType<Browse>().Count();
+                T.Answering(() => T.Click(p.Key, "disp_btn"), "Yes");
+                if (p.Value == "c1")   // the score code is shown as a file: sorting shows that its name is kept
+                {
+                    Assert.Equal(browsers + 1, Application.OpenForms.OfType<Browse>().Count());
+                    T.Click(p.Key, "name_btn");
+                    Assert.Equal("c1", T.Get<ListBox>(p.Key, "listBox_name").SelectedItem);
+                }
+                else
+                    Assert.Contains("." + p.Value, T.Pgm(root));
+                foreach (Browse b in Application.OpenForms.OfType<Browse>().ToList()) b.Close();
+                T.Close(p.Key);
+            }
+        }
+
+        [Fact]
         public void Renamedata_refuses_a_name_already_taken()
         {
             string root = T.Root();
