@@ -76,15 +76,11 @@ namespace WindowsFormsApplication1.Tests
         public void Loadfolder_restores_the_uplift_chart_data_and_control_each_to_its_own_setting()
         {
             string root = T.Root();
-            string dir = Path.Combine(root, "parmset", "p1");
-            Directory.CreateDirectory(Path.Combine(dir, "html"));
-            File.WriteAllText(Path.Combine(dir, "memo.txt"), "memo\r\n");
-            File.WriteAllText(Path.Combine(dir, "datetime.txt"), "2026/12/01 10:00:00\r\n");
             var lines = Enumerable.Range(0, 312).Select(i => "//p" + i + "=").ToArray();
             lines[1] = "//exefile=" + T.Stub;
             lines[290] = "//obrazo_upliftchart_control=c1";
             lines[295] = "//obrazo_upliftchart_data=d1";
-            File.WriteAllLines(Path.Combine(dir, "parm.txt"), lines);
+            T.ParmSet(root, "p1", lines);
             var f = new loadfolder();
             f.Show();
             T.Get<ListBox>(f, "listBox_name").SelectedIndex = 0;
@@ -136,10 +132,7 @@ namespace WindowsFormsApplication1.Tests
             Directory.CreateDirectory(cross);
             foreach (string t in new[] { "x1.sas7bdat", "_aic.sas7bdat", "_aicall.sas7bdat", "_fmt.sas7bdat", "varlist.txt", "datetime.txt", "memo.txt", "ytype.txt", "item_no.txt" })
                 File.WriteAllText(Path.Combine(cross, t), "x\r\n");
-            string sc = Path.Combine(root, "scorecode", "c1");
-            Directory.CreateDirectory(sc);
-            foreach (string t in new[] { "c1", "varlist.txt", "datetime.txt", "memo.txt", "y.txt", "ytype.txt", "target.txt" })
-                File.WriteAllText(Path.Combine(sc, t), "x\r\n");
+            T.ScoreCode(root, "c1");
             var pickers = new System.Collections.Generic.Dictionary<Form, string> { { new loaddata(' '), "d1" }, { new loadmodel(' '), "m1" }, { new loadcross(' '), "x1" }, { new loadscorecode(' '), "c1" } };
             foreach (var p in pickers)
             {
@@ -210,15 +203,8 @@ namespace WindowsFormsApplication1.Tests
             string root = T.Root();
             T.Model(root, "m1", "memo");
             T.Data(root, "d1", "x1");
-            string sc = Path.Combine(root, "scorecode", "c1");
-            Directory.CreateDirectory(sc);
-            foreach (string t in new[] { "c1", "varlist.txt", "datetime.txt", "memo.txt", "y.txt", "ytype.txt", "target.txt" })
-                File.WriteAllText(Path.Combine(sc, t), "x\r\n");
-            string ps = Path.Combine(root, "parmset", "p1");
-            Directory.CreateDirectory(Path.Combine(ps, "html"));
-            File.WriteAllText(Path.Combine(ps, "memo.txt"), "memo\r\n");
-            File.WriteAllText(Path.Combine(ps, "datetime.txt"), "2026/12/01 10:00:00\r\n");
-            File.WriteAllLines(Path.Combine(ps, "parm.txt"), Enumerable.Range(0, 223).Select(i => "//p" + i + "="));
+            string sc = T.ScoreCode(root, "c1");
+            string ps = T.ParmSet(root, "p1", Enumerable.Range(0, 223).Select(i => "//p" + i + "=").ToArray());
             // a plain file (no saved folder) already holds the new name in each folder, so the move fails
             foreach (string d in new[] { "treemodel", "data", "scorecode", "parmset" }) File.WriteAllText(Path.Combine(root, d, "n2"), "");
             var pickers = new Form[] { new loadmodel('D'), new loaddata('D'), new loadscorecode('D'), new loadfolder() };

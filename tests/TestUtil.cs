@@ -76,6 +76,27 @@ namespace WindowsFormsApplication1.Tests
             return dir;
         }
 
+        /// <summary>A score code folder scorecode\name as the score tools leave it: the code file and its txt files.</summary>
+        public static string ScoreCode(string root, string name)
+        {
+            string dir = Path.Combine(root, "scorecode", name);
+            Directory.CreateDirectory(dir);
+            foreach (string t in new[] { name, "varlist.txt", "datetime.txt", "memo.txt", "y.txt", "ytype.txt", "target.txt" })
+                File.WriteAllText(Path.Combine(dir, t), "x\r\n");
+            return dir;
+        }
+
+        /// <summary>A saved parameter set parmset\name as loadfolder lists it (html folder, memo, datetime) with parm.txt of the given "//name=value" lines.</summary>
+        public static string ParmSet(string root, string name, string[] lines)
+        {
+            string dir = Path.Combine(root, "parmset", name);
+            Directory.CreateDirectory(Path.Combine(dir, "html"));
+            File.WriteAllText(Path.Combine(dir, "memo.txt"), "memo\r\n");
+            File.WriteAllText(Path.Combine(dir, "datetime.txt"), "2026/12/01 10:00:00\r\n");
+            File.WriteAllLines(Path.Combine(dir, "parm.txt"), lines);
+            return dir;
+        }
+
         public static C Get<C>(Form f, string name) where C : Control
         {
             return (C)f.Controls.Find(name, true).First();
