@@ -113,14 +113,15 @@ namespace WindowsFormsApplication1
             {
                 //名前の変更 (できないときはファイル名を元に戻してエラーメッセージボックス)
                 string src = rootFolder + @"\" + initname.Text + @"\" + initname.Text + Properties.Settings.Default.datatype;
+                string dest = rootFolder + @"\" + initname.Text + @"\" + textBox1.Text + Properties.Settings.Default.datatype;
                 try
                 {
-                    File.Move(src, rootFolder + @"\" + initname.Text + @"\" + textBox1.Text + Properties.Settings.Default.datatype);
+                    File.Move(src, dest);
                     Directory.Move(rootFolder + @"\" + initname.Text, rootFolder + @"\" + textBox1.Text);
                 }
                 catch (Exception ex)
                 {
-                    if (!File.Exists(src)) File.Move(rootFolder + @"\" + initname.Text + @"\" + textBox1.Text + Properties.Settings.Default.datatype, src);
+                    if (!File.Exists(src)) File.Move(dest, src);
                     MessageBox.Show(what + "できませんでした!\r\n\r\n" + ex.Message, "エラー", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
