@@ -43,17 +43,14 @@ namespace WindowsFormsApplication1.Tests
         public void Loadfolder_lists_and_loads_a_parameter_set()
         {
             string root = T.Root();
-            string dir = Path.Combine(root, "parmset", "p1");
-            Directory.CreateDirectory(Path.Combine(dir, "html", "crosstab"));
-            File.WriteAllText(Path.Combine(dir, "html", "crosstab", "obrazo_crosstab1.html"), "<html/>");
-            File.WriteAllText(Path.Combine(dir, "memo.txt"), "memo\r\n");
-            File.WriteAllText(Path.Combine(dir, "datetime.txt"), "2026/12/01 10:00:00\r\n");
             // a set older than R2.10: 223 entries, one "//name=value" line each (a value may go on over more lines)
             var lines = Enumerable.Range(0, 223).Select(i => "//p" + i + "=").ToArray();
             lines[1] = "//exefile=" + T.Stub;
             lines[4] = "//obrazo_cross_data=d1\r\nmore";
             lines[221] = "//version=9.4";
-            File.WriteAllLines(Path.Combine(dir, "parm.txt"), lines);
+            string dir = T.ParmSet(root, "p1", lines);
+            Directory.CreateDirectory(Path.Combine(dir, "html", "crosstab"));
+            File.WriteAllText(Path.Combine(dir, "html", "crosstab", "obrazo_crosstab1.html"), "<html/>");
             Properties.Settings.Default.settei_encoding = "utf-8";
 
             var f = new loadfolder();
@@ -109,10 +106,7 @@ namespace WindowsFormsApplication1.Tests
         public void Loadscorecode_manage_lists_and_deletes_a_score_code()
         {
             string root = T.Root();
-            string dir = Path.Combine(root, "scorecode", "c1");
-            Directory.CreateDirectory(dir);
-            foreach (string t in new[] { "c1", "varlist.txt", "datetime.txt", "memo.txt", "y.txt", "ytype.txt", "target.txt" })
-                File.WriteAllText(Path.Combine(dir, t), "x\r\n");
+            string dir = T.ScoreCode(root, "c1");
             var f = new loadscorecode('D');
             f.Show();
             var names = T.Get<ListBox>(f, "listBox_name");
@@ -271,10 +265,7 @@ namespace WindowsFormsApplication1.Tests
         public void Loadscorecode_shows_a_score_code_whose_name_has_a_space()
         {
             string root = T.Root();
-            string dir = Path.Combine(root, "scorecode", "c 1");
-            Directory.CreateDirectory(dir);
-            foreach (string t in new[] { "c 1", "varlist.txt", "datetime.txt", "memo.txt", "y.txt", "ytype.txt", "target.txt" })
-                File.WriteAllText(Path.Combine(dir, t), "x\r\n");
+            T.ScoreCode(root, "c 1");
             var f = new loadscorecode('D');
             f.Show();
             T.Get<ListBox>(f, "listBox_name").SelectedItem = "c 1";
